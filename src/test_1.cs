@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class test_1 : MonoBehaviour {
+public GameObject kontrole;
+
+	// Use this for initialization
+	void Start () {
+		kontrole=GameObject.Find("0_Kontrol");
+	}
+	
+	/// <summary>
+	/// Sets ok1 on gorevbasari in 0_Kontrol while a "Park Araci" collider stays inside, and clears
+	/// it on exit.
+	/// </summary>
+	void OnTriggerStay (Collider col)
+	{
+		if (col.gameObject.tag=="Park Araci")
+		 
+		 {
+		kontrole.GetComponent<gorevbasari>().ok1=1;
+		 }
+		
+	}
+	
+	void OnTriggerExit (Collider col)
+	{
+		// Exit clears the flag even if another tagged collider is still inside.
+		if (col.gameObject.tag=="Park Araci"){kontrole.GetComponent<gorevbasari>().ok1=0;}
+	
+	}
+	void Update () {
+	
+	}			
+	
+
+}
