@@ -2,11 +2,14 @@ using System.Collections;
 
 using UnityEngine;
 
+/// <summary>
+/// Runs in edit mode too, so the skin applies while laying out the scene.
+/// </summary>
 [ExecuteInEditMode]
 public partial class level_sec : MonoBehaviour
 {
     public int hangi_seviye = 1;
-    public GUISkin skinim;
+    public GUISkin skinim; //create a public copy of our GUISkin
     public GUISkin skinim2;
 	int dil;
     string leveli = string.Empty;
@@ -268,4 +271,8 @@ public partial class level_sec : MonoBehaviour
         }
     }
 
+
+void OnGUI () {
+GUI.skin=skinim; //Tell unity you want to use that GUISkin
+}
 }
