@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Level-complete screen, shown once ok1 + ok2 + ok3 reaches 3; Level_55 shows the finish banner
+/// Level-complete screen, shown once ok1 + ok2 + ok3 reaches 3; level_55 shows the finish banner
 /// instead of the buttons.
 /// </summary>
 public class gorevbasari : MonoBehaviour {
@@ -158,7 +158,7 @@ public class gorevbasari : MonoBehaviour {
 	void Start () {
 
 
-		if (Application.loadedLevelName=="Level_55") {
+		if (Application.loadedLevelName=="level_55") {
 			
 			// Found before anything else so the banner stays hidden until the final level is
 			// complete.
@@ -224,7 +224,7 @@ public class gorevbasari : MonoBehaviour {
 
 		// Every frame while complete: lays out the buttons, hides the controls and keeps the game
 		// paused.
-		if (ok1 + ok2 + ok3 == 3 && Application.loadedLevelName != "Level_55") {
+		if (ok1 + ok2 + ok3 == 3 && Application.loadedLevelName != "level_55") {
 			// Shift that keeps a button centred when scaled by its factor; at factor 1 it is 0.
 			float alfa1x=(alfa1-alfa1*carpan2)/2;
 			float alfa2x=(alfa2-alfa2*carpan3)/2;
@@ -293,7 +293,7 @@ public class gorevbasari : MonoBehaviour {
 
 
 
-	if (ok1 + ok2 + ok3 == 3 && Application.loadedLevelName == "Level_55") {
+	if (ok1 + ok2 + ok3 == 3 && Application.loadedLevelName == "level_55") {
 			
 	
 
@@ -329,7 +329,7 @@ public class gorevbasari : MonoBehaviour {
 		for (int i = 0; i < dokunmaSayisi;i++)
 		{
 			Touch dokunma = Input.GetTouch (i);
-			if (Application.loadedLevelName=="Level_55" && finish.HitTest(dokunma.position) && dokunma.phase== TouchPhase.Ended && finish.enabled == true){
+			if (Application.loadedLevelName=="level_55" && finish.HitTest(dokunma.position) && dokunma.phase== TouchPhase.Ended && finish.enabled == true){
 
 				// Saved without the guard used in zeminbuyu.
 				PlayerPrefs.SetInt("hangiseviye",seviyekac+1);
@@ -381,7 +381,7 @@ public class gorevbasari : MonoBehaviour {
 				
 				
 			}
-			if (ilerle.HitTest (dokunma.position) && dokunma.phase== TouchPhase.Ended&& ilerle.enabled == true && Application.loadedLevelName != "Level_55")
+			if (ilerle.HitTest (dokunma.position) && dokunma.phase== TouchPhase.Ended&& ilerle.enabled == true && Application.loadedLevelName != "level_55")
 			{
 				
 				if (PlayerPrefs.GetInt("sessecimi")==1) {
