@@ -60,7 +60,8 @@ namespace UnityEngine
 			}
 			Input.SendMouseEvents();
 			Each("Update");
-			foreach (MonoBehaviour m in Live().OfType<MonoBehaviour>())
+			// Coroutines go on while their object is active, whether or not their behaviour is enabled.
+			foreach (MonoBehaviour m in behaviours.OfType<MonoBehaviour>().Where(b => !b.destroyed && b.gameObject.activeInHierarchy).ToList())
 				foreach (Coroutine c in m.coroutines.ToList()) if (Time.time >= c.wakeAt && (c.waitingFor == null || c.waitingFor.done)) Step(c);
 			Each("LateUpdate");
 			GUI.BeginFrame();
