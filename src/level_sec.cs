@@ -210,6 +210,16 @@ public partial class level_sec : MonoBehaviour
          // PlayerPrefs.GetInt returns 0 when the key is missing.
          hangi_seviye = PlayerPrefs.GetInt("hangiseviye");
 
+		// Levels before hangi_seviye are passed, hangi_seviye itself is the current one and blinks,
+		// later ones are locked. Past level 55 every icon shows as passed and none blinks.
+		GUITexture[] ikonlar = ikonlari();
+		for (int i = 0; i < ikonlar.Length; i++)
+		{
+			if (i + 1 < hangi_seviye) { ikonlar[i].texture = gecilen; }
+			if (i + 1 == hangi_seviye) { ikonlar[i].texture = aktif; yanacakikon = ikonlar[i]; StartCoroutine(yanson()); }
+			if (i + 1 > hangi_seviye) { ikonlar[i].texture = pasif; }
+		}
+
 		 dil = PlayerPrefs.GetInt("dilsecimi");
 
          // Only values 1 (English) and 2 (Turkish) set text. For any other value, leveli stays
@@ -257,7 +267,7 @@ public partial class level_sec : MonoBehaviour
 
             // The overlay is turned on and the map dimmed before any wait, so the change is
             // visible before the load starts.
-            yukleniyor_alfa.gameObject.SetActive(true);
+            yukleniyor_alfa.gameObject.SetActive(true);yukleniyor_zemin.gameObject.SetActive(true);yukleniyor_txt.gameObject.SetActive(true);
 		
             // Only alpha changes; the map's RGB tint is kept.
             levelsecarka.color = new Color(levelsecarka.color.r, levelsecarka.color.g, levelsecarka.color.b, 0.5f);
@@ -271,6 +281,57 @@ public partial class level_sec : MonoBehaviour
         }
     }
 
+	/// <summary>
+	/// The 55 level icons in level order, so that level n is ikonlari()[n - 1].
+	/// </summary>
+	GUITexture[] ikonlari()
+	{
+		return new GUITexture[] {
+			level1_ikonu, level2_ikonu, level3_ikonu, level4_ikonu, level5_ikonu, level6_ikonu, level7_ikonu, level8_ikonu, level9_ikonu, level10_ikonu,
+			level11_ikonu, level12_ikonu, level13_ikonu, level14_ikonu, level15_ikonu, level16_ikonu, level17_ikonu, level18_ikonu, level19_ikonu, level20_ikonu,
+			level21_ikonu, level22_ikonu, level23_ikonu, level24_ikonu, level25_ikonu, level26_ikonu, level27_ikonu, level28_ikonu, level29_ikonu, level30_ikonu,
+			level31_ikonu, level32_ikonu, level33_ikonu, level34_ikonu, level35_ikonu, level36_ikonu, level37_ikonu, level38_ikonu, level39_ikonu, level40_ikonu,
+			level41_ikonu, level42_ikonu, level43_ikonu, level44_ikonu, level45_ikonu, level46_ikonu, level47_ikonu, level48_ikonu, level49_ikonu, level50_ikonu,
+			level51_ikonu, level52_ikonu, level53_ikonu, level54_ikonu, level55_ikonu };
+	}
+
+	void Update()
+	{
+		dokunmaSayisi = Input.touchCount;
+		GUITexture[] ikonlar = ikonlari();
+		for (int i = 0; i < dokunmaSayisi; i++)
+		{
+			Touch touch = Input.GetTouch(i);
+
+			// The home icon shows ikonacik while a finger is on it; lifting it there opens the menu.
+			if (home_ikon.HitTest(touch.position)) { home_ikon.texture = ikonacik; } else { home_ikon.texture = ikonkapali; }
+
+			if (home_ikon.HitTest(touch.position) && touch.phase == TouchPhase.Ended)
+			{
+				if (PlayerPrefs.GetInt("sessecimi") == 1)
+				{
+					audio.PlayOneShot(metalik, 0.1f);
+				}
+				home_ikon.texture = ikonkapali;
+				Application.LoadLevel("ACILIS");
+			}
+
+			// A touch ending on an open level's icon (1 up to hangi_seviye) loads that level; a
+			// locked icon does nothing.
+			for (int n = 1; n <= ikonlar.Length; n++)
+			{
+				if (n <= hangi_seviye && ikonlar[n - 1].HitTest(touch.position) && touch.phase == TouchPhase.Ended)
+				{
+					if (PlayerPrefs.GetInt("sessecimi") == 1)
+					{
+						audio.PlayOneShot(metalik, 0.1f);
+					}
+					nereyegidiyoz = n;
+					StartCoroutine(yuklen());
+				}
+			}
+		}
+	}
 
 void OnGUI () {
 GUI.skin=skinim; //Tell unity you want to use that GUISkin
