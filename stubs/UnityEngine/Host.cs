@@ -40,6 +40,8 @@ namespace UnityEngine
 			QualitySettings.SetQualityLevel(0);
 			Application.Reset();
 			Advertisements.Advertisement.Reset();
+			Vuforia.TrackerManager.Reset();
+			Vuforia.BehaviourComponentFactory.Instance = null;
 			Screen.SetResolution(1280, 720, true);
 		}
 

@@ -16,6 +16,7 @@ namespace Vuforia
 	public class QCARAbstractBehaviour : MonoBehaviour
 	{
 		protected AndroidUnityPlayer mAndroidUnityPlayer;
+		// Read back by the host: the player the constructor made.
 		public AndroidUnityPlayer UnityPlayer { get { return mAndroidUnityPlayer; } }
 	}
 
@@ -26,10 +27,7 @@ namespace Vuforia
 		public static IBehaviourComponentFactory Instance { get; set; }
 	}
 
-	public class WireframeBehaviour : MonoBehaviour
-	{
-		public bool ShowLines = true;
-	}
+	public class WireframeBehaviour : MonoBehaviour { }
 
 	public class MaskOutAbstractBehaviour : MonoBehaviour
 	{

@@ -15,29 +15,26 @@ namespace Vuforia
 	public interface Trackable
 	{
 		int ID { get; }
-		string Name { get; }
 	}
 
 	public class TrackableBehaviour : MonoBehaviour, Trackable
 	{
-		public enum Status { UNKNOWN, UNDEFINED, NOT_FOUND, DETECTED, TRACKED, EXTENDED_TRACKED }
+		public enum Status { UNKNOWN, NOT_FOUND, DETECTED, TRACKED, EXTENDED_TRACKED }
 
 		readonly List<ITrackableEventHandler> handlers = new List<ITrackableEventHandler>();
 		public string mTrackableName = "";
 		internal int id = -1;
+		Status status = Status.UNKNOWN;
 		public string TrackableName { get { return mTrackableName; } }
-		public Status CurrentStatus { get; private set; } = Status.UNKNOWN;
 		public int ID { get { return id; } }
-		public string Name { get { return mTrackableName; } }
 
 		public void RegisterTrackableEventHandler(ITrackableEventHandler handler) { handlers.Add(handler); }
-		public bool UnregisterTrackableEventHandler(ITrackableEventHandler handler) { return handlers.Remove(handler); }
 
 		// Host call: the device sees the target with a new status and tells every handler.
 		public void OnTrackerUpdate(Status newStatus)
 		{
-			Status previous = CurrentStatus;
-			CurrentStatus = newStatus;
+			Status previous = status;
+			status = newStatus;
 			foreach (ITrackableEventHandler h in handlers.ToList()) h.OnTrackableStateChanged(previous, newStatus);
 		}
 	}
@@ -61,8 +58,8 @@ namespace Vuforia
 	// What a user-defined target is built from: the name and width asked for.
 	public class TrackableSource
 	{
-		public readonly string Name;
-		public readonly float Width;
+		internal readonly string Name;
+		internal readonly float Width;
 		internal TrackableSource(string name, float width) { Name = name; Width = width; }
 	}
 
@@ -116,14 +113,18 @@ namespace Vuforia
 		public DataSet CreateDataSet() { return new DataSet(); }
 		public bool ActivateDataSet(DataSet dataSet) { if (!active.Contains(dataSet)) active.Add(dataSet); return true; }
 		public bool DeactivateDataSet(DataSet dataSet) { return active.Remove(dataSet); }
+		// Read back by the host: the data sets the tracker uses now.
 		public IEnumerable<DataSet> GetActiveDataSets() { return active.ToList(); }
 	}
 
 	public class TrackerManager
 	{
-		public static TrackerManager Instance { get; } = new TrackerManager();
+		public static TrackerManager Instance { get; private set; } = new TrackerManager();
 		readonly ImageTracker imageTracker = new ImageTracker();
 		public T GetTracker<T>() where T : Tracker { return imageTracker as T; }
+
+		// A new run (Host.Reset) starts with a tracker that has no data sets.
+		internal static void Reset() { Instance = new TrackerManager(); }
 	}
 
 	public interface IUserDefinedTargetEventHandler
