@@ -154,8 +154,8 @@ namespace UnityEngine
 		{
 			GameObject source = original as GameObject ?? ((Component)original).gameObject;
 			GameObject copy = CloneTree(source, null);
-			if (position.HasValue) copy.transform.position = position.Value;
-			if (rotation.HasValue) copy.transform.rotation = rotation.Value;
+			copy.transform.position = position ?? source.transform.position;
+			copy.transform.rotation = rotation ?? source.transform.rotation;
 			foreach (Transform t in copy.transform.Tree()) if (t.gameObject.activeInHierarchy) t.gameObject.Activated();
 			return original is GameObject ? (Object)copy : copy.GetComponent(original.GetType());
 		}

@@ -115,6 +115,9 @@ namespace UnityEngine
 
 		public Component AddComponent(Type type)
 		{
+			// What the script requires comes first, as when Unity adds it.
+			foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
+				if (GetComponent(r.required) == null) AddComponent(r.required);
 			Component c = Add(type);
 			if (activeInHierarchy && c is Behaviour)
 			{
