@@ -41,6 +41,9 @@ public class arac_1_deneme : MonoBehaviour
 		geri1.SetActive(false);
 		stop.SetActive(false);
 		konum=new Rect(15,12,100,100);
+		GUITEX_ileri=GameObject.Find("Btn_ileri").GetComponent(typeof(GUITexture)) as GUITexture;
+		GUITEX_geri=GameObject.Find("Btn_geri").GetComponent(typeof(GUITexture)) as GUITexture;
+		GUITEX_fren=GameObject.Find("Btn_fren").GetComponent(typeof(GUITexture)) as GUITexture;
 
 	}//start
 	void FixedUpdate()
