@@ -60,7 +60,8 @@ namespace UnityEngine
 			}
 			Input.SendMouseEvents();
 			Each("Update");
-			foreach (MonoBehaviour m in Live().OfType<MonoBehaviour>())
+			// A disabled behaviour's coroutines go on, as in Unity; an inactive object stops them.
+			foreach (MonoBehaviour m in behaviours.Where(b => !b.destroyed && b.gameObject.activeInHierarchy).OfType<MonoBehaviour>().ToList())
 				foreach (Coroutine c in m.coroutines.ToList()) if (Time.time >= c.wakeAt && (c.waitingFor == null || c.waitingFor.done)) Step(c);
 			Each("LateUpdate");
 			GUI.BeginFrame();
