@@ -211,8 +211,7 @@ void Update ()
 
 if(degissinmi && Input.touchCount > 0)
 {
-// This test is always true, since timeScale cannot equal both 0 and 0.5.
-if(Time.timeScale !=0 || Time.timeScale !=0.5f)
+if(Time.timeScale !=0 && Time.timeScale !=0.5f)
 {
 Ray r = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
 RaycastHit hitInfo;

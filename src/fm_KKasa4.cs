@@ -244,7 +244,7 @@ int kons = PlayerPrefs.GetInt("konsecimi");
 		if(degissinmi){
 
 
-		if (Time.timeScale != 0 || Time.timeScale !=.5f) {
+		if (Time.timeScale != 0 && Time.timeScale !=.5f) {
 			if(Input.touchCount>0){
 				
 				RaycastHit objHit;

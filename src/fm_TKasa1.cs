@@ -223,7 +223,7 @@ public class fm_TKasa1 : MonoBehaviour {
 		
 		if(degissinmi){
 
-		if (Time.timeScale != 0 || Time.timeScale !=.5f) {
+		if (Time.timeScale != 0 && Time.timeScale !=.5f) {
 			if(Input.touchCount>0){
 				
 				RaycastHit objHit;

@@ -211,7 +211,7 @@ public class fm_kamyon : MonoBehaviour {
 	}	
 		
 		
-		if(degissinmi==true)
+		if(degissinmi==true && Input.touchCount>0)
 		{
 
 	

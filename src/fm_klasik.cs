@@ -157,7 +157,7 @@ public class fm_klasik : MonoBehaviour {
 		}
 		}
 	
-		if(degissinmi==true)
+		if(degissinmi==true && Input.touchCount>0)
 		{
 		if(Time.timeScale!=0&&Time.timeScale!= 0.5f)
 		{

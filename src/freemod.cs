@@ -729,10 +729,11 @@ public class freemod : MonoBehaviour
 				StartCoroutine(yuklen());
 			}
 
-			// The pickup has no level gate. It always enables the play button and hides the lock
-			// icon, whichever vehicle was shown before.
+			// The pickup has no level gate. It always enables both play controls and hides the
+			// lock icon, whichever vehicle was shown before.
 			if (arac_1.HitTest(touch.position)){
 			//PİCKUP
+				buton_zemin.enabled=true;
 				oyna_butonu.enabled=true;
 				aktifkasa.enabled=false;
 				secim=(int)1;
