@@ -154,7 +154,7 @@ public class FreeModeTests
 	{
 		foreach (string n in new[] { "0_GUI Nesneleri", "0_Kontrol" }) new GameObject(n);
 		foreach (string n in new[] { "guitex_alfazemin", "Btn_ileri", "Btn_geri", "Btn_fren" }) new GameObject(n).AddComponent<GUITexture>();
-		new GameObject("Joystick").AddComponent<Joystick>();
+		new GameObject("Joystick", typeof(GUITexture), typeof(Joystick));
 		GameObject cam = new GameObject("ARCamera", typeof(Camera)) { tag = "MainCamera" };
 		cam.transform.position = new Vector3(0, 0, -10);
 		foreach (string n in new[] { "efekt1", "efekt2", "efekt4" }) new GameObject(n, typeof(ParticleSystem));
