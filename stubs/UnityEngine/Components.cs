@@ -94,6 +94,9 @@ namespace UnityEngine
 
 		public void Play() { if (clip != null) { isPlaying = true; Played.Add(clip); } }
 		public void Stop() { isPlaying = false; }
+		// Enabling a source that plays on awake starts its clip; disabling it silences it.
+		void OnEnable() { if (playOnAwake) Play(); }
+		void OnDisable() { Stop(); }
 		public void Pause() { isPlaying = false; }
 		public void PlayOneShot(AudioClip clip) { if (clip != null) Played.Add(clip); }
 		public void PlayOneShot(AudioClip clip, float volumeScale) { PlayOneShot(clip); }

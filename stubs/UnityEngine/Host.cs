@@ -27,6 +27,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			foreach (GameObject g in objects.ToList()) g.destroyed = true;
+			foreach (Behaviour b in behaviours) b.destroyed = true;
 			objects.Clear();
 			behaviours.Clear();
 			doomed.Clear();
