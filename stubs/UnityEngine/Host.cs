@@ -80,6 +80,8 @@ namespace UnityEngine
 			while ((fresh = Live().Where(b => !b.started).ToList()).Count > 0)
 				foreach (Behaviour b in fresh)
 				{
+					// One switched off by another's Start waits until it is on again.
+					if (b.destroyed || !b.enabled || !b.gameObject.activeInHierarchy) continue;
 					b.started = true;
 					b.Call("Start");
 				}
