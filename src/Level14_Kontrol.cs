@@ -121,7 +121,7 @@ using UnityEngine;
 		// Without this count check the flag would keep its value from a previous frame even with
 		// no finger down.
 		if (degissinmi && Input.touchCount > 0) {
-			if (Time.timeScale != 0 || Time.timeScale != 0.5f) {
+			if (Time.timeScale != 0 && Time.timeScale != 0.5f) {
 				
 				// The ray goes from the main camera through the touch point. Only a hit on a
 				// collider whose own transform has exactly one of the seven names changes the

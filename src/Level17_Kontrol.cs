@@ -89,7 +89,7 @@ public class Level17_Kontrol : MonoBehaviour {
 		}
 		// The ray uses touch 0 even when it was a later touch that passed the panel test.
 		if (degissinmi && Input.touchCount > 0){
-			if (Time.timeScale != 0 || Time.timeScale != 0.5f){
+			if (Time.timeScale != 0 && Time.timeScale != 0.5f){
 				if (true){
 					RaycastHit hit;
 					var ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);

@@ -83,7 +83,7 @@ public class Level18_Kontrol : MonoBehaviour {
 			}
 		}
 		if (degissinmi && Input.touchCount > 0){
-			if (Time.timeScale != 0 || Time.timeScale != 0.5f){
+			if (Time.timeScale != 0 && Time.timeScale != 0.5f){
 				if (true){
 					RaycastHit hit;
 					var ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);

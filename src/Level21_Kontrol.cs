@@ -115,7 +115,7 @@ public class Level21_Kontrol : MonoBehaviour {
         // when nothing is touching the screen.
         if (degissinmi && Input.touchCount > 0)
         {
-            if (Time.timeScale != 0 || Time.timeScale != 0.5f)
+            if (Time.timeScale != 0 && Time.timeScale != 0.5f)
             {
                 // The ray always comes from the first touch, even when another touch set the flag.
                 Ray dokunmaisini = Camera.main.ScreenPointToRay(Input.GetTouch(0).position); // dokunulan baktigi yönden isini cikartirir...

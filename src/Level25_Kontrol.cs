@@ -87,9 +87,8 @@ public class Level25_Kontrol : MonoBehaviour {
 		}
 
 		if (degissinmi && Input.touchCount > 0) {
-			// The condition is true for every timeScale value, since no value equals both 0 and
-			// 0.5, so a tap is never blocked by pause or slow motion here.
-			if ((Time.timeScale != 0) || (Time.timeScale != 0.5f)) {
+			// Taps are ignored while time is stopped or at half speed.
+			if ((Time.timeScale != 0) && (Time.timeScale != 0.5f)) {
 				Vector3 touch_position = new Vector3(Input.GetTouch(0).position.x, Input.GetTouch(0).position.y);
 				Ray ray = Camera.main.ScreenPointToRay(touch_position);
 				RaycastHit hit;

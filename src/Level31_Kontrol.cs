@@ -139,7 +139,7 @@ public class Level31_Kontrol : MonoBehaviour {
 		// left it.
 		if(degissinmi == true)
 		{
-			if (Time.timeScale != 0 || Time.timeScale != 0.5f) {
+			if (Time.timeScale != 0 && Time.timeScale != 0.5f) {
 				
 				//ekrana Touch Vurula vurulmadigini kontrolde ediyoruz
 				if (Input.touchCount > 0) {

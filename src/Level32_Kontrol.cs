@@ -114,7 +114,7 @@ public class Level32_Kontrol : MonoBehaviour {
 		// Selection is skipped while a finger is on the on-screen controls, so steering does not
 		// change vehicles.
 		if(degissinmi && Input.touchCount>0){ 
-			if(Time.timeScale!=0 || Time.timeScale!=0.5f){
+			if(Time.timeScale!=0 && Time.timeScale!=0.5f){
 					// Only the first touch is cast into the scene, even when another touch set
 					// degissinmi.
 					Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
@@ -132,7 +132,7 @@ public class Level32_Kontrol : MonoBehaviour {
 						if((hit.transform).name=="sedan4"){kontrol=7;}
 						if((hit.transform).name=="sedan5"){kontrol=8;}
 					}//if(Physics.Raycast(ray, out hit))
-			}//if(Time.timeScale!=0 || Time.timeScale!=0.5f)
+			}//if(Time.timeScale!=0 && Time.timeScale!=0.5f)
 		}//if(degissinmi)
 		// The whole state is written again every frame, not only when kontrol changes. Any
 		// driving, arrow, sound or collision flag changed elsewhere is overwritten on the next

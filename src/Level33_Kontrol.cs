@@ -104,7 +104,7 @@ if (kamera == 2) {
 		// The flag keeps its last value between frames, so the touch count check keeps a stale
 		// true from selecting when nothing is touching the screen.
 		if (degissinmi && Input.touchCount > 0) {
-			if (Time.timeScale != 0 || Time.timeScale != 0.5f) {
+			if (Time.timeScale != 0 && Time.timeScale != 0.5f) {
 				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch (0).position);
 				RaycastHit hit;
 

@@ -139,7 +139,7 @@ public class Level34_Kontrol : MonoBehaviour
 		//KONTROL
 		if(degissinmi && Input.touchCount > 0)
 		{
-		if(Time.timeScale!=0||Time.timeScale!=0.5f)
+		if(Time.timeScale!=0&&Time.timeScale!=0.5f)
 		{
 		// The ray is cast from the first touch, which may not be the touch that set degissinmi.
 		Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);

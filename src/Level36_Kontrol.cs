@@ -126,7 +126,7 @@ public class Level36_Kontrol : MonoBehaviour {
 		
 		if(degissinmi && Input.touchCount > 0)
 		{
-			if(Time.timeScale!=0 ||Time.timeScale!=0.5f)
+			if(Time.timeScale!=0 &&Time.timeScale!=0.5f)
 			{
 
 

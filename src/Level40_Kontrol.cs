@@ -120,9 +120,8 @@ public class Level40_Kontrol : MonoBehaviour
 		// degissinmi keeps its last value when there are no touches. The touchCount check stops a
 		// stale true from raycasting with no finger down.
 		if(degissinmi && Input.touchCount > 0){
-		// This test is true for every timeScale, because no value equals both 0 and 0.5. The
-		// raycast therefore also runs while time is stopped or slowed.
-		if(Time.timeScale!=0 || Time.timeScale!=0.5f){
+		// Taps are ignored while time is stopped or at half speed.
+		if(Time.timeScale!=0 && Time.timeScale!=0.5f){
 		Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
 		RaycastHit hit;
 		// Names are matched against the hit transform itself. A collider on a child object with a

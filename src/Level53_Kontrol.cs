@@ -119,7 +119,7 @@ public GUISkin yukleniyorSkin;
 		
 		
 		
-		if(degissinmi){
+		if(degissinmi && Input.touchCount>0){
 
 // Selection is skipped while the time scale is exactly 0 or 0.5.
 if(Time.timeScale == 0				||Time.timeScale ==0.5){

@@ -121,7 +121,7 @@ public class Level9_Kontrol : MonoBehaviour {
 	
 	
 		if(degissinmi && Input.touchCount > 0)
-		{	if(Time.timeScale != 0 || Time.timeScale != 0.5f)
+		{	if(Time.timeScale != 0 && Time.timeScale != 0.5f)
 			{
 				// Only the first touch is raycast. The hit is matched by GameObject name, so
 				// renaming a car in the scene breaks selection. A hit on anything else leaves

@@ -115,8 +115,6 @@ switch(kontrol)
 		pickup2_ok.SetActive(false);
 		
 		break;
-		// Here only the selected vehicle's collision script is turned off; the other's is left as
-		// it is.
 		case 1:
 			pickup1.GetComponent<arac_1_pickup>().enabled=true;
 			pickup2.GetComponent<arac_1_pickup>().enabled=false;
@@ -127,6 +125,7 @@ switch(kontrol)
 			pickup2_ok.SetActive(false);
 			
 			pickup1.GetComponent<carpismalar>().enabled=false;
+			pickup2.GetComponent<carpismalar>().enabled=true;
 			
 		break;
 		case 2:
@@ -138,6 +137,7 @@ switch(kontrol)
 			pickup1_ok.SetActive(false);
 			pickup2_ok.SetActive(true);
 			
+			pickup1.GetComponent<carpismalar>().enabled=true;
 			pickup2.GetComponent<carpismalar>().enabled=false;
 			
 		break;

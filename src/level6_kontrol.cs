@@ -152,7 +152,7 @@ void Start () {
 	    if(degissinmi&&Input.touchCount>0)
 		{
 	
-	if(Time.timeScale!=0.99||Time.timeScale!=0.5f)
+	if(Time.timeScale!=0&&Time.timeScale!=0.5f)
 	        {
 	
 			Ray raymesaji;

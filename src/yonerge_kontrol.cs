@@ -79,20 +79,17 @@ yonerge4_en.pixelInset= new Rect(sw/4,-sw/8,-sw/2,sw/4);
 
       dokunmaSayisi = Input.touchCount;
 
-        // Checks run in page order within one touch. Whether a page hit right after it became
-        // visible also counts is decided by HitTest on a just-enabled texture.
+        // All pages share one rectangle, so a touch ending over it turns only the visible page.
         for(int i = 0; i < dokunmaSayisi; i++){
             Touch touch = Input.GetTouch(i);
-			
+			if (touch.phase!=TouchPhase.Ended) continue;
 
-// There is no phase check, so a held finger keeps triggering on every frame it is over a visible
-// page.
 if (yonerge1_en.HitTest(touch.position))
 			{
 			yonerge1_en.enabled=false;yonerge2_en.enabled=true;yonerge3_en.enabled=false;
 			yonerge4_en.enabled=false;
 			}
-			if (yonerge1_tr.HitTest(touch.position))
+			else if (yonerge1_tr.HitTest(touch.position))
 			{
 			yonerge1_tr.enabled=false;yonerge2_tr.enabled=true;yonerge3_tr.enabled=false;
 			yonerge4_tr.enabled=false;
@@ -104,32 +101,32 @@ if (yonerge1_en.HitTest(touch.position))
 			
 			
 			
-			if (yonerge2_en.HitTest(touch.position))
+			else if (yonerge2_en.HitTest(touch.position))
 			{
 			yonerge2_en.enabled=false;yonerge3_en.enabled=true;yonerge4_en.enabled=false;
 			}
-			if (yonerge2_tr.HitTest(touch.position))
+			else if (yonerge2_tr.HitTest(touch.position))
 			{
 			yonerge2_tr.enabled=false;yonerge3_tr.enabled=true;yonerge4_tr.enabled=false;
 			}
 			
 			
-			if (yonerge3_en.HitTest(touch.position))
+			else if (yonerge3_en.HitTest(touch.position))
 			{
 			yonerge3_en.enabled=false;yonerge4_en.enabled=true;
 			}
-			if (yonerge3_tr.HitTest(touch.position))
+			else if (yonerge3_tr.HitTest(touch.position))
 			{
 			yonerge3_tr.enabled=false;yonerge4_tr.enabled=true;
 			}
 			
 			
 			
-			if (yonerge4_en.HitTest(touch.position))
+			else if (yonerge4_en.HitTest(touch.position))
 			{
 			yonerge4_en.enabled=false;
 			}
-			if (yonerge4_tr.HitTest(touch.position))
+			else if (yonerge4_tr.HitTest(touch.position))
 			{
 			yonerge4_tr.enabled=false;
 			}

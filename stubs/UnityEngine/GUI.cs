@@ -134,7 +134,8 @@ namespace UnityEngine
 			{
 				Vector3 p = transform.position;
 				Rect i = pixelInset;
-				return new Rect(p.x * Screen.width + i.x, p.y * Screen.height + i.y, i.width, i.height);
+				// A negative width or height mirrors the texture over the same area.
+				return new Rect(p.x * Screen.width + Mathf.Min(i.x, i.x + i.width), p.y * Screen.height + Mathf.Min(i.y, i.y + i.height), Mathf.Abs(i.width), Mathf.Abs(i.height));
 			}
 		}
 	}
