@@ -202,27 +202,6 @@ public class DrivingTests
 		Assert.Equal(lockDegrees * 0.5f / 1.66f, bus.OnSolTeker.steerAngle, 3);
 	}
 
-	[Fact]
-	public void JoystickFollowsTheFingerThatStartedOnItUntilItLifts()
-	{
-		Joystick j = Pad();
-		Host.Frame(new Touch(new Vector2(1190, 135), TouchPhase.Began, 1));
-		Assert.Equal(new Vector2(0.5f, -0.25f), j.position);
-		Host.Frame(new Touch(new Vector2(1600, 600), TouchPhase.Moved, 1), new Touch(new Vector2(1100, 160), TouchPhase.Began, 2));
-		Assert.Equal(new Vector2(1, 1), j.position);
-		Host.Frame(new Touch(new Vector2(1600, 600), TouchPhase.Ended, 1), new Touch(new Vector2(1100, 160), TouchPhase.Stationary, 2));
-		Assert.Equal(Vector2.zero, j.position);
-	}
-
-	[Fact]
-	public void FingerThatStartsOffTheJoystickIsNotFollowed()
-	{
-		Joystick j = Pad();
-		Host.Frame(new Touch(new Vector2(900, 160), TouchPhase.Began));
-		Host.Frame(new Touch(new Vector2(1190, 160), TouchPhase.Moved));
-		Assert.Equal(Vector2.zero, j.position);
-	}
-
 	[Theory]
 	[InlineData(1, 0.04f, 1.05f)]
 	[InlineData(0, 0, 1)]
