@@ -32,6 +32,7 @@ namespace UnityEngine
 			behaviours.Clear();
 			doomed.Clear();
 			OpenedURLs.Clear();
+			Debug.Logged.Clear();
 			PlayerPrefs.DeleteAll();
 			pendingLevel = null;
 			fixedClock = 0;
