@@ -5,15 +5,13 @@ namespace UnityEngine.Advertisements
 	public static class Advertisement
 	{
 		static bool ready;
-		public static string GameId { get; private set; }
-		public static bool TestMode { get; private set; }
 		public static int Shown { get; private set; }
 
-		public static void Initialize(string gameId, bool testMode) { GameId = gameId; TestMode = testMode; ready = true; }
+		public static void Initialize(string gameId, bool testMode) { ready = true; }
 		public static bool isReady() { return ready; }
 		public static void Show() { if (ready) Shown++; }
 
 		// Host call: a new run, with no ad service started.
-		public static void Reset() { ready = false; Shown = 0; GameId = null; }
+		public static void Reset() { ready = false; Shown = 0; }
 	}
 }

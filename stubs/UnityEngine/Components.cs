@@ -12,12 +12,6 @@ namespace UnityEngine
 	public sealed class RequireComponent : Attribute { public readonly Type required; public RequireComponent(Type type) { required = type; } }
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class ExecuteInEditMode : Attribute { }
-	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menu) { } }
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class SerializeField : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class HideInInspector : Attribute { }
 
 	public class Texture : Object
 	{
@@ -49,8 +43,6 @@ namespace UnityEngine
 	{
 		Material[] shared = { new Material((Shader)null) };
 		public bool enabled { get; set; } = true;
-		public bool castShadows { get; set; } = true;
-		public bool receiveShadows { get; set; } = true;
 		public Material sharedMaterial { get { return shared.Length > 0 ? shared[0] : null; } set { shared = new[] { value }; } }
 		public Material[] sharedMaterials { get { return shared.ToArray(); } set { shared = value.ToArray(); } }
 		public Material material { get { return sharedMaterial; } set { sharedMaterial = value; } }
@@ -63,7 +55,6 @@ namespace UnityEngine
 	public class MeshFilter : Component
 	{
 		public Mesh mesh { get; set; }
-		public Mesh sharedMesh { get; set; }
 	}
 
 	public class AudioClip : Object
@@ -84,7 +75,6 @@ namespace UnityEngine
 		float vol = 1;
 		public float pitch { get; set; } = 1;
 		public bool loop { get; set; }
-		public bool mute { get; set; }
 		public bool playOnAwake { get; set; } = true;
 		public int priority { get; set; } = 128;
 		public bool isPlaying { get; private set; }
@@ -97,24 +87,17 @@ namespace UnityEngine
 		// Enabling a source that plays on awake starts its clip; disabling it silences it.
 		void OnEnable() { if (playOnAwake) Play(); }
 		void OnDisable() { Stop(); }
-		public void Pause() { isPlaying = false; }
 		public void PlayOneShot(AudioClip clip) { if (clip != null) Played.Add(clip); }
 		public void PlayOneShot(AudioClip clip, float volumeScale) { PlayOneShot(clip); }
 	}
 
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity { get; set; }
-		public Vector3 angularVelocity { get; set; }
 		public Vector3 centerOfMass { get; set; }
 		public float mass { get; set; } = 1;
 		public float drag { get; set; }
-		public bool isKinematic { get; set; }
-		public bool useGravity { get; set; } = true;
-		public void AddForce(Vector3 force) { }
-		public void AddForce(Vector3 force, ForceMode mode) { }
 	}
 
 	public class Collider : Component
@@ -136,7 +119,6 @@ namespace UnityEngine
 		public float motorTorque { get; set; }
 		public float brakeTorque { get; set; }
 		public float steerAngle { get; set; }
-		public float radius { get; set; } = 0.5f;
 		// Set by the host, as the physics engine would.
 		public float rpm { get; set; }
 	}
@@ -145,8 +127,6 @@ namespace UnityEngine
 	{
 		public Vector3 point { get; set; }
 		public Vector3 normal { get; set; }
-		public Collider thisCollider { get; set; }
-		public Collider otherCollider { get; set; }
 	}
 
 	// What the physics engine sends with OnCollisionEnter: the other collider and the contacts.
@@ -154,7 +134,6 @@ namespace UnityEngine
 	{
 		public Collider collider { get; set; }
 		public ContactPoint[] contacts { get; set; } = new ContactPoint[0];
-		public Vector3 relativeVelocity { get; set; }
 		public GameObject gameObject { get { return collider.gameObject; } }
 		public Transform transform { get { return collider.transform; } }
 		public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
@@ -171,8 +150,6 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public float fieldOfView { get; set; } = 60;
-		public float depth { get; set; }
 		public static Camera main
 		{
 			get { return GameObject.FindGameObjectsWithTag("MainCamera").Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null && c.enabled); }
@@ -230,9 +207,6 @@ namespace UnityEngine
 	public class ParticleSystem : Component
 	{
 		public bool isPlaying { get; private set; }
-		public float emissionRate { get; set; } = 10;
-		public bool enableEmission { get; set; } = true;
-		public Color startColor { get; set; } = Color.white;
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
 	}
@@ -260,7 +234,6 @@ namespace UnityEngine
 
 	public class Light : Behaviour
 	{
-		public float intensity { get; set; } = 1;
 		public Color color { get; set; } = Color.white;
 	}
 }

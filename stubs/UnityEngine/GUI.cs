@@ -8,7 +8,6 @@ using System.Linq;
 namespace UnityEngine
 {
 	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
 	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
 
 	public class RectOffset
@@ -21,24 +20,17 @@ namespace UnityEngine
 	public class GUIStyleState
 	{
 		public Texture2D background { get; set; }
-		public Color textColor { get; set; } = Color.black;
 	}
 
 	public class GUIStyle
 	{
 		public string name { get; set; } = "";
 		public int fontSize { get; set; }
-		public FontStyle fontStyle { get; set; }
 		public TextAnchor alignment { get; set; }
-		public bool wordWrap { get; set; }
 		public RectOffset padding { get; set; } = new RectOffset();
 		public RectOffset margin { get; set; } = new RectOffset();
 		public GUIStyleState normal { get; set; } = new GUIStyleState();
-		public GUIStyleState hover { get; set; } = new GUIStyleState();
 		public GUIStyleState active { get; set; } = new GUIStyleState();
-		public GUIStyleState onNormal { get; set; } = new GUIStyleState();
-		public GUIStyle() { }
-		public GUIStyle(GUIStyle other) { name = other.name; fontSize = other.fontSize; fontStyle = other.fontStyle; alignment = other.alignment; wordWrap = other.wordWrap; }
 	}
 
 	public class GUISkin : ScriptableObject
@@ -47,7 +39,6 @@ namespace UnityEngine
 		public GUIStyle button { get; set; } = new GUIStyle { name = "button" };
 		public GUIStyle label { get; set; } = new GUIStyle { name = "label" };
 		public GUIStyle toggle { get; set; } = new GUIStyle { name = "toggle" };
-		public GUIStyle textField { get; set; } = new GUIStyle { name = "textfield" };
 	}
 
 	public class ScriptableObject : Object { }
@@ -66,15 +57,12 @@ namespace UnityEngine
 		static bool clickUsed;
 		public static GUISkin skin { get; set; }
 		public static Color color { get; set; } = Color.white;
-		public static Color backgroundColor { get; set; } = Color.white;
-		public static Color contentColor { get; set; } = Color.white;
-		public static int depth { get; set; }
 		public static bool enabled { get; set; } = true;
 
 		// What OnGUI showed in this frame: each label's, box's and button's text, in order.
 		public static readonly List<string> Shown = new List<string>();
 
-		internal static void Reset() { skin = null; color = backgroundColor = contentColor = Color.white; depth = 0; enabled = true; Shown.Clear(); }
+		internal static void Reset() { skin = null; color = Color.white; enabled = true; Shown.Clear(); }
 		internal static void BeginFrame() { groups.Clear(); clickUsed = false; Shown.Clear(); }
 
 		static Vector2 Offset { get { return groups.Count == 0 ? Vector2.zero : groups.Peek(); } }
@@ -126,7 +114,6 @@ namespace UnityEngine
 		public Texture texture { get; set; }
 		public Color color { get; set; } = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 		public Rect pixelInset { get; set; }
-		public RectOffset border { get; set; } = new RectOffset();
 
 		internal override Rect ScreenRect
 		{
@@ -146,14 +133,12 @@ namespace UnityEngine
 	{
 		public string text { get; set; } = "";
 		public int fontSize { get; set; }
-		public FontStyle fontStyle { get; set; }
 		public Font font { get; set; }
 		public Material material { get; set; } = new Material((Shader)null);
 		public Color color { get; set; } = Color.white;
 		public Vector2 pixelOffset { get; set; }
 		public TextAnchor anchor { get; set; }
 		public TextAnchor alignment { get; set; }
-		public float lineSpacing { get; set; } = 1;
 
 		// Text has no glyphs here: each character is taken as half the font size wide.
 		internal override Rect ScreenRect

@@ -147,7 +147,6 @@ namespace UnityEngine
 			pendingLevel = null;
 			foreach (GameObject g in objects.Where(g => g.transform.parent == null && !g.keptOnLoad).ToList()) DestroyNow(g);
 			Application.Loaded(level);
-			Time.LevelLoaded();
 			foreach (GameObject g in objects.ToList())
 				foreach (MonoBehaviour m in g.components.OfType<MonoBehaviour>().ToList()) m.Call("OnLevelWasLoaded", Application.loadedLevel);
 		}
@@ -203,9 +202,6 @@ namespace UnityEngine
 		static float frameDelta;
 		internal static bool inFixedStep;
 		public static float time { get; private set; }
-		public static float timeSinceLevelLoad { get; private set; }
-		public static float realtimeSinceStartup { get; private set; }
-		public static int frameCount { get; private set; }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
 		public static float deltaTime { get { return inFixedStep ? fixedDeltaTime : frameDelta; } }
 		public static float timeScale { get { return scale; } set { scale = value < 0 ? 0 : value; } }
@@ -214,13 +210,9 @@ namespace UnityEngine
 		{
 			frameDelta = real * scale;
 			time += frameDelta;
-			timeSinceLevelLoad += frameDelta;
-			realtimeSinceStartup += real;
-			frameCount++;
 		}
 
-		internal static void LevelLoaded() { timeSinceLevelLoad = 0; }
-		internal static void Reset() { scale = 1; frameDelta = 0; time = timeSinceLevelLoad = realtimeSinceStartup = 0; frameCount = 0; fixedDeltaTime = 0.02f; }
+		internal static void Reset() { scale = 1; frameDelta = 0; time = 0; fixedDeltaTime = 0.02f; }
 	}
 
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
@@ -230,11 +222,9 @@ namespace UnityEngine
 		public Vector2 position { get; set; }
 		public TouchPhase phase { get; set; }
 		public int fingerId { get; set; }
-		public Vector2 deltaPosition { get; set; }
-		public int tapCount { get; set; }
 
 		// A touch as the device reports it: bottom-left pixel coordinates.
-		public Touch(Vector2 position, TouchPhase phase) : this() { this.position = position; this.phase = phase; tapCount = 1; }
+		public Touch(Vector2 position, TouchPhase phase) : this() { this.position = position; this.phase = phase; }
 		public Touch(Vector2 position, TouchPhase phase, int fingerId) : this(position, phase) { this.fingerId = fingerId; }
 	}
 
@@ -243,7 +233,6 @@ namespace UnityEngine
 		public static Touch[] touches { get; internal set; } = new Touch[0];
 		public static int touchCount { get { return touches.Length; } }
 		public static Touch GetTouch(int index) { return touches[index]; }
-		public static bool multiTouchEnabled { get; set; } = true;
 
 		static GameObject pressed, hovered;
 
@@ -280,15 +269,12 @@ namespace UnityEngine
 	}
 
 	public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation, Landscape = 3 }
-	public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
 
 	public static class Screen
 	{
 		public static int width { get; private set; } = 1280;
 		public static int height { get; private set; } = 720;
 		public static ScreenOrientation orientation { get; set; }
-		public static int sleepTimeout { get; set; }
-		public static float dpi { get { return 160; } }
 		public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; }
 	}
 
@@ -298,17 +284,10 @@ namespace UnityEngine
 		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int defaultValue) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
 		public static void SetInt(string key, int value) { values[key] = value; }
-		public static float GetFloat(string key, float defaultValue = 0) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
-		public static void SetFloat(string key, float value) { values[key] = value; }
-		public static string GetString(string key, string defaultValue = "") { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
-		public static void SetString(string key, string value) { values[key] = value; }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
-		public static void DeleteKey(string key) { values.Remove(key); }
 		public static void DeleteAll() { values.Clear(); }
 		public static void Save() { }
 	}
 
-	public enum RuntimePlatform { Android = 11, IPhonePlayer = 8 }
 
 	public static class Application
 	{
@@ -316,8 +295,6 @@ namespace UnityEngine
 		public static int loadedLevel { get; private set; }
 		public static string loadedLevelName { get; private set; } = "";
 		public static int targetFrameRate { get; set; } = -1;
-		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-		public static bool isLoadingLevel { get { return Host.pendingLevel != null; } }
 		public static bool isPlaying { get { return true; } }
 
 		// The scene list in build order, from the build settings copied beside the build output.
@@ -339,7 +316,6 @@ namespace UnityEngine
 				return scenes;
 			}
 		}
-		public static int levelCount { get { return Scenes.Count; } }
 
 		// The scene changes at the end of the frame, as in Unity.
 		public static void LoadLevel(string name) { if (Scenes.Contains(name)) Host.pendingLevel = name; else Debug.LogError("Level '" + name + "' is not in the scene list"); }
@@ -353,7 +329,6 @@ namespace UnityEngine
 
 		internal static void Reset() { loadedLevel = 0; loadedLevelName = Scenes[0]; targetFrameRate = -1; }
 		public static void OpenURL(string url) { Host.OpenedURLs.Add(url); }
-		public static void Quit() { }
 	}
 
 	public static class QualitySettings
@@ -392,7 +367,6 @@ namespace UnityEngine
 	{
 		public static readonly List<string> Logged = new List<string>();
 		public static void Log(object message) { Logged.Add(message == null ? "Null" : message.ToString()); }
-		public static void LogWarning(object message) { Log(message); }
 		public static void LogError(object message) { Log(message); }
 	}
 }

@@ -9,7 +9,6 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 4, NotEditable = 8, HideAndDontSave = 13 }
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
 	public partial class Object
@@ -17,7 +16,6 @@ namespace UnityEngine
 		internal bool destroyed;
 		string objectName = "";
 		public virtual string name { get { return objectName; } set { objectName = value; } }
-		public HideFlags hideFlags { get; set; }
 
 		// Destroyed objects compare equal to null, as in Unity.
 		static bool Dead(Object o) { return (object)o == null || o.destroyed; }
@@ -30,7 +28,6 @@ namespace UnityEngine
 
 		public static void Destroy(Object o) { Destroy(o, 0f); }
 		public static void Destroy(Object o, float t) { if (!Dead(o)) Host.DestroyLater(o, t); }
-		public static void DestroyImmediate(Object o) { if (!Dead(o)) Host.DestroyNow(o); }
 		public static void DontDestroyOnLoad(Object o)
 		{
 			GameObject g = o as GameObject ?? (o as Component)?.gameObject;
@@ -40,8 +37,6 @@ namespace UnityEngine
 		public static Object Instantiate(Object original) { return Host.Clone(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Host.Clone(original, position, rotation); }
 
-		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-		public static Object FindObjectOfType(Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
 		public static Object[] FindObjectsOfType(Type type)
 		{
 			return Host.objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components)
@@ -172,8 +167,7 @@ namespace UnityEngine
 			return null;
 		}
 
-		public static GameObject FindWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
+		public static GameObject FindGameObjectWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
 			return Host.objects.Where(g => g.activeInHierarchy && g.tag == tag).ToArray();
@@ -240,12 +234,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		internal bool Has(string method)
-		{
-			for (Type t = GetType(); t != null && t != typeof(Component); t = t.BaseType)
-				if (t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Any(x => x.Name == method)) return true;
-			return false;
-		}
 	}
 
 	public partial class Behaviour : Component
@@ -291,7 +279,6 @@ namespace UnityEngine
 	public partial class MonoBehaviour : Behaviour
 	{
 		internal readonly List<Coroutine> coroutines = new List<Coroutine>();
-		public bool useGUILayout { get; set; } = true;
 
 		// Runs the routine to its first yield now, then on in the frames after, as Unity does.
 		public Coroutine StartCoroutine(IEnumerator routine)
@@ -303,21 +290,8 @@ namespace UnityEngine
 		}
 
 		public Coroutine StartCoroutine(string method) { return StartCoroutine((IEnumerator)Call(method)); }
-		public void StopCoroutine(string method) { foreach (Coroutine c in coroutines.Where(c => c.routine.GetType().Name.Contains("<" + method + ">")).ToList()) Stop(c); }
 		public void StopAllCoroutines() { foreach (Coroutine c in coroutines.ToList()) Stop(c); }
 		void Stop(Coroutine c) { c.done = true; coroutines.Remove(c); }
-
-		public void Invoke(string method, float time) { StartCoroutine(Later(method, time, -1)); }
-		public void InvokeRepeating(string method, float time, float repeatRate) { StartCoroutine(Later(method, time, repeatRate)); }
-		IEnumerator Later(string method, float time, float repeat)
-		{
-			yield return new WaitForSeconds(time);
-			do
-			{
-				Call(method);
-				if (repeat >= 0) yield return new WaitForSeconds(repeat);
-			} while (repeat >= 0);
-		}
 
 		public static void print(object message) { Debug.Log(message); }
 	}
@@ -349,7 +323,6 @@ namespace UnityEngine
 
 		public Transform root { get { return parentValue == null ? this : parentValue.root; } }
 		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int i) { return children[i]; }
 		public Transform Find(string name) { return children.FirstOrDefault(c => c.name == name); }
 		public Transform FindChild(string name) { return Find(name); }
 		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
@@ -386,6 +359,5 @@ namespace UnityEngine
 			if (space == Space.Self) localRotation = localRotation * q; else rotation = q * rotation;
 		}
 		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
-		public void Translate(Vector3 v) { position = position + rotation * v; }
 	}
 }
