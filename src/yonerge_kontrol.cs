@@ -79,17 +79,18 @@ yonerge4_en.pixelInset= new Rect(sw/4,-sw/8,-sw/2,sw/4);
 
       dokunmaSayisi = Input.touchCount;
 
-        // All pages share one rectangle, so a touch ending over it turns only the visible page.
+        // All pages share one rectangle and HitTest also hits hidden ones, so each page's enabled
+        // is tested beside it: a touch ending over it turns only the visible page.
         for(int i = 0; i < dokunmaSayisi; i++){
             Touch touch = Input.GetTouch(i);
 			if (touch.phase!=TouchPhase.Ended) continue;
 
-if (yonerge1_en.HitTest(touch.position))
+if (yonerge1_en.HitTest(touch.position) && yonerge1_en.enabled)
 			{
 			yonerge1_en.enabled=false;yonerge2_en.enabled=true;yonerge3_en.enabled=false;
 			yonerge4_en.enabled=false;
 			}
-			else if (yonerge1_tr.HitTest(touch.position))
+			else if (yonerge1_tr.HitTest(touch.position) && yonerge1_tr.enabled)
 			{
 			yonerge1_tr.enabled=false;yonerge2_tr.enabled=true;yonerge3_tr.enabled=false;
 			yonerge4_tr.enabled=false;
@@ -101,32 +102,32 @@ if (yonerge1_en.HitTest(touch.position))
 			
 			
 			
-			else if (yonerge2_en.HitTest(touch.position))
+			else if (yonerge2_en.HitTest(touch.position) && yonerge2_en.enabled)
 			{
 			yonerge2_en.enabled=false;yonerge3_en.enabled=true;yonerge4_en.enabled=false;
 			}
-			else if (yonerge2_tr.HitTest(touch.position))
+			else if (yonerge2_tr.HitTest(touch.position) && yonerge2_tr.enabled)
 			{
 			yonerge2_tr.enabled=false;yonerge3_tr.enabled=true;yonerge4_tr.enabled=false;
 			}
 			
 			
-			else if (yonerge3_en.HitTest(touch.position))
+			else if (yonerge3_en.HitTest(touch.position) && yonerge3_en.enabled)
 			{
 			yonerge3_en.enabled=false;yonerge4_en.enabled=true;
 			}
-			else if (yonerge3_tr.HitTest(touch.position))
+			else if (yonerge3_tr.HitTest(touch.position) && yonerge3_tr.enabled)
 			{
 			yonerge3_tr.enabled=false;yonerge4_tr.enabled=true;
 			}
 			
 			
 			
-			else if (yonerge4_en.HitTest(touch.position))
+			else if (yonerge4_en.HitTest(touch.position) && yonerge4_en.enabled)
 			{
 			yonerge4_en.enabled=false;
 			}
-			else if (yonerge4_tr.HitTest(touch.position))
+			else if (yonerge4_tr.HitTest(touch.position) && yonerge4_tr.enabled)
 			{
 			yonerge4_tr.enabled=false;
 			}

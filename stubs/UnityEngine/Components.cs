@@ -82,12 +82,14 @@ namespace UnityEngine
 		// Every clip this source was asked to play, oldest first.
 		public readonly List<AudioClip> Played = new List<AudioClip>();
 
-		public void Play() { if (clip != null) { isPlaying = true; Played.Add(clip); } }
+		// A disabled source, or one on an inactive object, plays nothing, as in Unity.
+		bool Audible { get { return enabled && gameObject.activeInHierarchy; } }
+		public void Play() { if (clip != null && Audible) { isPlaying = true; Played.Add(clip); } }
 		public void Stop() { isPlaying = false; }
 		// Enabling a source that plays on awake starts its clip; disabling it silences it.
 		void OnEnable() { if (playOnAwake) Play(); }
 		void OnDisable() { Stop(); }
-		public void PlayOneShot(AudioClip clip) { if (clip != null) Played.Add(clip); }
+		public void PlayOneShot(AudioClip clip) { if (clip != null && Audible) Played.Add(clip); }
 		public void PlayOneShot(AudioClip clip, float volumeScale) { PlayOneShot(clip); }
 	}
 

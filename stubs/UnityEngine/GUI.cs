@@ -104,7 +104,8 @@ namespace UnityEngine
 		// The element's rect on the screen, in pixels from the bottom left.
 		internal virtual Rect ScreenRect { get { return new Rect(0, 0, 0, 0); } }
 
-		public bool HitTest(Vector3 screenPosition) { return enabled && gameObject.activeInHierarchy && ScreenRect.Contains(screenPosition); }
+		// Only the rect counts: a disabled element or one on an inactive object is still hit, as in Unity.
+		public bool HitTest(Vector3 screenPosition) { return ScreenRect.Contains(screenPosition); }
 		public bool HitTest(Vector3 screenPosition, Camera camera) { return HitTest(screenPosition); }
 		public Rect GetScreenRect() { return ScreenRect; }
 	}

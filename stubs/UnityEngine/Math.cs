@@ -71,7 +71,8 @@ namespace UnityEngine
 			get
 			{
 				float sx = 2f * (w * x - y * z);
-				float ex = Math.Abs(sx) >= 1f ? Math.Sign(sx) * 90f : (float)(Math.Asin(sx) * 180.0 / Math.PI);
+				// Within float rounding of a pole the angle is read as exactly 90 or 270.
+				float ex = Math.Abs(sx) >= 0.999999f ? Math.Sign(sx) * 90f : (float)(Math.Asin(sx) * 180.0 / Math.PI);
 				float ey = (float)(Math.Atan2(2f * (w * y + x * z), 1f - 2f * (x * x + y * y)) * 180.0 / Math.PI);
 				float ez = (float)(Math.Atan2(2f * (w * z + x * y), 1f - 2f * (x * x + z * z)) * 180.0 / Math.PI);
 				return new Vector3(Wrap(ex), Wrap(ey), Wrap(ez));
