@@ -226,17 +226,25 @@ public class DrivingTests
 		Assert.DoesNotContain("50", GUI.Shown);
 	}
 
+	// Each vehicle's Start instantiates its exhaust prefab from Resources (the hatchback egsoz2,
+	// the pickup egsoz); it smokes while that vehicle's engine sound is on, and stops once the
+	// level turns the sound off for another vehicle.
 	[Fact]
 	public void ExhaustSmokesOnlyWhileTheVehicleEngineSoundIsOn()
 	{
-		arac_1_pickup p = Scene<arac_1_pickup>();
-		ParticleSystem duman = null;
-		Play.Build("egsoz", g => { g.transform.parent = p.transform; duman = g.AddComponent<ParticleSystem>(); g.AddComponent<eksozkonum>(); });
+		LevelStartTests.Level(typeof(Level12_Kontrol));
 		Host.Frame();
-		Assert.True(duman.isPlaying);
-		p.GetComponent<AudioSource>().enabled = false;
+		ParticleSystem hback = GameObject.Find("hback1/egsoz2(Clone)").particleSystem;
+		Assert.True(hback.isPlaying);
+		LevelStartTests.TapOn("pickup1");
 		Host.Frame();
-		Assert.False(duman.isPlaying);
+		ParticleSystem pickup = GameObject.Find("pickup1/egsoz(Clone)").particleSystem;
+		Assert.True(pickup.isPlaying);
+		Assert.False(hback.isPlaying);
+		LevelStartTests.TapOn("hback1");
+		Host.Frame();
+		Assert.False(pickup.isPlaying);
+		Assert.True(hback.isPlaying);
 	}
 
 	// Pedal insets from the screen centre; any other konsecimi keeps the editor's (here none).

@@ -63,7 +63,7 @@ public class LevelStartTests
 	// A level scene: the HUD, every vehicle the controller names in a row at y 500 (level 21 finds
 	// its minibus as "yeniminibus"), an arrow each, the two AR targets, and the controller on
 	// "0_Kontrol" with the health and mission scripts it may read.
-	static MonoBehaviour Level(Type type, Action<MonoBehaviour> set = null)
+	internal static MonoBehaviour Level(Type type, Action<MonoBehaviour> set = null)
 	{
 		Hud();
 		FieldInfo[] fields = type.GetFields().Where(f => f.FieldType == typeof(GameObject) && !NotVehicles.Contains(f.Name)).ToArray();
@@ -84,7 +84,7 @@ public class LevelStartTests
 		return kontrol;
 	}
 
-	static void TapOn(string vehicle)
+	internal static void TapOn(string vehicle)
 	{
 		Vector3 p = GameObject.Find(vehicle).transform.position;
 		Play.Tap(p.x, p.y);

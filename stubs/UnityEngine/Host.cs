@@ -342,7 +342,8 @@ namespace UnityEngine
 	public static class Resources
 	{
 		// Loads Resources/<path>.* beside the build output: a PNG as a Texture2D, a WAV as an
-		// AudioClip, a prefab as an inactive GameObject template.
+		// AudioClip, a prefab as a GameObject template outside the scene, holding the components
+		// its text names; none of its scripts runs, but Instantiate copies them.
 		public static Object Load(string path)
 		{
 			string dir = Host.Beside("Resources");
@@ -355,9 +356,30 @@ namespace UnityEngine
 				case ".prefab":
 					GameObject g = new GameObject(path);
 					Host.objects.Remove(g);
+					g.activeSelfValue = false;
+					foreach (string type in PrefabComponents(file)) g.AddComponent(Host.TypeByName(type));
+					g.activeSelfValue = true;
+					Host.behaviours.RemoveAll(b => b.gameObject == g);
 					return g;
 			}
 			return null;
+		}
+
+		// The components of a prefab's text, one object only: each document's type below its
+		// "--- !u!" line, or for a script the class its m_Script names; the Transform comes with the object.
+		static IEnumerable<string> PrefabComponents(string file)
+		{
+			string type = "";
+			foreach (string line in File.ReadAllLines(file))
+			{
+				if (line.StartsWith("--- ")) type = null;
+				else if (type == null)
+				{
+					type = line.Trim().TrimEnd(':');
+					if (type != "GameObject" && type != "Transform" && type != "MonoBehaviour") yield return type;
+				}
+				else if (type == "MonoBehaviour" && line.Trim().StartsWith("m_Script:")) yield return line.Substring(line.IndexOf(':') + 1).Trim();
+			}
 		}
 
 		public static Object Load(string path, Type type) { Object o = Load(path); return type.IsInstanceOfType(o) ? o : null; }
