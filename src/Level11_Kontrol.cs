@@ -98,9 +98,8 @@ public class Level11_Kontrol : MonoBehaviour {
 			// While time is stopped or at half speed, taps cannot change the selected car.
 			if(Time.timeScale != 0 && Time.timeScale != 0.5f)
 			{
-				// The ray always uses touch 0, even when the flag was decided by a different
-				// touch.
-				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch (0).position);
+				// The ray uses the last touch, the same one that decided the flag.
+				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch (Input.touchCount - 1).position);
 				RaycastHit hit;
 				// Names must match the hit collider's own object name exactly. A hit on a child
 				// collider with another name changes nothing.
