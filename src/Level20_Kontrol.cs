@@ -106,8 +106,10 @@ void Update ()
 { 	
     // The last touch in the array wins, so a touch inside a zone can be overridden by a later one
     // outside it.
+    Vector2 dokunusKonumu = Vector2.zero;
     foreach (Touch t in Input.touches) 
     {
+        dokunusKonumu = t.position;
         if (sagalan.Contains(t.position) || solalan.Contains(t.position))
         {
             degissinmi = false;
@@ -124,8 +126,8 @@ void Update ()
         if (Time.timeScale != 0 && Time.timeScale != 0.5f)
         {
 
-            // Only the first touch's position is cast, whatever touch decided the flag.
-            Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);								
+            // The position of the touch that decided the flag is cast.
+            Ray ray = Camera.main.ScreenPointToRay(dokunusKonumu);								
             RaycastHit hit;							
             if (Physics.Raycast (ray, out hit))							
             {									
