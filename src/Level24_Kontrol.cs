@@ -115,8 +115,8 @@ public class Level24_Kontrol : MonoBehaviour {
             // Selection is skipped while time is stopped or running at half speed.
             if (Time.timeScale != 0 && Time.timeScale != 0.5f)
             {
-                // The ray always uses touch 0, even when a different touch set the flag.
-                Ray raycaster = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+                // The ray uses the last touch, the same one that set the flag.
+                Ray raycaster = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
                 RaycastHit raycaster1;
 
                 if (Physics.Raycast(raycaster, out raycaster1))
