@@ -116,9 +116,8 @@ public class Level27_Kontrol : MonoBehaviour {
 			{
 				if (Input.touchCount > 0)
 				{
-					// The raycast uses the first touch, which may differ from the touch checked
-					// above.
-					Ray dokunusRay = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+					// The raycast uses the last touch, the same touch checked above.
+					Ray dokunusRay = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 					RaycastHit dokunusHit;
 					
 					if (Physics.Raycast(dokunusRay, out dokunusHit))
