@@ -80,8 +80,7 @@ public class Level39_Kontrol : MonoBehaviour {
 	void Update () {
 		foreach(Touch dokunus in Input.touches){
 			// The last touch in the list decides the flag, and with no touches the flag keeps last
-			// frame's value, so a selection can still fire on a frame whose first touch lies
-			// inside a control area.
+			// frame's value; the touch count check below keeps that stale value from casting.
 			if(sagalan.Contains(dokunus.position)||solalan.Contains(dokunus.position)){
 				degissinmi=false;
 			}else{
@@ -91,8 +90,8 @@ public class Level39_Kontrol : MonoBehaviour {
 		if(degissinmi)
 		if(Input.touchCount>0)
 			if(Time.timeScale!=0 && Time.timeScale!=0.5f){
-			// Only the first touch is cast, even when a later touch set the flag.
-			Ray ray=Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
+			// The last touch is cast, the same touch that set the flag.
+			Ray ray=Camera.main.ScreenPointToRay (Input.GetTouch(Input.touchCount - 1).position);
 			RaycastHit hit;
 			if(Physics.Raycast(ray,out hit)){
 				// The name of the transform that was hit must match exactly; a collider on a child
