@@ -91,10 +91,12 @@ public class Level41_Kontrol : MonoBehaviour
     void Update()
     {     
 
+		Vector2 secilen = Vector2.zero;
 		foreach (var touch in Input.touches) {
 			// Touch positions are in screen pixels with the origin at the bottom-left, while the
 			// rectangles start at y = 0, so each area covers a strip along the bottom edge of the
 			// screen.
+			secilen = touch.position;
 			if (sagalan.Contains(touch.position)||solalan.Contains(touch.position))
 			{
 				degissinmi=false;
@@ -117,9 +119,8 @@ public class Level41_Kontrol : MonoBehaviour
 	        // including other slow values, still allows picking.
 	        if (Time.timeScale != 0f && Time.timeScale != 0.5f)
 	        {
-	            // The ray always uses touch 0, even when a different touch was the one that passed
-	            // the area test above.
-	            Ray ray = Camera.main.ScreenPointToRay((Vector3)Input.GetTouch(0).position);
+	            // The ray uses the last touch, the one that decided the area test above.
+	            Ray ray = Camera.main.ScreenPointToRay((Vector3)secilen);
 	            RaycastHit hit;
 	            if (Physics.Raycast(ray, out hit))
 	            {
