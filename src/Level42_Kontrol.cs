@@ -87,6 +87,7 @@ float ekono = Screen.width / 25;
 }
 
 void Update () {
+            Vector2 dokunmaNoktasi = Vector2.zero;
             foreach (Touch touch in Input.touches) {
         // Touch.position has its origin at the bottom-left, so rects with y = 0 cover areas along
         // the bottom edge of the screen. A touch inside either area does not count as a vehicle
@@ -97,6 +98,7 @@ void Update () {
         }
         else {
         	  degissinmi = true;
+        	  dokunmaNoktasi = touch.position;
         }
     }
     // degissinmi holds the result for the last touch in the loop and keeps its value on frames
@@ -105,9 +107,9 @@ void Update () {
        // Selection is blocked while timeScale is 0 or exactly 0.5, so the vehicle cannot be
        // switched in those states.
        if (Time.timeScale != 0 && Time.timeScale != 0.5f) {
-        // The ray uses touch 0, while the control-area check above ends with the last touch in the
-        // list.
-        Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+        // The ray uses the same touch that the control-area check above ended with, the last touch
+        // in the list.
+        Ray ray = Camera.main.ScreenPointToRay(dokunmaNoktasi);
 			 RaycastHit hit;
 				if(Physics.Raycast(ray, out hit))
 			 {
