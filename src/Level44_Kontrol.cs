@@ -141,10 +141,11 @@ public class Level44_Kontrol : MonoBehaviour {
 	void Update () 
 	{
 		// Only the last touch in the list decides degissinmi, because each pass overwrites the
-		// value. The raycast below still uses touch 0. With two fingers down, a press on a
-		// reserved area can therefore still let another touch select a vehicle, or block it.
+		// value. The raycast below uses the position of that same touch.
+		Vector2 secilenKonum = Vector2.zero;
 		foreach(Touch dokunma in Input.touches)
 		{
+			secilenKonum = dokunma.position;
 			if(sagalan.Contains(dokunma.position) || solalan.Contains(dokunma.position))
 			{
 				degissinmi = false;
@@ -163,7 +164,7 @@ public class Level44_Kontrol : MonoBehaviour {
 			// scale, including other slow values, still allows selection.
 			if(Time.timeScale!= 0 && Time.timeScale != 0.5f)
 			{
-				Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+				Ray ray = Camera.main.ScreenPointToRay(secilenKonum);
 				RaycastHit hit;
 				
 				// Selection matches the exact name of the transform that holds the hit collider. A
