@@ -137,10 +137,10 @@ public class Level45_Kontrol : MonoBehaviour
 			}
 		}
 		// Selection is blocked while time is stopped or running at half speed. The raycast uses
-		// touch 0 even though the flag came from the last touch.
+		// the last touch, the same one the flag came from.
 		if (this.degissinmi && Input.touchCount > 0 && (Time.timeScale != 0f && Time.timeScale != 0.5f))
 		{
-			Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+			Ray ray = Camera.main.ScreenPointToRay(touches[touches.Length - 1].position);
 			RaycastHit raycastHit;
 			if (Physics.Raycast(ray, out raycastHit))
 			{
