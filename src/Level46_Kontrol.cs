@@ -128,10 +128,10 @@ public class Level46_Kontrol : MonoBehaviour {
 			if(Time.timeScale != 0 && Time.timeScale != 0.5f){
 				
 				
-				// Only the first touch is raycast, even when the loop above judged a different
-				// touch. A hit on any object whose name is not one of the six vehicle names leaves
+				// Only the last touch is raycast, the same touch the loop above judged. A hit on
+				// any object whose name is not one of the six vehicle names leaves
 				// the current selection unchanged.
-				Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+				Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 				RaycastHit hit;
 				if (Physics.Raycast(ray,out hit)){
 					if (hit.transform.name=="otobus1"){
