@@ -109,8 +109,9 @@ public class Level48_Kontrol : MonoBehaviour {
 	
 	void Update()
 	{
-	    // Only the last touch in the list decides the flag, so with several fingers down a tap on
-	    // a vehicle counts only when the final touch lies outside both control areas.
+	    // The first touch found outside both control areas sets the flag and gives the point used
+	    // for the ray; only when every touch lies on the controls is the flag cleared.
+	    Vector2 dokunmaNoktasi = Vector2.zero;
 	    foreach (Touch touch in Input.touches) 
         {
      		if (sagalan.Contains(touch.position) || solalan.Contains(touch.position)) 
@@ -120,6 +121,8 @@ public class Level48_Kontrol : MonoBehaviour {
 			else 
 			{
 				degissinmi=true;
+				dokunmaNoktasi = touch.position;
+				break;
             }
 			
         }
@@ -133,9 +136,8 @@ public class Level48_Kontrol : MonoBehaviour {
 			{
 				Ray raydan;
 	            RaycastHit raycasthit;
-	            // The ray starts from the first touch, even though the flag above was set from the
-	            // last one.
-	            raydan = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+	            // The ray starts from the touch that set the flag above.
+	            raydan = Camera.main.ScreenPointToRay(dokunmaNoktasi);
 				
 				 
     
