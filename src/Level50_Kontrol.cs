@@ -108,18 +108,22 @@ public class Level50_Kontrol : MonoBehaviour {
 
 	void Update()
 	{
-		// Only the last touch in the list decides degissinmi. With two fingers down, a tap on a
-		// vehicle can still count when the other finger is on a control area, as long as the
-		// vehicle touch comes last.
+		// Any touch outside the control areas sets degissinmi, whatever its place in the list,
+		// and its position is kept for the raycast.
+		bool secimVar = false;
+		Vector2 secimNoktasi = Vector2.zero;
 		foreach(Touch hand in Input.touches)
 		{
 			if(sagalan.Contains(hand.position)|| solalan.Contains(hand.position))
 			{
-				degissinmi = false;
+				if(!secimVar)
+					degissinmi = false;
 			}
 			else
 			{
 				degissinmi = true;
+				secimVar = true;
+				secimNoktasi = hand.position;
 			}
 		}
 		
@@ -131,9 +135,8 @@ public class Level50_Kontrol : MonoBehaviour {
 			// are assumed to mark paused or special states set elsewhere.
 			if(Time.timeScale != 0 && Time.timeScale != 0.5f)
 			{
-				// The ray is cast from the first touch, which need not be the touch that set
-				// degissinmi.
-				Ray ray = Camera.main.ScreenPointToRay ( Input.GetTouch(0).position);	
+				// The ray is cast from the touch that set degissinmi.
+				Ray ray = Camera.main.ScreenPointToRay ( secimNoktasi);	
 				
 				RaycastHit hit;
 				if ( Physics.Raycast (ray, out hit))
