@@ -85,19 +85,21 @@ public class Level8_Kontrol : MonoBehaviour {
 		
 		// Only the last touch in the array decides degissinmi. When there are no touches, the
 		// previous frame's value stays.
+		Vector2 secimNoktasi = Vector2.zero;
 		foreach (Touch dokunus in Input.touches) {
 			if (sagalan.Contains (dokunus.position) || solalan.Contains (dokunus.position)) {
 				degissinmi = false;
 			} else {
 				degissinmi = true;
+				secimNoktasi = dokunus.position;
 			}
 		}
 		
 		if (degissinmi && Input.touchCount > 0) {
 			// Selection is blocked only when timeScale equals exactly 0 or 0.5.
 			if (Time.timeScale != 0 && Time.timeScale != 0.5f) {
-				// Touch 0 is raycast, which may not be the touch the area check evaluated.
-				Ray airPlanes = Camera.main.ScreenPointToRay (Input.GetTouch (0).position);
+				// The raycast uses the same touch the area check evaluated last.
+				Ray airPlanes = Camera.main.ScreenPointToRay (secimNoktasi);
 				RaycastHit kursisecici;
 				// The number assigned here must match the case below that enables the same car.
 				// Note that sedan2 is 2 and pickup1 is 4, which differs from Level7's mapping.
