@@ -123,10 +123,10 @@ public class Level9_Kontrol : MonoBehaviour {
 		if(degissinmi && Input.touchCount > 0)
 		{	if(Time.timeScale != 0 && Time.timeScale != 0.5f)
 			{
-				// Only the first touch is raycast. The hit is matched by GameObject name, so
-				// renaming a car in the scene breaks selection. A hit on anything else leaves
-				// kontrol unchanged.
-				Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+				// The last touch, the one that set the flag, is raycast. The hit is matched by
+				// GameObject name, so renaming a car in the scene breaks selection. A hit on
+				// anything else leaves kontrol unchanged.
+				Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 				RaycastHit hit;		
 					if (Physics.Raycast(ray, out hit))
 					{
