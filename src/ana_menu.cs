@@ -168,7 +168,7 @@ public class ana_menu : MonoBehaviour {
 	}
 	
 	
-	void FixedUpdate () {
+	void Update () {
 		dokunmaSayisi=Input.touchCount;
 		
 		for(int j=0;j<dokunmaSayisi;j++){
