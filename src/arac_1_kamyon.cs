@@ -569,6 +569,21 @@ Teker10.brakeTorque = 0;
 
 
 	
+	// Past either speed cap the motor torque is released.
+	if((gaz==1 && OnSolTeker.rpm>120) || (geri==1 && OnSolTeker.rpm<-100))
+	{
+	OnSolTeker.motorTorque = 0;
+	OnSagTeker.motorTorque = 0;
+	Teker3.motorTorque = 0;
+	 Teker4.motorTorque = 0;
+ Teker5.motorTorque = 0;
+	Teker6.motorTorque = 0;
+	 Teker7.motorTorque = 0;
+	 Teker8.motorTorque = 0;
+	 Teker9.motorTorque = 0;
+	Teker10.motorTorque = 0;
+	}
+	
 	// With no touches at all, every input flag is cleared.
 	if (dokunmaSayisi==0)
 	{
