@@ -147,9 +147,8 @@ public class arac_1_klasik : MonoBehaviour
 			
 			
 			
-			// Only a touch in the Moved phase counts. A finger held still on a button is neither
-			// Moved nor Ended, so it changes no flag that frame.
-			if(GUITEX_ileri.HitTest(dokunma.position) && dokunma.phase == TouchPhase.Moved  && GUITEX_ileri.enabled)
+			// Each pedal counts a touch that begins, moves or is held still.
+			if(GUITEX_ileri.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Moved || dokunma.phase == TouchPhase.Began || dokunma.phase == TouchPhase.Stationary) && GUITEX_ileri.enabled)
 			{
 				// Ekrana dokunuldugunda ses artýþý
 				if(PlayerPrefs.GetInt("sessecimi") == 1)
@@ -208,7 +207,7 @@ public class arac_1_klasik : MonoBehaviour
 				gaz=1;
 				geri=0;
 			}
-			else if(GUITEX_geri.HitTest(dokunma.position) && dokunma.phase == TouchPhase.Moved && GUITEX_geri.enabled)
+			else if(GUITEX_geri.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Moved || dokunma.phase == TouchPhase.Began || dokunma.phase == TouchPhase.Stationary) && GUITEX_geri.enabled)
 			{
 				if(PlayerPrefs.GetInt("sessecimi") == 1)
 				{
@@ -270,7 +269,7 @@ public class arac_1_klasik : MonoBehaviour
 				geri=1;
 				gaz=0;
 			}
-			if(GUITEX_fren.HitTest(dokunma.position) && dokunma.phase == TouchPhase.Moved && GUITEX_fren.enabled)
+			if(GUITEX_fren.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Moved || dokunma.phase == TouchPhase.Began || dokunma.phase == TouchPhase.Stationary) && GUITEX_fren.enabled)
 			{
 				if(PlayerPrefs.GetInt("sessecimi") == 1)
 				{
