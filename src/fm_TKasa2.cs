@@ -170,8 +170,10 @@ public class fm_TKasa2 : MonoBehaviour {
 		
 		// Only the last touch in the list decides the flag, and the flag keeps its value between
 		// frames.
+		Vector2 dokunus = Vector2.zero;
 		foreach (Touch tappositions in Input.touches) 
 		{
+		    dokunus = tappositions.position;
 		    if (sagalan.Contains(tappositions.position)==true || solalan.Contains(tappositions.position)==true)
 		    {
 				degissinmi=false;
@@ -187,9 +189,8 @@ public class fm_TKasa2 : MonoBehaviour {
 			// comparison only matches a timeScale of exactly 0 or 0.5.
 			if(Time.timeScale!=0 && Time.timeScale!=0.5)
 			{
-		       // The ray is always cast from the first touch, even when the flag was set by a
-		       // later one.
-		       Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+		       // The ray is cast from the same touch that set the flag.
+		       Ray ray = Camera.main.ScreenPointToRay(dokunus);
 			   RaycastHit hit;
 		       if (Physics.Raycast(ray,out hit ))
 		       {
