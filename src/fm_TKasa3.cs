@@ -183,8 +183,8 @@ public class fm_TKasa3 : MonoBehaviour {
 			// allows it.
 			if(Time.timeScale!=0 && Time.timeScale!=0.5)
 			{
-		       // The raycast uses touch 0 no matter which touch set the flag.
-		       Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+		       // The raycast uses the last touch, the same one that set the flag.
+		       Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 			   RaycastHit hit;
 		       if (Physics.Raycast(ray,out hit ))
 		       {
