@@ -46,6 +46,7 @@ public class fm_TKasa4 : MonoBehaviour {
 	private Rect sagalan;
 	private Rect solalan;
 	private bool degissinmi;
+	private Vector2 dokunmaKonumu;
 
 	// Use this for initialization
 	void Start () {
@@ -183,8 +184,10 @@ public class fm_TKasa4 : MonoBehaviour {
 			if(sagalan.Contains (touch.position) || solalan.Contains (touch.position)) {
 				degissinmi =false;
 			}
-			else
+			else{
 				degissinmi=true;
+				dokunmaKonumu = touch.position;
+			}
 		}
 
 		if(degissinmi == true && Input.touchCount > 0){
@@ -193,8 +196,8 @@ public class fm_TKasa4 : MonoBehaviour {
 			// only those two values.
 			if(Time.timeScale != 0 && Time.timeScale !=0.5f){
 
-			// The ray always uses the first touch, even when the flag came from a different touch.
-			Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+			// The ray uses the position of the touch that set the flag.
+			Ray ray = Camera.main.ScreenPointToRay(dokunmaKonumu);
 			RaycastHit hit;
 			
 			if(Physics.Raycast(ray, out hit))
