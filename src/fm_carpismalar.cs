@@ -72,8 +72,8 @@ void Start()
   efekt2.particleSystem.Stop();    
   efekt4.particleSystem.Stop(); 
   
-  // A separate source is added here, but the warnings below play through the object's own audio
-  // component instead.
+  // A separate source is added here, and the warnings below play through it rather than the
+  // object's own audio component.
   audioSource2 = gameObject.AddComponent<AudioSource>();
   audioSource2.priority = 0;
 
@@ -103,12 +103,12 @@ if(carpan_nesne.gameObject.tag == "ARAC" || carpan_nesne.gameObject.tag =="Park 
   
   if(uyarisec ==1)
     {   
-        audio.PlayOneShot(uyari1,0.1f);
+        audioSource2.PlayOneShot(uyari1,0.1f);
     }
     
     if(uyarisec ==2)
     {   
-        audio.PlayOneShot(uyari2,0.1f);
+        audioSource2.PlayOneShot(uyari2,0.1f);
     }
     
 // Sounds play on every hit, but bursts are throttled: a hit 1.0 s after the last burst plays only

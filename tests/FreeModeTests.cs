@@ -273,13 +273,14 @@ public class FreeModeTests
 	{
 		PlayerPrefs.SetInt("dilsecimi", 2);
 		Rig();
-		GameObject car = Play.Build("sedan", g => { g.AddComponent<AudioSource>(); g.AddComponent<fm_carpismalar>(); });
+		// A vehicle not driven: the scene script turned its own sound source off.
+		GameObject car = Play.Build("sedan", g => { g.AddComponent<AudioSource>().enabled = false; g.AddComponent<fm_carpismalar>(); });
 		GameObject other = new GameObject("kamyon1", typeof(BoxCollider)) { tag = "Park Araci" };
 		Host.Frame();
 		fm_carpismalar c = car.GetComponent<fm_carpismalar>();
 		Collision hit = new Collision { collider = other.GetComponent<Collider>(), contacts = new[] { new ContactPoint { point = new Vector3(1, 2, 3) } } };
 		car.SendMessage("OnCollisionEnter", hit);
-		Assert.Contains(car.GetComponent<AudioSource>().Played.Single().name, new[] { "uyari1", "uyari2" });
+		Assert.Contains(c.audioSource2.Played.Single().name, new[] { "uyari1", "uyari2" });
 		Assert.DoesNotContain(new[] { c.efekt1, c.efekt2, c.efekt4 }, e => e.activeSelf);
 		Play.Frames(130);
 		car.SendMessage("OnCollisionEnter", hit);
