@@ -102,52 +102,52 @@ public class gorevbasari : MonoBehaviour {
 		// Cleared while a pulse runs so Update does not start overlapping copies; set again at the
 		// end to allow the next one.
 		buyukucul = false;
-		// WaitForSeconds uses scaled time, while Update sets Time.timeScale to 0.
-		yield return new WaitForSeconds (0.022f);
+		// Waits use real time, since Update sets Time.timeScale to 0.
+		yield return StartCoroutine (bekle (0.022f));
 		anim = 2*selim;
 		animeksi = 1*selim;
 		ilerle.color =new Color32(172,255,224,104);
-		yield return new WaitForSeconds (0.022f);
+		yield return StartCoroutine (bekle (0.022f));
 		anim = 4*selim;
 		animeksi =2*selim;
 		ilerle.color =new Color32(162,255,224,108);
-		yield return new WaitForSeconds (0.022f);
+		yield return StartCoroutine (bekle (0.022f));
 		anim = 6*selim;
 		animeksi =3*selim;
 		ilerle.color =new Color32(152,255,224,112);
-		yield return new WaitForSeconds (0.022f);
+		yield return StartCoroutine (bekle (0.022f));
 		anim = 8*selim;
 		animeksi =4*selim;	
 		ilerle.color =new Color32(142,255,224,116);	
-		yield return new WaitForSeconds (0.022f);
+		yield return StartCoroutine (bekle (0.022f));
 		anim = 10*selim;
 		animeksi =5*selim;
 		ilerle.color =new Color32(172,255,224,120);
-		yield return new WaitForSeconds (0.022f);
+		yield return StartCoroutine (bekle (0.022f));
 		anim = 12*selim;
 		animeksi =6*selim;
 		ilerle.color =new Color32(172,255,224,124);
-		yield return new WaitForSeconds (0.022f);
+		yield return StartCoroutine (bekle (0.022f));
 		anim = 14*selim;
 		animeksi =7*selim;
 		ilerle.color =new Color32(172,255,224,128);
-		yield return new WaitForSeconds (0.022f);
+		yield return StartCoroutine (bekle (0.022f));
 		anim = 12*selim;
 		animeksi =6*selim;
 		ilerle.color =new Color32(172,255,224,124);
-		yield return new WaitForSeconds (0.022f);
+		yield return StartCoroutine (bekle (0.022f));
 		anim = 10*selim;
 		animeksi =5*selim;
 		ilerle.color =new Color32(172,255,224,120);
-		yield return new WaitForSeconds (0.022f);
+		yield return StartCoroutine (bekle (0.022f));
 		anim = 8*selim;
 		animeksi =4*selim;	
 		ilerle.color =new Color32(172,255,224,116);		
-		yield return new WaitForSeconds (0.022f);
+		yield return StartCoroutine (bekle (0.022f));
 		anim = 6*selim;
 		animeksi =3*selim;
 		ilerle.color =new Color32(172,255,224,112);
-		yield return new WaitForSeconds (0.022f);
+		yield return StartCoroutine (bekle (0.022f));
 		anim = 4*selim;
 		// With selim at 2, every step is doubled, for example anim 28 at the peak.
 		animeksi =2*selim;
@@ -155,6 +155,13 @@ public class gorevbasari : MonoBehaviour {
 		buyukucul = true;
 	}}
 	
+	private IEnumerator bekle (float sure)
+	{
+		float bitis = Time.realtimeSinceStartup + sure;
+		while (Time.realtimeSinceStartup < bitis)
+			yield return null;
+	}
+
 	void Start () {
 
 

@@ -18,6 +18,7 @@ namespace UnityEngine
 		internal static readonly List<Behaviour> behaviours = new List<Behaviour>();
 		static readonly List<KeyValuePair<Object, float>> doomed = new List<KeyValuePair<Object, float>>();
 		static float fixedClock;
+		static int frameCount;
 		internal static object pendingLevel;
 
 		// What Application.OpenURL was asked to open, oldest first.
@@ -52,6 +53,7 @@ namespace UnityEngine
 		public static void Frame(params Touch[] touches)
 		{
 			Input.touches = touches;
+			frameCount++;
 			Time.Advance(FrameTime);
 			StartAll();
 			fixedClock += Time.deltaTime;
@@ -66,7 +68,7 @@ namespace UnityEngine
 			Each("Update");
 			// Coroutines go on while their object is active, whether or not their behaviour is enabled.
 			foreach (MonoBehaviour m in behaviours.OfType<MonoBehaviour>().Where(b => !b.destroyed && b.gameObject.activeInHierarchy).ToList())
-				foreach (Coroutine c in m.coroutines.ToList()) if (Time.time >= c.wakeAt && (c.waitingFor == null || c.waitingFor.done)) Step(c);
+				foreach (Coroutine c in m.coroutines.ToList()) if (frameCount >= c.wakeFrame && Time.time >= c.wakeAt && (c.waitingFor == null || c.waitingFor.done)) Step(c);
 			Each("LateUpdate");
 			GUI.BeginFrame();
 			Each("OnGUI");
@@ -106,7 +108,9 @@ namespace UnityEngine
 			}
 			object y = c.routine.Current;
 			c.waitingFor = y as Coroutine;
-			c.wakeAt = Time.time + (y is WaitForSeconds ? ((WaitForSeconds)y).seconds : 1e-6f);
+			// Any yield goes on in a later frame; a wait in seconds also needs that much scaled time.
+			c.wakeFrame = frameCount + 1;
+			c.wakeAt = Time.time + (y is WaitForSeconds ? ((WaitForSeconds)y).seconds : 0);
 			if (y is IEnumerator) c.waitingFor = c.owner.StartCoroutine((IEnumerator)y);
 		}
 
@@ -202,6 +206,7 @@ namespace UnityEngine
 		static float frameDelta;
 		internal static bool inFixedStep;
 		public static float time { get; private set; }
+		public static float realtimeSinceStartup { get; private set; }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
 		public static float deltaTime { get { return inFixedStep ? fixedDeltaTime : frameDelta; } }
 		public static float timeScale { get { return scale; } set { scale = value < 0 ? 0 : value; } }
@@ -210,9 +215,10 @@ namespace UnityEngine
 		{
 			frameDelta = real * scale;
 			time += frameDelta;
+			realtimeSinceStartup += real;
 		}
 
-		internal static void Reset() { scale = 1; frameDelta = 0; time = 0; fixedDeltaTime = 0.02f; }
+		internal static void Reset() { scale = 1; frameDelta = 0; time = 0; realtimeSinceStartup = 0; fixedDeltaTime = 0.02f; }
 	}
 
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }

@@ -272,6 +272,7 @@ namespace UnityEngine
 		internal IEnumerator routine;
 		internal MonoBehaviour owner;
 		internal float wakeAt;
+		internal int wakeFrame;
 		internal Coroutine waitingFor;
 		internal bool done;
 	}
