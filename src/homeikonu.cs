@@ -23,7 +23,7 @@ public class homeikonu : MonoBehaviour
 
 	}
 	
-	void FixedUpdate ()
+	void Update ()
     {
 
 
