@@ -192,7 +192,7 @@ if (Physics.Raycast (ray, out hit)) {
 		
 		Touch dokunma1=Input.GetTouch(i);
 		// Each finger lifted over the panel advances one page, so two fingers can skip a page.
-		if(yonerge1.HitTest(dokunma1.position) && dokunma1.phase==TouchPhase.Ended){
+		if(yoner<5 && yonerge1.HitTest(dokunma1.position) && dokunma1.phase==TouchPhase.Ended){
 			yoner++;}
 	}
 switch(yoner){
