@@ -100,6 +100,7 @@ public class Level49_Kontrol : MonoBehaviour {
 	void Update()
 	{
 	    // Each touch overwrites the flag, so only the last touch in the list counts.
+	    Vector2 secilenDokunma = Vector2.zero;
 	    foreach (Touch touch in Input.touches) 
         {
      		if (sagalan.Contains(touch.position) || solalan.Contains(touch.position)) 
@@ -109,6 +110,7 @@ public class Level49_Kontrol : MonoBehaviour {
 			else 
 			{
 				degissinmi=true;
+				secilenDokunma = touch.position;
             }
 			
         }
@@ -121,8 +123,8 @@ public class Level49_Kontrol : MonoBehaviour {
 			{
 				Ray raydan;
 	            RaycastHit raycasthit;
-	            // The ray is built from touch 0, not from the touch that set the flag.
-	            raydan = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+	            // The ray is built from the touch that set the flag.
+	            raydan = Camera.main.ScreenPointToRay(secilenDokunma);
 				
 				 
     
