@@ -116,7 +116,7 @@ public class arac_1_midibus : MonoBehaviour
 			
 			
 			
-			if(GUITEX_ileri.HitTest(dokunma.position) && dokunma.phase == TouchPhase.Moved  && GUITEX_ileri.enabled)
+			if(GUITEX_ileri.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Moved || dokunma.phase == TouchPhase.Began || dokunma.phase == TouchPhase.Stationary) && GUITEX_ileri.enabled)
 			{
 				// Ekrana dokunuldugunda ses artýþý
 				if(PlayerPrefs.GetInt("sessecimi") == 1)
@@ -173,7 +173,7 @@ public class arac_1_midibus : MonoBehaviour
 				gaz=1;
 				geri=0;
 			}
-			else if(GUITEX_geri.HitTest(dokunma.position) && dokunma.phase == TouchPhase.Moved && GUITEX_geri.enabled)
+			else if(GUITEX_geri.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Moved || dokunma.phase == TouchPhase.Began || dokunma.phase == TouchPhase.Stationary) && GUITEX_geri.enabled)
 			{
 				if(PlayerPrefs.GetInt("sessecimi") == 1)
 				{
@@ -233,7 +233,7 @@ public class arac_1_midibus : MonoBehaviour
 				geri=1;
 				gaz=0;
 			}
-			if(GUITEX_fren.HitTest(dokunma.position) && dokunma.phase == TouchPhase.Moved && GUITEX_fren.enabled)
+			if(GUITEX_fren.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Moved || dokunma.phase == TouchPhase.Began || dokunma.phase == TouchPhase.Stationary) && GUITEX_fren.enabled)
 			{
 				if(PlayerPrefs.GetInt("sessecimi") == 1)
 				{

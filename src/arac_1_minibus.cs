@@ -108,13 +108,13 @@ public class arac_1_minibus : MonoBehaviour
 		Vector2 testPos = joyObj.position;
 
 		dokunmaSayisi = Input.touchCount;
-		// Every touch is checked each frame. Only a moving touch over an enabled button counts, so
-		// a finger held still sets no flag.
+		// Every touch is checked each frame. A touch that begins, moves or is held still over an
+		// enabled button counts.
 		for (int i = 0; i < dokunmaSayisi; i++)
 		{
 			Touch dokunma = Input.GetTouch(i);
 
-			if (GUITEX_ileri.HitTest(dokunma.position) && dokunma.phase == TouchPhase.Moved && GUITEX_ileri.enabled)
+			if (GUITEX_ileri.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Moved || dokunma.phase == TouchPhase.Began || dokunma.phase == TouchPhase.Stationary) && GUITEX_ileri.enabled)
 			{
 				if (PlayerPrefs.GetInt("sessecimi") == 1)
 				{
@@ -172,7 +172,7 @@ public class arac_1_minibus : MonoBehaviour
 				gaz = 1;
 				geri = 0;
 			}
-			else if (GUITEX_geri.HitTest(dokunma.position) && dokunma.phase == TouchPhase.Moved && GUITEX_geri.enabled)
+			else if (GUITEX_geri.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Moved || dokunma.phase == TouchPhase.Began || dokunma.phase == TouchPhase.Stationary) && GUITEX_geri.enabled)
 			{
 				if (PlayerPrefs.GetInt("sessecimi") == 1)
 				{
@@ -235,7 +235,7 @@ public class arac_1_minibus : MonoBehaviour
 			}
 			// Braking is tested separately from forward and reverse, so one pass over the touches
 			// can both set a drive flag and brake.
-			if (GUITEX_fren.HitTest(dokunma.position) && dokunma.phase == TouchPhase.Moved && GUITEX_fren.enabled)
+			if (GUITEX_fren.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Moved || dokunma.phase == TouchPhase.Began || dokunma.phase == TouchPhase.Stationary) && GUITEX_fren.enabled)
 			{
 				if (PlayerPrefs.GetInt("sessecimi") == 1)
 				{

@@ -91,9 +91,9 @@ public class arac_1_minikamyon : MonoBehaviour
 		{
 			Touch dokunma = Input.GetTouch(i);
 
-			// Only a moving touch over an enabled button counts. Forward and reverse are exclusive
-			// for one touch, and the brake is checked separately.
-			if (GUITEX_ileri.HitTest(dokunma.position) && dokunma.phase == TouchPhase.Moved && GUITEX_ileri.enabled)
+			// A touch that begins, moves or is held still over an enabled button counts. Forward and
+			// reverse are exclusive for one touch, and the brake is checked separately.
+			if (GUITEX_ileri.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Moved || dokunma.phase == TouchPhase.Began || dokunma.phase == TouchPhase.Stationary) && GUITEX_ileri.enabled)
 			{
 				if (PlayerPrefs.GetInt("sessecimi") == 1)
 				{
@@ -150,7 +150,7 @@ public class arac_1_minikamyon : MonoBehaviour
 				gaz = 1;
 				geri = 0;
 			}
-			else if (GUITEX_geri.HitTest(dokunma.position) && dokunma.phase == TouchPhase.Moved && GUITEX_geri.enabled)
+			else if (GUITEX_geri.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Moved || dokunma.phase == TouchPhase.Began || dokunma.phase == TouchPhase.Stationary) && GUITEX_geri.enabled)
 			{
 				if (PlayerPrefs.GetInt("sessecimi") == 1)
 				{
@@ -211,7 +211,7 @@ public class arac_1_minikamyon : MonoBehaviour
 				geri = 1;
 				gaz = 0;
 			}
-			if (GUITEX_fren.HitTest(dokunma.position) && dokunma.phase == TouchPhase.Moved && GUITEX_fren.enabled)
+			if (GUITEX_fren.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Moved || dokunma.phase == TouchPhase.Began || dokunma.phase == TouchPhase.Stationary) && GUITEX_fren.enabled)
 			{
 				if (PlayerPrefs.GetInt("sessecimi") == 1)
 				{

@@ -297,11 +297,11 @@ public class DrivingTests
 		Assert.Equal(pitch, d.audio.pitch, 3);
 	}
 
-	// The minibus family (minikamyon, minibus, midibus, klasik) acts on a sliding finger only.
+	// The minibus family (minikamyon, minibus, midibus, klasik) acts on a sliding finger and on a still one.
 	[Theory]
 	[InlineData(TouchPhase.Moved, 90)]
-	[InlineData(TouchPhase.Stationary, 0)]
-	public void MiniTruckDrivesOnASlidingFingerNotAStillOne(TouchPhase phase, float torque)
+	[InlineData(TouchPhase.Stationary, 90)]
+	public void MiniTruckDrivesOnASlidingOrAStillFinger(TouchPhase phase, float torque)
 	{
 		arac_1_minikamyon m = Scene<arac_1_minikamyon>();
 		Hold("Btn_ileri", 2, phase);
