@@ -136,8 +136,8 @@ void Start () {
 			}
 	}
 	
-	    // Picking is gated on degissinmi, which comes from the last touch, but the ray below
-	    // always uses touch 0.
+	    // Picking is gated on degissinmi, which comes from the last touch, and the ray below
+	    // uses that same touch.
 	    if(degissinmi&&Input.touchCount>0)
 		{
 	
@@ -148,7 +148,7 @@ void Start () {
 			RaycastHit carpilansey;
 			// Casts from the main camera through the tap point; only hits whose transform name
 			// matches a car below change the selection.
-			raymesaji=Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+			raymesaji=Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 		
 		
 		if(Physics.Raycast(raymesaji, out carpilansey))

@@ -87,8 +87,8 @@ public class Level12_Kontrol : MonoBehaviour {
 			// While time is stopped or at half speed, taps are ignored for car selection.
 			if(Time.timeScale != 0 && Time.timeScale != 0.5f)
 			{
-				// The ray uses touch 0 regardless of which touch set the flag.
-				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch (0).position);
+				// The ray uses the last touch, the same one that set the flag.
+				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch (Input.touchCount - 1).position);
 				RaycastHit hit;
 				if (Physics.Raycast (ray, out hit)) 
 				{

@@ -122,14 +122,13 @@ bool degissinmi;
 			}
   		    }
 
-				// Even when the last touch is outside the control areas, the ray is cast from
-				// touch 0, which may be a touch inside them.
+				// The ray is cast from the last touch, the same one that decided degissinmi.
 				if(degissinmi&&Input.touchCount>0)
 				{			  
 	 			  // Selection is blocked while time is stopped (0) or at 0.5.
 	 			  if(Time.timeScale!=0&&Time.timeScale!=0.5f)
 			      {			
-				        Ray yok=Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+				        Ray yok=Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 
 				        RaycastHit raychit;
 				        // The name of the nearest hit is compared with the car names. Hitting a

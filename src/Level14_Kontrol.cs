@@ -105,7 +105,7 @@ using UnityEngine;
 	void  Update ()
 	{
 		// The flag ends up holding the result for the last touch in the array. The raycast below
-		// uses touch 0.
+		// uses that same touch.
 		foreach (Touch t in Input.touches) {
 			
 			if (sagalan.Contains (t.position) || solalan.Contains (t.position)) {
@@ -126,7 +126,7 @@ using UnityEngine;
 				// The ray goes from the main camera through the touch point. Only a hit on a
 				// collider whose own transform has exactly one of the seven names changes the
 				// selection, so a hit on a child object or on anything else keeps the current car.
-				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch (0).position);
+				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch (Input.touchCount - 1).position);
 				RaycastHit raycat;
 				if (Physics.Raycast (ray, out raycat)) {
 				

@@ -103,7 +103,7 @@ public class Level15_Kontrol : MonoBehaviour {
 
 		//poster büyütme üzerinde dokunmayı engelleme
 		foreach(Touch touch in Input.touches){
-			// The flag is set by the last touch in the list, while the raycast below uses touch 0.
+			// The flag is set by the last touch in the list, and the raycast below uses that touch.
 			// With no touches the flag keeps its previous value, but the touchCount check below
 			// then blocks selection anyway.
 			if (sagalan.Contains(touch.position)||solalan.Contains(touch.position))
@@ -117,7 +117,7 @@ public class Level15_Kontrol : MonoBehaviour {
 			if (Time.timeScale != 0 && Time.timeScale != 0.5f)
 			{
 				//HANGİ ARAÇ TIKLANDIYSA GÖREV ONA VERİLİYOR
-				Ray r1 = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+				Ray r1 = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 				RaycastHit rh1 = new RaycastHit();
 				// Only the object that owns the hit collider is compared by name. A collider on a
 				// child with another name selects nothing. A hit on an unlisted object leaves

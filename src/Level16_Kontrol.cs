@@ -85,7 +85,7 @@ public class Level16_Kontrol : MonoBehaviour {
 			if (Time.timeScale != 0 && Time.timeScale != 0.5f)
 			{
 				//HANGİ ARAÇ TIKLANDIYSA GÖREV ONA VERİLİYOR
-				Ray r1 = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+				Ray r1 = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 				RaycastHit rh1 = new RaycastHit();
 				// An unlisted hit object keeps the current selection.
 				if (Physics.Raycast(r1, out rh1))

@@ -87,12 +87,12 @@ public class Level17_Kontrol : MonoBehaviour {
 				degissinmi = true;
 			}
 		}
-		// The ray uses touch 0 even when it was a later touch that passed the panel test.
+		// The ray uses the last touch, the same one that decided the panel test.
 		if (degissinmi && Input.touchCount > 0){
 			if (Time.timeScale != 0 && Time.timeScale != 0.5f){
 				if (true){
 					RaycastHit hit;
-					var ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+					var ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 					if (Physics.Raycast (ray,out hit)){
 						// Hits are matched by object name, so the scene objects must keep these
 						// exact names; a hit on anything else keeps the current selection.

@@ -86,7 +86,7 @@ public class Level18_Kontrol : MonoBehaviour {
 			if (Time.timeScale != 0 && Time.timeScale != 0.5f){
 				if (true){
 					RaycastHit hit;
-					var ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+					var ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 					if (Physics.Raycast (ray,out hit)){
 						// Matching is done on object name, so renaming a vehicle in the scene
 						// stops it from being selectable.

@@ -125,8 +125,8 @@ void Update ()
         if (Time.timeScale != 0 && Time.timeScale != 0.5f)
         {
 
-            // The ray uses only the first touch, even though the zone check looked at all of them.
-            Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);								
+            // The ray uses the last touch, the same one that decided the zone check.
+            Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);								
             RaycastHit hit;							
             // A hit on any object not named after a vehicle leaves the current choice unchanged.
             if (Physics.Raycast (ray, out hit))							

@@ -115,8 +115,7 @@ bool degissinmi;
 	RaycastHit hit;
 	foreach (Touch theTouch in Input.touches)
 		{		
-			// Only the last touch in the list decides, so one touch on a control area with another
-			// elsewhere can still count as a vehicle tap.
+			// Only the last touch in the list decides, and the ray below uses that same touch.
 			if(sagalan.Contains(theTouch.position) || solalan.Contains(theTouch.position))
 			{
 			degissinmi=false;
@@ -129,8 +128,8 @@ bool degissinmi;
 	
 	// Taps are ignored while time is stopped or at half speed.
 	if(Time.timeScale!=0 && Time.timeScale!=0.5f){
-// The ray uses the first touch, not the one tested against the control areas.
-Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
+// The ray uses the last touch, the same one that decided the flag.
+Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(Input.touchCount - 1).position);
 if (Physics.Raycast (ray, out hit)) {
 			if(hit.transform.name=="pickup1"){
 				kontrol=1;

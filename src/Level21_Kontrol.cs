@@ -117,8 +117,8 @@ public class Level21_Kontrol : MonoBehaviour {
         {
             if (Time.timeScale != 0 && Time.timeScale != 0.5f)
             {
-                // The ray always comes from the first touch, even when another touch set the flag.
-                Ray dokunmaisini = Camera.main.ScreenPointToRay(Input.GetTouch(0).position); // dokunulan baktigi yönden isini cikartirir...
+                // The ray comes from the last touch, the same one that set the flag.
+                Ray dokunmaisini = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position); // dokunulan baktigi yönden isini cikartirir...
                 RaycastHit dokunmabilgisi;
                 // The ray can only hit objects that have colliders. A hit on anything not named
                 // below leaves kontrol unchanged, so the current vehicle stays selected.

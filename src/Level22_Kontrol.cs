@@ -140,9 +140,9 @@ public class Level22_Kontrol : MonoBehaviour {
 				
 		Ray ray;
 		RaycastHit hit;
-		// Only the first touch is cast into the scene, even when a later touch decided
+		// Only the last touch is cast into the scene, the same one that decided
 		// `degissinmi`.
-		ray = Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
+		ray = Camera.main.ScreenPointToRay (Input.GetTouch(Input.touchCount - 1).position);
 	    if(Physics.Raycast(ray,out hit ))
 	    {
 			// A name that matches none of these keeps the current selection. Hitting an already

@@ -76,7 +76,7 @@ public class Level25_Kontrol : MonoBehaviour {
 		foreach(Touch touch in Input.touches) 
 		{
 			// Each touch overwrites degissinmi, so only the last touch in the list decides whether
-			// vehicle selection runs, while the raycast below always uses touch 0.
+			// vehicle selection runs, and the raycast below uses that same touch.
 			if ((sagalan.Contains(touch.position))||(solalan.Contains(touch.position))) {
 				// degissinmi keeps its last value across frames when there are no touches, which
 				// is why the touchCount check below is still needed.
@@ -89,7 +89,7 @@ public class Level25_Kontrol : MonoBehaviour {
 		if (degissinmi && Input.touchCount > 0) {
 			// Taps are ignored while time is stopped or at half speed.
 			if ((Time.timeScale != 0) && (Time.timeScale != 0.5f)) {
-				Vector3 touch_position = new Vector3(Input.GetTouch(0).position.x, Input.GetTouch(0).position.y);
+				Vector3 touch_position = new Vector3(Input.GetTouch(Input.touchCount - 1).position.x, Input.GetTouch(Input.touchCount - 1).position.y);
 				Ray ray = Camera.main.ScreenPointToRay(touch_position);
 				RaycastHit hit;
 				// Only a hit on an object with one of the six vehicle names changes the selection;

@@ -129,9 +129,8 @@ public class Level26_Kontrol : MonoBehaviour {
 			{
 				if (Input.touchCount > 0)
 				{
-					// The ray uses the first touch even though the area check above used the last
-					// one, so the two can be different fingers.
-					Ray dokunusRay = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+					// The ray uses the last touch, the same one the area check above used.
+					Ray dokunusRay = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 					RaycastHit dokunusHit;
 					
 					// Selection goes by the hit object's exact name, so the collider must sit on

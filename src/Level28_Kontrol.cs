@@ -123,15 +123,14 @@ public class Level28_Kontrol : MonoBehaviour
                 degissinmi = true;
             }
         }
-        // The raycast uses touch 0, but the filter was decided by the last touch. With two fingers
-        // down, touch 0 can land inside a control area and still select a vehicle.
+        // The raycast uses the last touch, the same one that decided the filter.
         if (degissinmi && Input.touchCount > 0)
         {
             // Taps are ignored at time scales 0 and 0.5, which are exact float comparisons. Any
             // other scale, including 1, allows a selection.
             if (Time.timeScale != 0 && Time.timeScale != 0.5f)
             {
-                var ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+                var ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
                 RaycastHit hit;
 
                 if (Physics.Raycast(ray, out hit))

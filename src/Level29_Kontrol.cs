@@ -121,7 +121,7 @@ public class Level29_Kontrol : MonoBehaviour
                 degissinmi = true;
             }
         }
-        // Touch 0 is raycast regardless of which touch passed the area check.
+        // The last touch is raycast, the same one that passed the area check.
         if (degissinmi && Input.touchCount > 0)
         {
             // At time scales 0 and 0.5 the selection is locked. The comparisons are exact, so only
@@ -130,7 +130,7 @@ public class Level29_Kontrol : MonoBehaviour
             {
                 // Camera.main needs a camera tagged MainCamera, or this throws on the first
                 // allowed tap.
-                var ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+                var ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
                 RaycastHit hit;
 
                 if (Physics.Raycast(ray, out hit))

@@ -138,9 +138,8 @@ public class Level30_Kontrol : MonoBehaviour {
 			// values block it.
 			if (Time.timeScale != 0 && Time.timeScale != 0.5f)
 			{
-				// Only the first touch is raycast, even when the last touch is the one that passed
-				// the control-area check above.
-				Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+				// The last touch is raycast, the one that passed the control-area check above.
+				Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 	    		RaycastHit hit;
 	    		if (Physics.Raycast(ray, out hit)) //Burada ışın nesneye çarpıyormu diyoruz
 				{

@@ -143,9 +143,8 @@ public class Level31_Kontrol : MonoBehaviour {
 				
 				//ekrana Touch Vurula vurulmadigini kontrolde ediyoruz
 				if (Input.touchCount > 0) {
-					// Only the first touch is cast into the scene, even when several touches are
-					// present.
-					Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+					// The last touch is cast into the scene, the same one that decided the flag.
+					Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 					RaycastHit hit;
 					if (Physics.Raycast(ray, out hit)) {
 						// The vehicle is matched by the name of the transform the ray hit. A ray

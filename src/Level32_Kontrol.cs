@@ -115,9 +115,8 @@ public class Level32_Kontrol : MonoBehaviour {
 		// change vehicles.
 		if(degissinmi && Input.touchCount>0){ 
 			if(Time.timeScale!=0 && Time.timeScale!=0.5f){
-					// Only the first touch is cast into the scene, even when another touch set
-					// degissinmi.
-					Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+					// The last touch is cast into the scene, the same one that set degissinmi.
+					Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 					RaycastHit hit;                
 					// A hit on an object whose name is not one of the eight leaves kontrol as it
 					// was. The name of the transform returned by the hit must match exactly.

@@ -105,7 +105,7 @@ if (kamera == 2) {
 		// true from selecting when nothing is touching the screen.
 		if (degissinmi && Input.touchCount > 0) {
 			if (Time.timeScale != 0 && Time.timeScale != 0.5f) {
-				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch (0).position);
+				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch (Input.touchCount - 1).position);
 				RaycastHit hit;
 
 				// A hit on an object whose name matches none of the six vehicles leaves kontrol

@@ -141,8 +141,8 @@ public class Level34_Kontrol : MonoBehaviour
 		{
 		if(Time.timeScale!=0&&Time.timeScale!=0.5f)
 		{
-		// The ray is cast from the first touch, which may not be the touch that set degissinmi.
-		Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+		// The ray is cast from the last touch, the same one that set degissinmi.
+		Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 		RaycastHit hit = new RaycastHit();
 		
 		// Only the hit transform's exact name is compared, so a collider on a child object with a

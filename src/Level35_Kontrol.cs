@@ -156,9 +156,8 @@ public class Level35_Kontrol : MonoBehaviour
             // speed.
             if (Time.timeScale != 0 && Time.timeScale != 0.5f)
             {
-                // The ray uses touch 0 even though the flag above was set by the last touch in the
-                // list.
-                Ray SeciliAraclar = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+                // The ray uses the last touch in the list, the same one that set the flag above.
+                Ray SeciliAraclar = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
                 RaycastHit hit;
 
                 // Matching is by the name of the hit transform, so the collider must sit on the

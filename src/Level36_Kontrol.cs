@@ -130,9 +130,8 @@ public class Level36_Kontrol : MonoBehaviour {
 			{
 
 
-		          // Only the first touch is raycast, even if a later touch was the one that set
-		          // the flag.
-		          Ray pos = Camera.main.ScreenPointToRay((Vector3)Input.GetTouch(0).position);
+		          // The last touch is raycast, the same one that set the flag.
+		          Ray pos = Camera.main.ScreenPointToRay((Vector3)Input.GetTouch(Input.touchCount - 1).position);
 
 					
 				RaycastHit hit;

@@ -118,8 +118,8 @@ public class Level38_Kontrol : MonoBehaviour {
 		// slowed state cannot change which vehicle is driven.
 		if((Time.timeScale!=0)&&(Time.timeScale!=0.5f))
 		{
-		// The ray always uses touch 0, which need not be the touch that set degissinmi above.
-		Ray ray = Camera.main.ScreenPointToRay((Vector3)Input.GetTouch(0).position);
+		// The ray always uses the last touch, the one that set degissinmi above.
+		Ray ray = Camera.main.ScreenPointToRay((Vector3)Input.GetTouch(Input.touchCount - 1).position);
 		RaycastHit hit;
 		// A hit on anything not named after one of the five vehicles leaves kontrol unchanged, so
 		// the previous vehicle stays selected.

@@ -106,9 +106,8 @@ public class Level40_Kontrol : MonoBehaviour
 	{
 		
 		foreach(Touch touch in Input.touches){
-			 // Only the last touch in Input.touches decides degissinmi, yet the raycast below uses
-			 // touch 0. With two fingers down, a touch outside the menu areas can let a touch
-			 // inside them pick a vehicle.
+			 // Only the last touch in Input.touches decides degissinmi, and the raycast below uses
+			 // that same touch.
 			 if(sagalan.Contains(touch.position) || solalan.Contains(touch.position)){
 			 	degissinmi = false;
 			 }
@@ -122,7 +121,7 @@ public class Level40_Kontrol : MonoBehaviour
 		if(degissinmi && Input.touchCount > 0){
 		// Taps are ignored while time is stopped or at half speed.
 		if(Time.timeScale!=0 && Time.timeScale!=0.5f){
-		Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+		Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 		RaycastHit hit;
 		// Names are matched against the hit transform itself. A collider on a child object with a
 		// different name selects nothing, and kontrol keeps its previous value.

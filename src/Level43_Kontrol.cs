@@ -128,9 +128,8 @@ public class Level43_Kontrol : MonoBehaviour {
                 
                 
 								} else {
-										// Only the first touch is raycast, even when a later touch
-										// set the flag.
-										Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch (0).position);
+										// The last touch is raycast, the one that set the flag.
+										Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch (Input.touchCount - 1).position);
 										RaycastHit hit;
 										// The match uses the name of the hit collider's transform.
 										// A collider on a differently named child will not select

@@ -170,8 +170,8 @@ public class Level47_Kontrol : MonoBehaviour
 		// other slow-motion values, still allows a vehicle to be picked.
 		if (degissinmi && Input.touchCount > 0 && (Time.timeScale != 0f && Time.timeScale != 0.5f))
 		{
-			// The ray is cast from touch 0, which need not be the touch that set degissinmi.
-			Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+			// The ray is cast from the last touch, the same one that set degissinmi.
+			Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 			RaycastHit hitInfo;
 			// Only the exact name of the hit transform counts. A collider on a child object
 			// reports the child's name, matches nothing and leaves kontrol unchanged, as does a

@@ -92,7 +92,7 @@ bool degissinmi;
 
 	// No selection while time is stopped or at half speed.
 	if(Time.timeScale!=0 && Time.timeScale!=0.5f){
-Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
+Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(Input.touchCount - 1).position);
 if (Physics.Raycast (ray, out hit)) {
 			if(hit.transform.name=="pickup1"){
 				kontrol=1;

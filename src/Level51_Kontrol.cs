@@ -107,7 +107,7 @@ public class Level51_Kontrol : MonoBehaviour {
 		{
 			if(Time.timeScale != 0 && Time.timeScale != 0.5f)
 			{
-				Ray ray = Camera.main.ScreenPointToRay ( Input.GetTouch(0).position);	
+				Ray ray = Camera.main.ScreenPointToRay ( Input.GetTouch(Input.touchCount - 1).position);	
 				
 				RaycastHit hit;
 				if ( Physics.Raycast (ray, out hit))

@@ -123,9 +123,8 @@ if(Time.timeScale == 0				||Time.timeScale ==0.5){
 				}else{
 				
 				
-				// The ray always uses the first touch, even when a later touch is the one that set
-				// the flag.
-				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
+				// The ray always uses the last touch, the same one that set the flag.
+				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(Input.touchCount - 1).position);
 					
 RaycastHit hit;
 									

@@ -127,8 +127,8 @@ if(Time.timeScale == 0				||Time.timeScale ==0.5){
 				}else{
 				
 				
-				// The raycast uses touch 0, not necessarily the touch that set the flag.
-				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
+				// The raycast uses the last touch, the same one that set the flag.
+				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(Input.touchCount - 1).position);
 					
 RaycastHit hit;
 									

@@ -126,9 +126,9 @@ public class Level54_Kontrol : MonoBehaviour {
             // including other slow-motion values, allow it.
             if (Time.timeScale != 0 && Time.timeScale != 0.5f)
             {
-                // The ray uses touch 0, even though the control-area test above was decided by the
-                // last touch. Camera.main needs a camera tagged MainCamera.
-                Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+                // The ray uses the last touch, the same one that decided the control-area test
+                // above. Camera.main needs a camera tagged MainCamera.
+                Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
                 RaycastHit hit;
 
                 if (Physics.Raycast(ray, out hit))            //eger ekranda butona basıldıysa..

@@ -122,9 +122,9 @@ public class Level55_Kontrol : MonoBehaviour {
             // Exact comparisons: only timeScale values of exactly 0 and 0.5 block selection.
             if (Time.timeScale != 0 && Time.timeScale != 0.5f)
             {
-                // The ray is cast from touch 0, not from the touch that set the flag. This
+                // The ray is cast from the last touch, the same one that set the flag. This
                 // requires a camera tagged MainCamera.
-                Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+                Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
                 RaycastHit hit;
 
                 if (Physics.Raycast(ray, out hit))            //eger ekranda butona basıldıysa..

@@ -79,7 +79,7 @@ bool degissinmi;
 	RaycastHit hit;
 	foreach (Touch theTouch in Input.touches)
 		{		
-			// The last touch alone sets the flag, so mixed touches can still select.
+			// The last touch alone sets the flag, and the ray below uses that same touch.
 			if(sagalan.Contains(theTouch.position) || solalan.Contains(theTouch.position))
 			{
 			degissinmi=false;
@@ -94,7 +94,7 @@ bool degissinmi;
 	if(degissinmi && Input.touchCount>0){
 		// Selection is blocked while time is stopped or at half speed.
 		if(Time.timeScale!=0 && Time.timeScale!=0.5f){
-			Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
+			Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(Input.touchCount - 1).position);
 			if (Physics.Raycast (ray, out hit)) {
 			if(hit.transform.name=="pickup1"){
 				kontrol=1;

@@ -157,8 +157,8 @@ void Start () {
 	
 			Ray raymesaji;
 			RaycastHit carpilansey;
-			// The ray always uses touch 0, even when a later touch decided degissinmi.
-			raymesaji=Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+			// The ray uses the last touch, the same one that decided degissinmi.
+			raymesaji=Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 		
 		
 		if(Physics.Raycast(raymesaji, out carpilansey))

@@ -97,8 +97,8 @@ public class Level7_Kontrol : MonoBehaviour {
 			// Selection is skipped while timeScale is exactly 0 or 0.5, which makes it a float
 			// equality test. Any other scale allows it.
 			if (Time.timeScale != 0 && Time.timeScale != 0.5f) {
-				// The ray uses touch 0 even though the area check above ended on the last touch.
-				Ray airPlanes = Camera.main.ScreenPointToRay (Input.GetTouch (0).position);
+				// The ray uses the last touch, the same one the area check above ended on.
+				Ray airPlanes = Camera.main.ScreenPointToRay (Input.GetTouch (Input.touchCount - 1).position);
 				RaycastHit kursisecici;
 				// A hit on any object not named below leaves kontrol unchanged, so the current car
 				// stays selected.

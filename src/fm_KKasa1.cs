@@ -195,7 +195,8 @@ if(kamera ==1)
 // Update is called once per frame
 void Update ()
 {
- // Only the last touch in the list decides; with no touches the flag keeps its last value.
+ // Only the last touch in the list decides, and the ray below uses that same touch; with no
+ // touches the flag keeps its last value.
  foreach (Touch touch in Input.touches)
  {
    if (sagalan.Contains(touch.position) || solalan.Contains(touch.position))
@@ -213,7 +214,7 @@ if(degissinmi && Input.touchCount > 0)
 {
 if(Time.timeScale !=0 && Time.timeScale !=0.5f)
 {
-Ray r = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+Ray r = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 RaycastHit hitInfo;
 
     if (Physics.Raycast(r, out hitInfo)) 

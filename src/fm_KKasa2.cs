@@ -182,12 +182,12 @@ public class fm_KKasa2 : MonoBehaviour {
 			degissinmi = true;
 		}
      }
-	// degissinmi only reflects the last touch in Input.touches, but the ray is cast from touch 0.
+	// degissinmi only reflects the last touch in Input.touches, and the ray is cast from it.
 	// It also keeps its value across frames when there are no touches.
 	if (degissinmi && Input.touchCount > 0){
 	// No vehicle switching happens while time is stopped (0) or at the 0.5 scale.
 	if (Time.timeScale != 0 && Time.timeScale != 0.5f){	
-	  Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+	  Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 	  RaycastHit hit;
 	  if(Physics.Raycast(ray, out hit)){
 	   // Tapping either the "kamK" object or a child named "kamyonKasa" selects the same vehicle.

@@ -179,12 +179,12 @@ public class fm_KKasa3 : MonoBehaviour {
 			degissinmi = true;
 		}
      }
-	// The flag comes from the last touch, while the ray uses touch 0. The flag also carries over
+	// The flag comes from the last touch, and the ray uses that touch. The flag also carries over
 	// frames that have no touches.
 	if (degissinmi && Input.touchCount > 0){
 	// Selection is blocked while the time scale is 0 or 0.5.
 	if (Time.timeScale != 0 && Time.timeScale != 0.5f){	
-	  Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+	  Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 	  RaycastHit hit;
 	  if(Physics.Raycast(ray, out hit)){
 	   // The "kamK" object and a child named "kamyonKasa" both select the same vehicle. A miss

@@ -249,8 +249,8 @@ int kons = PlayerPrefs.GetInt("konsecimi");
 				
 				RaycastHit objHit;
 				
-				// Only the first touch is cast, even when several fingers are down.
-				Ray r =Camera.main.ScreenPointToRay( Input.GetTouch(0).position );
+				// The last touch is cast, the same one that decided the flag.
+				Ray r =Camera.main.ScreenPointToRay( Input.GetTouch(Input.touchCount - 1).position );
 				
 				
 				if (Physics.Raycast( r, out objHit)) {

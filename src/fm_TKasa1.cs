@@ -228,7 +228,7 @@ public class fm_TKasa1 : MonoBehaviour {
 				
 				RaycastHit objHit;
 				
-				Ray r =Camera.main.ScreenPointToRay( Input.GetTouch(0).position );
+				Ray r =Camera.main.ScreenPointToRay( Input.GetTouch(Input.touchCount - 1).position );
 				
 				
 				if (Physics.Raycast( r, out objHit)) {

@@ -166,7 +166,7 @@ public GUISkin yukleniyorSkin;
 
 			// Selection is blocked while the time scale is exactly 0 or 0.5.
 			if(Time.timeScale != 0 && Time.timeScale !=0.5f){
-			Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+			Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 			RaycastHit hit;
 			
 			if(Physics.Raycast(ray, out hit))

@@ -218,9 +218,8 @@ public class fm_kamyon : MonoBehaviour {
 	// Selection is skipped while time is stopped or at half speed.
 	if(Time.timeScale!=0&&Time.timeScale!= 0.5f)
 	{
-// The ray uses touch 0 even though the zone test used the last touch, so with several fingers the
-// ray can start inside a control zone.
-Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);               /*objelerin seçimi*/
+// The ray uses the last touch, the same one the zone test used.
+Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);               /*objelerin seçimi*/
         RaycastHit rayhit;
 if(Physics.Raycast(ray, out rayhit))
            {

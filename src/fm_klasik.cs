@@ -161,8 +161,8 @@ public class fm_klasik : MonoBehaviour {
 		{
 		if(Time.timeScale!=0&&Time.timeScale!= 0.5f)
 		{
-		// Touch 0 can differ from the touch that passed the zone test.
-		Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);               /*objelerin seçimi*/
+		// The ray uses the last touch, the same one that passed the zone test.
+		Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);               /*objelerin seçimi*/
         RaycastHit rayhit;
 		if(Physics.Raycast(ray, out rayhit))
         	{

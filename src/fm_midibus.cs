@@ -156,8 +156,8 @@ public class fm_midibus : MonoBehaviour
 			// Selection is blocked while time is stopped or at half speed.
 			if(Time.timeScale != 0 && Time.timeScale != .5f)
 			{
-			// The ray uses touch 0, which need not be the touch that set the flag above.
-			Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
+			// The ray uses the last touch, the same one that set the flag above.
+			Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(Input.touchCount - 1).position);
 			  RaycastHit hit = new RaycastHit ();
 		 	  if (Physics.Raycast (ray, out hit))
 		  		{

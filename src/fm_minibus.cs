@@ -146,7 +146,7 @@ public class fm_minibus : MonoBehaviour
 			// Taps are ignored while the game is paused or at half speed.
 			if(Time.timeScale != 0 && Time.timeScale != .5f)
 			{
-			Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
+			Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(Input.touchCount - 1).position);
 			  RaycastHit hit = new RaycastHit ();
 		 	  if (Physics.Raycast (ray, out hit))
 		  		{

@@ -141,8 +141,7 @@ bool degissinmi=new bool();
 	
 	void Update ()
 		{
-		// Only the last touch in the list decides the flag. The raycast below always uses touch 0,
-		// so a control touch plus a later free touch can still pick from touch 0's position.
+		// Only the last touch in the list decides the flag. The raycast below uses that same touch.
 		foreach (Touch touch in Input.touches) {
     		if (sagalan.Contains(touch.position) || solalan.Contains(touch.position))
 			    {
@@ -161,7 +160,7 @@ bool degissinmi=new bool();
 			// A time scale of 0 or 0.5 blocks picking.
 			if (Time.timeScale!=0.0f && Time.timeScale!=0.5f) {
 	 
-			Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position );
+			Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position );
 
 			RaycastHit hit;
 

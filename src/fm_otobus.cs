@@ -143,7 +143,7 @@ bool degissinmi=new bool();
 	
 	void Update ()
 		{
-		// The flag ends up as the result for the last touch, while the raycast uses touch 0.
+		// The flag ends up as the result for the last touch, and the raycast uses that same touch.
 		foreach (Touch touch in Input.touches) {
     		if (sagalan.Contains(touch.position) || solalan.Contains(touch.position))
 			    {
@@ -160,7 +160,7 @@ bool degissinmi=new bool();
 			// A time scale of 0 or 0.5 blocks vehicle picking.
 			if (Time.timeScale!=0.0f && Time.timeScale!=0.5f) {
 	 
-			Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position );
+			Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position );
 
 			RaycastHit hit;
 

@@ -139,8 +139,8 @@ public class fm_pickup : MonoBehaviour
 		if(degissinmi && Input.touchCount > 0){
 		// A time scale of 0 or exactly 0.5 is read as paused, and taps then change nothing.
 		if(Time.timeScale != 0 && Time.timeScale != 0.5f){ //If game is not pause 
-		// The ray uses touch 0, which may not be the touch that set the flag above.
-		Ray y = Camera.main.ScreenPointToRay(Input.GetTouch(0).position); //get access to Finger touch
+		// The ray uses the last touch, the same one that set the flag above.
+		Ray y = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position); //get access to Finger touch
 		RaycastHit hit; 
 		if(Physics.Raycast(y, out hit)){ // Touch to car with Raycast
 		// Matches the hit object's own name, so a tap on a differently named child collider
