@@ -699,7 +699,7 @@ public class freemod : MonoBehaviour
 		// side is 114 and the corner shifts 5 px left and down.
 		Rect oynaset=new Rect(Screen.width/2-(oran*2.1f*0.42f+0.65f*oran/2-8)-eksi, -Screen.height/2+(oran*2.1f*0.22f-0.65f*oran/2-4)-eksi,0.65f*oran+arti, 0.65f*oran+arti);
 		oyna_butonu.pixelInset = oynaset;
-		// dokunmaSayisi still holds the count from its last write, here or in OnGUI, so the
+		// dokunmaSayisi still holds the count from its last write, in Update or OnGUI, so the
 		// turntable stops one step after a touch begins. At 0.2° per step and a 0.02 s fixed step,
 		// that is 10° per second, or one full turn in 36 s.
 		if(dokunmaSayisi==0){
@@ -713,10 +713,11 @@ public class freemod : MonoBehaviour
 				ilk = transform.localEulerAngles.y;
 			}
 		}	
-
+	}
+	void Update(){
 		dokunmaSayisi = Input.touchCount;
 		// Every touch is tested against every control. Thumbnails react to any touch phase, so a
-		// held finger repeats the selection each step; each branch rewrites the full selection
+		// held finger repeats the selection each frame; each branch rewrites the full selection
 		// state, so a repeat leaves the same result.
 		for (int i = 0; i < dokunmaSayisi; i++){
 			Touch touch = Input.GetTouch(i);
