@@ -318,14 +318,18 @@ public class DrivingTests
 		Assert.Equal(torque, k.OnSolTeker.motorTorque);
 	}
 
-	// Ten wheels each: the tir drives its front pair harder and cuts at 120 rpm; the kamyon evenly.
+	// Ten wheels each: the tir drives its front pair harder, the kamyon evenly; both cut at 120 rpm.
 	[Theory]
 	[InlineData(typeof(arac_1_tir), 100, 100, 80)]
 	[InlineData(typeof(arac_1_tir), 130, 0, 0)]
 	[InlineData(typeof(arac_1_kamyon), 100, 100, 100)]
+	[InlineData(typeof(arac_1_kamyon), 130, 0, 0)]
 	public void TrucksDriveAllTenWheelsBelowTheirCut(Type truck, float rpm, float front, float rest)
 	{
 		Component t = (Component)typeof(DrivingTests).GetMethod("Scene", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(truck).Invoke(null, new object[] { null });
+		// The pedal is held from 100 rpm on, as the truck speeds up.
+		Rpm(t, 100);
+		Hold("Btn_ileri");
 		Rpm(t, rpm);
 		Hold("Btn_ileri");
 		WheelCollider[] w = Wheels(t);

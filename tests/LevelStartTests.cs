@@ -107,6 +107,7 @@ public class LevelStartTests
 	[Fact]
 	public void TouchOnVehicleMakesItTheDrivenOne()
 	{
+		PlayerPrefs.SetInt("konsecimi", 2);
 		MonoBehaviour kontrol = Level(typeof(Level8_Kontrol));
 		AssertDriven(kontrol, "sedan2");
 		TapOn("pickup1");
@@ -114,6 +115,10 @@ public class LevelStartTests
 		AssertDriven(kontrol, "pickup1");
 		Play.Tap(640, 150);
 		AssertDriven(kontrol, "pickup1");
+		// One finger holds the pedals (bottom right) while a second taps a vehicle.
+		Vector3 sedan = GameObject.Find("sedan2").transform.position;
+		Host.Frame(new Touch(new Vector2(1200, 100), TouchPhase.Stationary, 0), new Touch(new Vector2(sedan.x, sedan.y), TouchPhase.Began, 1));
+		AssertDriven(kontrol, "sedan2");
 	}
 
 	[Theory]
@@ -152,8 +157,11 @@ public class LevelStartTests
 		AssertDriven(kontrol, ignored ? "" : "pickup2");
 	}
 
-	[Fact]
-	public void LevelOneTutorialTurnsAPageEachTouchEndingOnIt()
+	// The last page goes away also when two fingers lift from it at once.
+	[Theory]
+	[InlineData(1)]
+	[InlineData(2)]
+	public void LevelOneTutorialTurnsAPageEachTouchEndingOnIt(int fingers)
 	{
 		PlayerPrefs.SetInt("dilsecimi", 1);
 		Texture2D[] en = Enumerable.Range(1, 4).Select(n => new Texture2D(1, 1) { name = "en" + n }).ToArray();
@@ -176,7 +184,9 @@ public class LevelStartTests
 			Play.Tap(640, 360);
 			Assert.Equal(en[page], yonerge1.texture);
 		}
-		Play.Tap(640, 360);
+		Touch[] lift = Enumerable.Range(0, fingers).Select(f => new Touch(new Vector2(640, 360), TouchPhase.Ended, f)).ToArray();
+		Host.Frame(lift.Select(t => new Touch(t.position, TouchPhase.Began, t.fingerId)).ToArray());
+		Host.Frame(lift);
 		Host.Frame();
 		Assert.False(yonerge1);
 		Assert.False(zemin.enabled);

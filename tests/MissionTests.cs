@@ -234,6 +234,9 @@ public class MissionTests
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(13, PlayerPrefs.GetInt("hangiseviye"));
 		Assert.Equal(new[] { "basari" }, Sounds(kontrol));
+		// With time stopped the forward button still pulses.
+		float[] sides = Enumerable.Range(0, 30).Select(i => { Host.Frame(); return Tex("guitex_ilerle").pixelInset.width; }).ToArray();
+		Assert.True(sides.Max() > sides.Min());
 		Play.Tap(915, 340);
 		Assert.Equal("level_13", Application.loadedLevelName);
 		Assert.Equal(1, Time.timeScale);
