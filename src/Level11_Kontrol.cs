@@ -29,7 +29,7 @@ public class Level11_Kontrol : MonoBehaviour {
 
 		// Integer division happens before the float conversion. For example, a 1280-pixel-wide
 		// screen gives 51, not 51.2.
-		float scrnWidth = Screen.width/25;
+		float bosluk = Screen.width/25;
 
 		// If the saved value is neither 1 nor 2, both areas keep their default zero size. No touch
 		// is then excluded as a control tap.
@@ -41,10 +41,10 @@ public class Level11_Kontrol : MonoBehaviour {
 			{
 				// Touch positions start at the bottom-left, so y = 0 is the bottom edge. At width
 				// 1280 this area spans x 829 to 1280 and the bottom 200 pixels.
-				sagalan = new Rect(Screen.width -400-scrnWidth,0,400+scrnWidth,200);
+				sagalan = new Rect(Screen.width -400-bosluk,0,400+bosluk,200);
 				solalan = new Rect(0,0,180,330);
 			}else{
-				sagalan = new Rect(Screen.width -800-scrnWidth,0,800+scrnWidth,400);
+				sagalan = new Rect(Screen.width -800-bosluk,0,800+bosluk,400);
 				solalan = new Rect(0,0,360,660);
 			}
 		}
@@ -54,10 +54,10 @@ public class Level11_Kontrol : MonoBehaviour {
 			// right.
 			if(Screen.width <1900)
 			{
-				sagalan = new Rect(0,0,400+scrnWidth,200);
+				sagalan = new Rect(0,0,400+bosluk,200);
 				solalan = new Rect(Screen.width-180,0,180,330);
 			}else{
-				sagalan = new Rect(0,0,800+scrnWidth,400);
+				sagalan = new Rect(0,0,800+bosluk,400);
 				solalan = new Rect(Screen.width-360,0,360,660);
 			}
 		}

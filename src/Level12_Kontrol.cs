@@ -27,7 +27,7 @@ public class Level12_Kontrol : MonoBehaviour {
 
 		// Integer division happens before the float conversion. For example, a 1280-pixel-wide
 		// screen gives 51.
-		float scrnWidth = Screen.width/25;
+		float bosluk = Screen.width/25;
 
 		// If the saved value is neither 1 nor 2, both exclusion areas stay zero-sized and every
 		// tap can select a car.
@@ -36,10 +36,10 @@ public class Level12_Kontrol : MonoBehaviour {
 		{
 			if(Screen.width <1900)
 			{
-				sagalan = new Rect(Screen.width -400-scrnWidth,0,400+scrnWidth,200);
+				sagalan = new Rect(Screen.width -400-bosluk,0,400+bosluk,200);
 				solalan = new Rect(0,0,180,330);
 			}else{
-				sagalan = new Rect(Screen.width -800-scrnWidth,0,800+scrnWidth,400);
+				sagalan = new Rect(Screen.width -800-bosluk,0,800+bosluk,400);
 				solalan = new Rect(0,0,360,660);
 			}
 		}
@@ -47,10 +47,10 @@ public class Level12_Kontrol : MonoBehaviour {
 		{
 			if(Screen.width <1900)
 			{
-				sagalan = new Rect(0,0,400+scrnWidth,200);
+				sagalan = new Rect(0,0,400+bosluk,200);
 				solalan = new Rect(Screen.width-180,0,180,330);
 			}else{
-				sagalan = new Rect(0,0,800+scrnWidth,400);
+				sagalan = new Rect(0,0,800+bosluk,400);
 				solalan = new Rect(Screen.width-360,0,360,660);
 			}
 		}

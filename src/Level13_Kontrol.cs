@@ -43,7 +43,7 @@ bool degissinmi;
 
 		// Screen.width/25 is integer division, done before the result becomes a float. For
 		// example, 1280/25 gives 51, not 51.2.
-		float raw=Screen.width/25;
+		float bosluk=Screen.width/25;
 
 		// Any value other than 1 or 2 sets neither area. Both then stay zero-sized, and every
 		// touch counts as a car tap.
@@ -51,18 +51,18 @@ bool degissinmi;
 		if(secim==2)
 		{	
 			// Screens 1900 px wide or more get areas twice as large (400 becomes 800, 180 becomes
-			// 360). The raw margin is not doubled.
+			// 360). The bosluk margin is not doubled.
 			if(Screen.width<1900f)	
 			{
 			// Layout 2 puts the wide area on the right and the narrow area on the left. Touch
 			// positions start at the bottom-left corner, so y=0 means these areas sit along the
 			// bottom edge.
-			sagalan=new Rect((Screen.width-400-raw),0,400+raw,200);
+			sagalan=new Rect((Screen.width-400-bosluk),0,400+bosluk,200);
 			solalan=new Rect(0,0,180,330);
 			}
 			else
 			{
-			sagalan=new Rect((Screen.width-800-raw),0,800+raw,400);
+			sagalan=new Rect((Screen.width-800-bosluk),0,800+bosluk,400);
 			solalan=new Rect(0,0,360,660);
 			}
 		}
@@ -73,12 +73,12 @@ bool degissinmi;
 			{
 			// Layout 1 mirrors layout 2, with the wide area on the left and the narrow area on the
 			// right.
-			sagalan=new Rect(0,0,400+raw,200);
+			sagalan=new Rect(0,0,400+bosluk,200);
 			solalan=new Rect(Screen.width-180,0,180,330);
 			}
 			else
 			{
-			sagalan=new Rect(0,0,800+raw,400);
+			sagalan=new Rect(0,0,800+bosluk,400);
 			solalan=new Rect(Screen.width-360,0,360,660);
 			}
 		}

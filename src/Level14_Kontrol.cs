@@ -48,7 +48,7 @@ using UnityEngine;
 		
 		// Screen.width is an int, so this divides as integers before storing the float. At 1280 px
 		// wide it gives 51, not 51.2.
-		float boslukT = Screen.width/25;
+		float bosluk = Screen.width/25;
 		// GetInt returns 0 when the key was never saved. For 0, or any value other than 1 or 2,
 		// both rects stay zero-sized and no touch is treated as a control-area touch.
 		int konTek = PlayerPrefs.GetInt ("konsecimi");
@@ -61,11 +61,11 @@ using UnityEngine;
 			if (Screen.width < 1900) {
 				// Touch positions have their origin at the bottom-left, so y from 0 upward covers
 				// the bottom strip of the screen.
-				sagalan = new Rect (Screen.width - 400 - (boslukT), 0, 400 + (boslukT), 200);//sağdaki	
+				sagalan = new Rect (Screen.width - 400 - (bosluk), 0, 400 + (bosluk), 200);//sağdaki	
 			
 				solalan = new Rect (0, 0, 180, 330);//soldaki
 			} else {
-				sagalan = new Rect (Screen.width - 800 - (boslukT), 0, 800 + (boslukT), 400);//sağdaki		
+				sagalan = new Rect (Screen.width - 800 - (bosluk), 0, 800 + (bosluk), 400);//sağdaki		
 				
 				solalan = new Rect (0, 0, 360, 660);//soldaki
 			}
@@ -74,11 +74,11 @@ using UnityEngine;
 		// right edge.
 		if (konTek == 1) {
 			if (Screen.width < 1900) {
-				sagalan = new Rect (0, 0, 400 + (boslukT), 200);
+				sagalan = new Rect (0, 0, 400 + (bosluk), 200);
 			
 				solalan = new Rect (Screen.width - 180, 0, 180, 330);
 			} else {
-				sagalan = new Rect (0, 0, 800 + (boslukT), 400);
+				sagalan = new Rect (0, 0, 800 + (bosluk), 400);
 				
 				solalan = new Rect (Screen.width - 360, 0, 360, 660);
 			}

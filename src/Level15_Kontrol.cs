@@ -57,7 +57,7 @@ public class Level15_Kontrol : MonoBehaviour {
 		
 		//POSTER AYARLARI ALANI
 		//menü endeksi hesabı (başlat,son butonları tıklanabilmesi için)
-		float menu_endeks = Screen.width / 25;
+		float bosluk = Screen.width / 25;
 		//konsol seçimine göre yer ayarlama
 		int konsecimi = PlayerPrefs.GetInt("konsecimi");
 		// The two layouts mirror each other. With 2, the wide area is on the right and the tall
@@ -65,20 +65,20 @@ public class Level15_Kontrol : MonoBehaviour {
 		// when the key is absent, leaves both rects at zero size, so no touch is excluded.
 		if (konsecimi == 2){
 			// Screen widths of 1900 and above use areas doubled in size. For example, at width
-			// 1280, menu_endeks is 1280 / 25 = 51 (integer division), so sagalan is x = 829, width
+			// 1280, bosluk is 1280 / 25 = 51 (integer division), so sagalan is x = 829, width
 			// 451, height 200.
 			if(Screen.width<1900){
-				sagalan = new Rect (Screen.width - 400 - menu_endeks, 0, 400 + menu_endeks, 200);
+				sagalan = new Rect (Screen.width - 400 - bosluk, 0, 400 + bosluk, 200);
 				solalan = new Rect (0, 0, 180, 330);}
 			else{
-				sagalan = new Rect (Screen.width - 800 - menu_endeks, 0, 800 + menu_endeks, 400);
+				sagalan = new Rect (Screen.width - 800 - bosluk, 0, 800 + bosluk, 400);
 				solalan = new Rect (0, 0, 360, 660);}}
 		if (konsecimi == 1){
 			if(Screen.width<1900){
-				sagalan = new Rect (0, 0, 400 + menu_endeks, 200);
+				sagalan = new Rect (0, 0, 400 + bosluk, 200);
 				solalan = new Rect (Screen.width-180, 0, 180, 330);}
 			else{
-				sagalan = new Rect (0, 0, 800 + menu_endeks, 400);
+				sagalan = new Rect (0, 0, 800 + bosluk, 400);
 				solalan = new Rect (Screen.width-360, 0, 360, 660);}}
 		//poster büyütme, açılış, özel otopark ayarları
 		kontrol = 1;

@@ -38,24 +38,24 @@ public class Level16_Kontrol : MonoBehaviour {
 		
 		//POSTER AYARLARI ALANI
 		//menü endeksi hesabı (başlat,son butonları tıklanabilmesi için)
-		float menu_endeks = Screen.width / 25;
+		float bosluk = Screen.width / 25;
 		//konsol seçimine göre yer ayarlama
 		int konsecimi = PlayerPrefs.GetInt("konsecimi");
 		// Stored values other than 1 or 2 leave both rects empty, so touches anywhere can select.
 		// At width 1280 the wide area is 451 by 200.
 		if (konsecimi == 2){
 			if(Screen.width<1900){
-				sagalan = new Rect (Screen.width - 400 - menu_endeks, 0, 400 + menu_endeks, 200);
+				sagalan = new Rect (Screen.width - 400 - bosluk, 0, 400 + bosluk, 200);
 				solalan = new Rect (0, 0, 180, 330);}
 			else{
-				sagalan = new Rect (Screen.width - 800 - menu_endeks, 0, 800 + menu_endeks, 400);
+				sagalan = new Rect (Screen.width - 800 - bosluk, 0, 800 + bosluk, 400);
 				solalan = new Rect (0, 0, 360, 660);}}
 		if (konsecimi == 1){
 			if(Screen.width<1900){
-				sagalan = new Rect (0, 0, 400 + menu_endeks, 200);
+				sagalan = new Rect (0, 0, 400 + bosluk, 200);
 				solalan = new Rect (Screen.width-180, 0, 180, 330);}
 			else{
-				sagalan = new Rect (0, 0, 800 + menu_endeks, 400);
+				sagalan = new Rect (0, 0, 800 + bosluk, 400);
 				solalan = new Rect (Screen.width-360, 0, 360, 660);}}
 		//poster büyütme, açılış, özel otopark ayarları
 		kontrol = 1;

@@ -48,7 +48,7 @@ void Start () {
 	minikamyon2 = GameObject.Find ("minikamyon2");
 	// Screen.width/25 is integer division before the float conversion. A 1280-pixel-wide screen
 	// gives 51, not 51.2.
-	float xatt = Screen.width/25;
+	float bosluk = Screen.width/25;
 		// If the saved value is neither 1 nor 2, both zones stay zero-sized and no touch is
 		// excluded.
 		int ekranoyna = PlayerPrefs.GetInt("konsecimi");
@@ -58,12 +58,12 @@ void Start () {
 			{
 					// Unity touch coordinates start at the bottom-left. At width 1280 this zone is
 					// x 829 to 1280 and y 0 to 200.
-					sagalan = new Rect(Screen.width-400-xatt, 0, 400+xatt, 200);
+					sagalan = new Rect(Screen.width-400-bosluk, 0, 400+bosluk, 200);
 					solalan = new Rect(0, 0, 180, 330) ;
 			}
 			else
 			{
-					sagalan = new Rect(Screen.width-800-xatt, 0, 800+xatt, 400);
+					sagalan = new Rect(Screen.width-800-bosluk, 0, 800+bosluk, 400);
 					solalan = new Rect(0, 0, 360, 660) ;
 			}
 		}
@@ -72,12 +72,12 @@ void Start () {
 		{ 
 			if (Screen.width <1900) 
 			{
-					sagalan = new Rect(0, 0, 400+xatt, 200);
+					sagalan = new Rect(0, 0, 400+bosluk, 200);
 					solalan = new Rect(Screen.width-180, 0, 180, 330) ;
 			}
 			else
 			{
-					sagalan = new Rect(0, 0, 800+xatt, 400);
+					sagalan = new Rect(0, 0, 800+bosluk, 400);
 					solalan = new Rect(Screen.width-360, 0, 360, 660) ;
 			}
 		}

@@ -49,7 +49,7 @@ void Start () {
 	minikamyon2 = GameObject.Find ("minikamyon2");
 	// The integer division happens before the float conversion. Width 1920 gives 76, so on wide
 	// screens the right-side zone is 876 wide and 400 tall.
-	float xatt = Screen.width/25;
+	float bosluk = Screen.width/25;
 		// Only saved values 1 and 2 set the zones. Any other value leaves both zero-sized, so
 		// every tap counts.
 		int ekranoyna = PlayerPrefs.GetInt("konsecimi");
@@ -59,12 +59,12 @@ void Start () {
 			{
 					// The y origin is the screen bottom in touch coordinates. These zones
 					// therefore cover bottom strips, not top ones.
-					sagalan = new Rect(Screen.width-400-xatt, 0, 400+xatt, 200);
+					sagalan = new Rect(Screen.width-400-bosluk, 0, 400+bosluk, 200);
 					solalan = new Rect(0, 0, 180, 330) ;
 			}
 			else
 			{
-					sagalan = new Rect(Screen.width-800-xatt, 0, 800+xatt, 400);
+					sagalan = new Rect(Screen.width-800-bosluk, 0, 800+bosluk, 400);
 					solalan = new Rect(0, 0, 360, 660) ;
 			}
 		}
@@ -73,12 +73,12 @@ void Start () {
 		{ 
 			if (Screen.width <1900) 
 			{
-					sagalan = new Rect(0, 0, 400+xatt, 200);
+					sagalan = new Rect(0, 0, 400+bosluk, 200);
 					solalan = new Rect(Screen.width-180, 0, 180, 330) ;
 			}
 			else
 			{
-					sagalan = new Rect(0, 0, 800+xatt, 400);
+					sagalan = new Rect(0, 0, 800+bosluk, 400);
 					solalan = new Rect(Screen.width-360, 0, 360, 660) ;
 			}
 		}

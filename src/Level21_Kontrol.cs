@@ -40,7 +40,7 @@ public class Level21_Kontrol : MonoBehaviour {
         minikamyon3 = GameObject.Find("minikamyon3");
 
         //ses kapatma
-        float boy = Screen.width / 25;
+        float bosluk = Screen.width / 25;
         // Any value other than 1 or 2 leaves both rects at zero size, so no touch is excluded from
         // vehicle selection.
         int konsol = PlayerPrefs.GetInt("konsecimi");
@@ -51,13 +51,13 @@ public class Level21_Kontrol : MonoBehaviour {
                 // Example for a 1280-wide tablet: x = 1280 - 400 - 51 = 829, and the width is 451,
                 // so the rect reaches the right edge. Touch positions are measured from the
                 // bottom-left, so y = 0 is the bottom edge.
-                sagalan = new Rect(Screen.width - 400 - boy, 0, 400 + boy, 200);
+                sagalan = new Rect(Screen.width - 400 - bosluk, 0, 400 + bosluk, 200);
                 solalan = new Rect(0, 0, 180, 330);
             }
             else // android x86
             {
                 // Screens 1900 pixels or wider use double the sizes of the branch above.
-                sagalan = new Rect(Screen.width - 800 - boy, 0, 800 + boy, 400);
+                sagalan = new Rect(Screen.width - 800 - bosluk, 0, 800 + bosluk, 400);
                 solalan = new Rect(0, 0, 360, 660);
             }
         }
@@ -68,12 +68,12 @@ public class Level21_Kontrol : MonoBehaviour {
             {
                 // On phones the two areas swap sides: the wider area sits on the left and the
                 // narrow one on the right.
-                sagalan = new Rect(0, 0, 400 + boy, 200);
+                sagalan = new Rect(0, 0, 400 + bosluk, 200);
                 solalan = new Rect(Screen.width - 180, 0, 180, 330);
             }
             else // android x86
             {
-                sagalan = new Rect(0, 0, 800 + boy, 400);
+                sagalan = new Rect(0, 0, 800 + bosluk, 400);
                 solalan = new Rect(Screen.width - 360, 0, 360, 660);
             }
         }

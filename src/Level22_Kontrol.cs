@@ -58,8 +58,8 @@ public class Level22_Kontrol : MonoBehaviour {
 		
 		
 		// `Screen.width/25` is integer division before conversion. For example, width 1280 gives
-		// xfark 51, so with `konsecimi` 2 `sagalan` becomes Rect(829, 0, 451, 200).
-		float xfark = Screen.width/25;
+		// bosluk 51, so with `konsecimi` 2 `sagalan` becomes Rect(829, 0, 451, 200).
+		float bosluk = Screen.width/25;
 		int konsecimi = PlayerPrefs.GetInt("konsecimi");
 		// Layout 2 puts the wide area on the right and the tall one on the left. Layout 1 mirrors
 		// this. Any other value leaves both rects zero-sized, so no touch is excluded.
@@ -68,12 +68,12 @@ public class Level22_Kontrol : MonoBehaviour {
 			// Screens 1900 pixels wide or more use doubled area sizes.
 			if(Screen.width<1900)
 			{					
-				sagalan = new Rect(Screen.width-400-xfark,0, 400+xfark, 200);
+				sagalan = new Rect(Screen.width-400-bosluk,0, 400+bosluk, 200);
 				solalan = new Rect(0,0, 180, 330);
 			}
 			else
 			{
-				sagalan = new Rect(Screen.width-800-xfark,0, 800+xfark, 400);
+				sagalan = new Rect(Screen.width-800-bosluk,0, 800+bosluk, 400);
 				solalan = new Rect(0,0, 360, 660);
 			}
 		}
@@ -81,12 +81,12 @@ public class Level22_Kontrol : MonoBehaviour {
 		{
 			if(Screen.width<1900)
 			{
-				sagalan = new Rect(0,0, 400+xfark, 200);
+				sagalan = new Rect(0,0, 400+bosluk, 200);
 				solalan = new Rect(Screen.width-180,0, 180, 330);
 			}
 			else
 			{
-				sagalan = new Rect(0,0, 800+xfark, 400);
+				sagalan = new Rect(0,0, 800+bosluk, 400);
 				solalan= new Rect(Screen.width-360,0, 360, 660);
 			}
 		}

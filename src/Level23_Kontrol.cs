@@ -31,7 +31,7 @@ public class Level23_Kontrol : MonoBehaviour {
 
         // Integer division happens before the float conversion, so the fraction is dropped. For
         // example, a width of 1280 gives 51.
-        float toplam2 = Screen.width / 25;
+        float bosluk = Screen.width / 25;
 
         // A missing key reads as 0, so values other than 1 and 2 leave both areas as zero-size
         // rects. A zero-size rect contains no point, so every touch then counts as a vehicle
@@ -45,13 +45,13 @@ public class Level23_Kontrol : MonoBehaviour {
             if (Screen.width < 1900)
             {
                 // With a width of 1280 this spans x from 829 to 1280 and is 200 high.
-                sagalan = new Rect(Screen.width - 400 - toplam2, 0, 400 + toplam2, 200);
+                sagalan = new Rect(Screen.width - 400 - bosluk, 0, 400 + bosluk, 200);
                 solalan = new Rect(0, 0, 180, 330);
             }
             else
             {
                 // Screens 1900 wide or more use doubled sizes.
-                sagalan = new Rect(Screen.width - 800 - toplam2, 0, 800 + toplam2, 400);
+                sagalan = new Rect(Screen.width - 800 - bosluk, 0, 800 + bosluk, 400);
                 solalan = new Rect(0, 0, 360, 660);
             }
         }
@@ -62,12 +62,12 @@ public class Level23_Kontrol : MonoBehaviour {
             {
                 // Layout 1 mirrors layout 2: the wide area sits on the left and the narrow one on
                 // the right.
-                sagalan = new Rect(0, 0, 400 + toplam2, 200);
+                sagalan = new Rect(0, 0, 400 + bosluk, 200);
                 solalan = new Rect(Screen.width - 180, 0, 180, 330);
             }
             else
             {
-                sagalan = new Rect(0, 0, 800 + toplam2, 400);
+                sagalan = new Rect(0, 0, 800 + bosluk, 400);
                 solalan = new Rect(Screen.width - 360, 0, 360, 660);
 
             }

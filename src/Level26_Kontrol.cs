@@ -48,7 +48,7 @@ public class Level26_Kontrol : MonoBehaviour {
 
 		// Extra width added to the right-hand reserved area, 4% of the screen; at 1280 px wide
 		// this is 51 (integer division).
-		var reklamalan = Screen.width / 25; 
+		var bosluk = Screen.width / 25; 
 
 		// Missing key reads as 0, in which case neither branch runs and both areas stay
 		// zero-sized, so no tap is ignored.
@@ -59,12 +59,12 @@ public class Level26_Kontrol : MonoBehaviour {
 			// starts at x = 1280 - 400 - 51 = 829 and spans 451 by 200.
 			if(Screen.width < 1900)
 			{
-				sagalan = new Rect(Screen.width - 400 - reklamalan, 0, 400 + reklamalan, 200);
+				sagalan = new Rect(Screen.width - 400 - bosluk, 0, 400 + bosluk, 200);
 				solalan = new Rect(0, 0, 180, 330);
 			}
 			else
 			{
-				sagalan = new Rect(Screen.width - 800 - reklamalan, 0, 800 + reklamalan, 400);
+				sagalan = new Rect(Screen.width - 800 - bosluk, 0, 800 + bosluk, 400);
 				solalan = new Rect(0, 0, 360, 660);
 			}
 		}
@@ -74,12 +74,12 @@ public class Level26_Kontrol : MonoBehaviour {
 		{
 			if(Screen.width < 1900)
 			{
-				sagalan = new Rect(0, 0, 400 + reklamalan, 200);
+				sagalan = new Rect(0, 0, 400 + bosluk, 200);
 				solalan = new Rect(Screen.width - 180, 0, 180, 330);
 			}
 			else
 			{
-				sagalan = new Rect(0, 0, 800 + reklamalan, 400);
+				sagalan = new Rect(0, 0, 800 + bosluk, 400);
 				solalan = new Rect(Screen.width - 360, 0, 360, 660);
 			}
 		}

@@ -42,7 +42,7 @@ public class Level27_Kontrol : MonoBehaviour {
 		minikamyon1 = GameObject.Find("minikamyon1");
 
 		// 4% of the screen width added to the wide reserved area; integer division.
-		var reklamalan = Screen.width / 25; 
+		var bosluk = Screen.width / 25; 
 
 		// A missing key gives 0, leaving both areas empty so every tap is tested.
 		int konsecimi = PlayerPrefs.GetInt("konsecimi");
@@ -50,12 +50,12 @@ public class Level27_Kontrol : MonoBehaviour {
 		{
 			if(Screen.width < 1900)
 			{
-				sagalan = new Rect(Screen.width - 400 - reklamalan, 0, 400 + reklamalan, 200);
+				sagalan = new Rect(Screen.width - 400 - bosluk, 0, 400 + bosluk, 200);
 				solalan = new Rect(0, 0, 180, 330);
 			}
 			else
 			{
-				sagalan = new Rect(Screen.width - 800 - reklamalan, 0, 800 + reklamalan, 400);
+				sagalan = new Rect(Screen.width - 800 - bosluk, 0, 800 + bosluk, 400);
 				solalan = new Rect(0, 0, 360, 660);
 			}
 		}
@@ -63,12 +63,12 @@ public class Level27_Kontrol : MonoBehaviour {
 		{
 			if(Screen.width < 1900)
 			{
-				sagalan = new Rect(0, 0, 400 + reklamalan, 200);
+				sagalan = new Rect(0, 0, 400 + bosluk, 200);
 				solalan = new Rect(Screen.width - 180, 0, 180, 330);
 			}
 			else
 			{
-				sagalan = new Rect(0, 0, 800 + reklamalan, 400);
+				sagalan = new Rect(0, 0, 800 + bosluk, 400);
 				solalan = new Rect(Screen.width - 360, 0, 360, 660);
 			}
 		}

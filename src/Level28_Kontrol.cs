@@ -42,7 +42,7 @@ public class Level28_Kontrol : MonoBehaviour
 
         // This is integer division done before the float conversion. For example, a width of 1080
         // gives 43, not 43.2.
-        float hedefboyut = Screen.width / 25;
+        float bosluk = Screen.width / 25;
         // A missing key reads as 0. Then neither branch runs, both areas stay zero-sized, and
         // every tap can change the vehicle.
         int konumScrn = PlayerPrefs.GetInt("konsecimi");
@@ -54,14 +54,14 @@ public class Level28_Kontrol : MonoBehaviour
             if (Screen.width < 1900)
             {
                 // Touch positions count from the bottom-left, so y = 0 puts both areas along the
-                // bottom edge. With width 1280: hedefboyut is 51, so the area runs from x = 829 to
+                // bottom edge. With width 1280: bosluk is 51, so the area runs from x = 829 to
                 // 1280 and is 200 high.
-                sagalan = new Rect((Screen.width - 400) - hedefboyut, 0, 400 + hedefboyut, 200);
+                sagalan = new Rect((Screen.width - 400) - bosluk, 0, 400 + bosluk, 200);
                 solalan = new Rect(0, 0, 180, 330);
             }
             else
             {
-                sagalan = new Rect((Screen.width - 800) - hedefboyut, 0, 800 + hedefboyut, 400);
+                sagalan = new Rect((Screen.width - 800) - bosluk, 0, 800 + bosluk, 400);
                 solalan = new Rect(0, 0, 360, 660);
             }
         }
@@ -72,12 +72,12 @@ public class Level28_Kontrol : MonoBehaviour
         {
             if (Screen.width < 1900)
             {
-                sagalan = new Rect(0, 0, 400 + hedefboyut, 200);
+                sagalan = new Rect(0, 0, 400 + bosluk, 200);
                 solalan = new Rect(Screen.width - 180, 0, 180, 330);
             }
             else
             {
-                sagalan = new Rect(0, 0, 800 + hedefboyut, 400);
+                sagalan = new Rect(0, 0, 800 + bosluk, 400);
                 solalan = new Rect(Screen.width - 360, 0, 360, 660); ;
             }
         }

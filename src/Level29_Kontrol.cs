@@ -44,7 +44,7 @@ public class Level29_Kontrol : MonoBehaviour
 
         // Integer division happens before the float conversion. For example, width 1920 gives 76,
         // so the wide layout's sagalan starts at x = 1920 - 800 - 76 = 1044.
-        float hedefboyut = Screen.width / 25;
+        float bosluk = Screen.width / 25;
         // Values other than 1 and 2, including 0 for a missing key, leave both areas empty. Then
         // no tap is filtered out.
         int konumScrn = PlayerPrefs.GetInt("konsecimi");
@@ -53,14 +53,14 @@ public class Level29_Kontrol : MonoBehaviour
             
             if (Screen.width < 1900)
             {
-                sagalan = new Rect((Screen.width - 400) - hedefboyut, 0, 400 + hedefboyut, 200);
+                sagalan = new Rect((Screen.width - 400) - bosluk, 0, 400 + bosluk, 200);
                 solalan = new Rect(0, 0, 180, 330);
             }
             else
             {
                 // Used at 1900 pixels and wider. It doubles the narrow layout's sizes, but
-                // hedefboyut is still added only once.
-                sagalan = new Rect((Screen.width - 800) - hedefboyut, 0, 800 + hedefboyut, 400);
+                // bosluk is still added only once.
+                sagalan = new Rect((Screen.width - 800) - bosluk, 0, 800 + bosluk, 400);
                 solalan = new Rect(0, 0, 360, 660);
             }
         }
@@ -71,12 +71,12 @@ public class Level29_Kontrol : MonoBehaviour
         {
             if (Screen.width < 1900)
             {
-                sagalan = new Rect(0, 0, 400 + hedefboyut, 200);
+                sagalan = new Rect(0, 0, 400 + bosluk, 200);
                 solalan = new Rect(Screen.width - 180, 0, 180, 330);
             }
             else
             {
-                sagalan = new Rect(0, 0, 800 + hedefboyut, 400);
+                sagalan = new Rect(0, 0, 800 + bosluk, 400);
                 solalan = new Rect(Screen.width - 360, 0, 360, 660); ;
             }
         }

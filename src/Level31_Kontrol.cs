@@ -59,7 +59,7 @@ public class Level31_Kontrol : MonoBehaviour {
 		
 		// Screen.width/25 is integer division done before the value becomes a float. For example,
 		// 1280/25 gives 51, not 51.2. This margin widens the right zone inward.
-		float  yurume_alani = Screen.width/25;
+		float  bosluk = Screen.width/25;
 		// konsecimi picks which side the controls sit on. Value 2 places the larger zone at the
 		// right, value 1 mirrors it to the left. Any other value leaves both Rects empty, so no
 		// touch falls inside them.
@@ -73,12 +73,12 @@ public class Level31_Kontrol : MonoBehaviour {
 				// Touch positions start at the bottom-left of the screen, so y = 0 puts both zones
 				// along the bottom edge. For example, at a width of 1280 this zone starts at x =
 				// 1280 - 400 - 51 = 829, is 451 wide and 200 high.
-				sagalan = new Rect(Screen.width-400-yurume_alani , 0, 400+yurume_alani,200);
+				sagalan = new Rect(Screen.width-400-bosluk , 0, 400+bosluk,200);
 				solalan = new Rect(0, 0, 180, 330);
 			}
 			else
 			{
-				sagalan = new Rect(Screen.width-800-yurume_alani , 0, 800+yurume_alani,400);
+				sagalan = new Rect(Screen.width-800-bosluk , 0, 800+bosluk,400);
 				solalan = new Rect(0, 0, 360, 660);				
 			}
 		}
@@ -87,12 +87,12 @@ public class Level31_Kontrol : MonoBehaviour {
 			if(Screen.width<1900){
 				// In this layout the larger zone starts at the left edge. It keeps the same
 				// walking margin added to its width.
-				sagalan = new Rect ( 0, 0, 400+yurume_alani,200);
+				sagalan = new Rect ( 0, 0, 400+bosluk,200);
 				solalan = new Rect (Screen.width-180,0,180,330);
 			}
 			else
 			{
-				sagalan = new Rect ( 0, 0, 800+yurume_alani,400);
+				sagalan = new Rect ( 0, 0, 800+bosluk,400);
 				solalan = new Rect (Screen.width-360,0,360,660);
 			}
 		}

@@ -53,8 +53,8 @@ public class Level32_Kontrol : MonoBehaviour {
 		sedan5 = GameObject.Find("sedan5");
 
 
-		// This is integer division, so the fraction is dropped. With a width of 1280, pay is 51.
-		float pay = Screen.width/25;
+		// This is integer division, so the fraction is dropped. With a width of 1280, bosluk is 51.
+		float bosluk = Screen.width/25;
 		// konsecimi picks the control layout. With 2 the wide area sits on the right edge, and
 		// with 1 it sits on the left. Any other value leaves both rects at zero size, which
 		// contains no touch, so every tap can select a vehicle.
@@ -65,19 +65,19 @@ public class Level32_Kontrol : MonoBehaviour {
 			if(Screen.width<1900){
 				// Touch positions have their origin at the bottom left, so y 0 to 200 is the
 				// bottom strip of the screen.
-				sagalan  = new Rect (Screen.width-400-pay,0,400+pay , 200);
+				sagalan  = new Rect (Screen.width-400-bosluk,0,400+bosluk , 200);
 				solalan = new Rect (0,0,180,330);
 			}else{
-				sagalan  = new Rect (Screen.width-800-pay,0,800+pay , 400);
+				sagalan  = new Rect (Screen.width-800-bosluk,0,800+bosluk , 400);
 				solalan = new Rect (0,0,360,660);
 			}
 		}		
 		if(kons==1){ 
 			if(Screen.width<1900){
-				sagalan  = new Rect (0,0,400+pay , 200);
+				sagalan  = new Rect (0,0,400+bosluk , 200);
 				solalan = new Rect (Screen.width-180,0,180,330);
 			}else{
-				sagalan  = new Rect (0,0,800+pay , 400);
+				sagalan  = new Rect (0,0,800+bosluk , 400);
 				solalan = new Rect (Screen.width-360,0,360,660);
 			}
 		}

@@ -38,7 +38,7 @@ Rect sagalan;
 		midibus3=GameObject.Find("midibus3");
 		// Screen.width / 25 is integer division before the float conversion, e.g. 1280 gives 51,
 		// not 51.2.
-		float media = Screen.width/25;
+		float bosluk = Screen.width/25;
 		// konsecimi 2 puts the wide area on the right and the narrow one on the left, 1 mirrors
 		// them; any other value leaves both rects zero sized, so every touch counts as outside the
 		// controls.
@@ -49,22 +49,22 @@ if ( konsolsecimi == 2){
 			// Example at width 1280: x = 1280 - 400 - 51 = 829, width 451, so the area reaches the
 			// right edge. Touch positions count from the bottom left, so y 0 to 200 is the bottom
 			// strip.
-			sagalan=new Rect (Screen.width-400-media, 0, 400+media, 200);
+			sagalan=new Rect (Screen.width-400-bosluk, 0, 400+bosluk, 200);
 			solalan= new Rect ( 0, 0, 180, 330);}
 		else {
-			sagalan=new Rect (Screen.width-800-media, 0, 800+media, 400);
+			sagalan=new Rect (Screen.width-800-bosluk, 0, 800+bosluk, 400);
 			solalan= new Rect ( 0, 0, 360, 660);
 		}
 		}
 		
 		if ( konsolsecimi == 1){
 			if  (Screen.width < 1900){
-			sagalan=new Rect (0,0, 400+media, 200);
+			sagalan=new Rect (0,0, 400+bosluk, 200);
 			solalan= new Rect (Screen.width-180, 0, 180, 330);}
 			else {
-				// The area starts at the left edge, with its width still including the media
+				// The area starts at the left edge, with its width still including the bosluk
 				// margin.
-				sagalan=new Rect (00,0, 800+media, 400);
+				sagalan=new Rect (00,0, 800+bosluk, 400);
 				solalan= new Rect (Screen.width-360, 0, 360, 660);
 			}
 			

@@ -61,7 +61,7 @@ public class Level34_Kontrol : MonoBehaviour
 		hback1 = GameObject.Find("hback1");
 		
 		//KAMERA KONTROL COZUNURLUK AYAR EKRANININ SAGALANI
-		float solkayma = Screen.width / 25;
+		float bosluk = Screen.width / 25;
 		int konsecim =PlayerPrefs.GetInt("konsecimi");
 		// Value 2 puts the 400-wide area against the right edge and the 180-wide area at the left.
 		// At 1280 wide, sagalan starts at 1280 - 400 - 51 = 829, is 451 wide and 200 high.
@@ -70,12 +70,12 @@ public class Level34_Kontrol : MonoBehaviour
 			// Screens 1900 pixels wide or more use doubled sizes: 800 by 400 and 360 by 660.
 			if(Screen.width < 1900 )
 			{
-				sagalan = new Rect ((Screen.width-400) - solkayma ,0,400+solkayma,200);
+				sagalan = new Rect ((Screen.width-400) - bosluk ,0,400+bosluk,200);
 				solalan = new Rect(0,0,180,330);
 			}
 			else
 			{
-				sagalan = new Rect ((Screen.width-800) - solkayma ,0,800+solkayma,400);
+				sagalan = new Rect ((Screen.width-800) - bosluk ,0,800+bosluk,400);
 				solalan = new Rect(0,0,360,660);
 			}		
 		}
@@ -86,12 +86,12 @@ public class Level34_Kontrol : MonoBehaviour
 		{
 			if(Screen.width < 1900 )
 				{
-					sagalan = new Rect (0,0,400+solkayma,200);
+					sagalan = new Rect (0,0,400+bosluk,200);
 					solalan = new Rect(Screen.width-180,0,180,330);
 				}
 				else
 				{
-					sagalan = new Rect (0,0,800+solkayma,400);
+					sagalan = new Rect (0,0,800+bosluk,400);
 					solalan = new Rect(Screen.width-360,0,360,660);
 				}
 		}

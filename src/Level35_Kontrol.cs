@@ -64,7 +64,7 @@ public class Level35_Kontrol : MonoBehaviour
 
         // Integer division before the float conversion, so the margin is truncated: a 1080-wide
         // screen gives 43, not 43.2.
-        float genislik22 = Screen.width / 25;
+        float bosluk = Screen.width / 25;
         // A missing key reads as 0, which matches neither branch and leaves both button areas
         // empty.
         int konsecimi = PlayerPrefs.GetInt("konsecimi");
@@ -78,12 +78,12 @@ public class Level35_Kontrol : MonoBehaviour
             {
                 // At 1280 wide the margin is 51, giving an area from x 829 to 1280, flush with the
                 // right edge.
-                sagalan = new Rect(Screen.width - (400) - genislik22, 0, 400 + genislik22, 200);
+                sagalan = new Rect(Screen.width - (400) - bosluk, 0, 400 + bosluk, 200);
                 solalan = new Rect(0, 0, 180, 330);
             }
             else
             {
-                sagalan = new Rect(Screen.width - (800) - genislik22, 0, 800 + genislik22, 400);
+                sagalan = new Rect(Screen.width - (800) - bosluk, 0, 800 + bosluk, 400);
                 solalan = new Rect(0, 0, 360, 660);
             }
 
@@ -92,12 +92,12 @@ public class Level35_Kontrol : MonoBehaviour
         {
             if (Screen.width < 1900)
             {
-                sagalan = new Rect(0, 0, 400 + genislik22, 200);
+                sagalan = new Rect(0, 0, 400 + bosluk, 200);
                 solalan = new Rect(Screen.width - 180, 0, 180, 330);
             }
             else
             {
-                sagalan = new Rect(0, 0, 800 + genislik22, 400);
+                sagalan = new Rect(0, 0, 800 + bosluk, 400);
                 solalan = new Rect(Screen.width - 360, 0, 360, 660);
             }
 

@@ -36,7 +36,7 @@ public class Level36_Kontrol : MonoBehaviour {
 		
 		// The division is between integers, so the result is truncated. For example, a width of
 		// 1280 gives 51, and the right-hand area then starts at x 829 and is 451 wide.
-		float fark=Screen.width/25;
+		float bosluk=Screen.width/25;
 		// Both areas are compared against Touch.position, whose origin is the bottom-left corner,
 		// so with y at 0 they sit along the bottom edge. A value other than 1 or 2 leaves both
 		// rects at zero size, and then every touch counts as outside the areas.
@@ -48,12 +48,12 @@ public class Level36_Kontrol : MonoBehaviour {
 			// Screens 1900 or more wide get areas of double size.
 			if(Screen.width<1900)
 			{
-				sagalan = new Rect((Screen.width-400)-fark,0,400+fark,200);
+				sagalan = new Rect((Screen.width-400)-bosluk,0,400+bosluk,200);
 				solalan = new Rect(0,0,180,330);	
 			}
 			else
 			{
-				sagalan = new Rect((Screen.width-800)-fark,0,800+fark,400);
+				sagalan = new Rect((Screen.width-800)-bosluk,0,800+bosluk,400);
 				solalan = new Rect(0,0,360,660);				
 			}
 			
@@ -67,12 +67,12 @@ public class Level36_Kontrol : MonoBehaviour {
 			{
 				// Here the wider area moves to the left edge and the narrower one to the right,
 				// mirroring the kon 2 layout.
-				sagalan = new Rect(0,0,400+fark,200);
+				sagalan = new Rect(0,0,400+bosluk,200);
 				solalan = new Rect(Screen.width-180,0,180,330);	
 			}
 			else
 			{
-				sagalan = new Rect(0,0,800+fark,400);
+				sagalan = new Rect(0,0,800+bosluk,400);
 				solalan = new Rect(Screen.width-360,0,360,660);				
 			}
 

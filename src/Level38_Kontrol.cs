@@ -39,7 +39,7 @@ public class Level38_Kontrol : MonoBehaviour {
 		
 		// A margin of one twenty-fifth of the screen width, e.g. 32 pixels on a 800-pixel-wide
 		// screen, widens the corner area on the pickup side.
-		float cracspace = (Screen.width/25);  
+		float bosluk = (Screen.width/25);  
 		// konsecimi picks which side the controls are on: 2 puts the wide area in the right corner
 		// and the narrow one in the left, 1 mirrors that. Any other value leaves both rects empty,
 		// so every touch counts as a tap on the scene.
@@ -52,12 +52,12 @@ public class Level38_Kontrol : MonoBehaviour {
 			    // On a 1280-pixel-wide screen this gives a rect from x about 829 to 1280 and y 0
 			    // to 200; Unity touch positions start at the bottom left, so y 0 is the bottom
 			    // edge.
-			    sagalan = new Rect(Screen.width-400-cracspace , 0, 400+cracspace , 200);
+			    sagalan = new Rect(Screen.width-400-bosluk , 0, 400+bosluk , 200);
 				solalan = new Rect(0, 0, 180,360-30);   
 		   }    
 		   else
 		   {
-			   sagalan = new Rect(Screen.width-800-cracspace , 0, 800+cracspace , 400);
+			   sagalan = new Rect(Screen.width-800-bosluk , 0, 800+bosluk , 400);
 				solalan = new Rect(0, 0, 360,720-60);   
 		   }
 	   }
@@ -65,12 +65,12 @@ public class Level38_Kontrol : MonoBehaviour {
 	   {
 		    if(Screen.width<1900)  
 		    {   
-			    sagalan = new Rect(0 , 0, 400+cracspace , 200);
+			    sagalan = new Rect(0 , 0, 400+bosluk , 200);
 			    solalan = new Rect(Screen.width-180, 0, 180,360-30);   
 		    }
 		    else
 		    {
-			    sagalan = new Rect(0 , 0, 800+cracspace , 400);
+			    sagalan = new Rect(0 , 0, 800+bosluk , 400);
 				solalan = new Rect(Screen.width-360, 0, 360,720-60);   
 		   }
 	   }

@@ -53,7 +53,7 @@ public class Level40_Kontrol : MonoBehaviour
 		
 		// Integer division happens before the float conversion. For example, a width of 1080 gives
 		// 43, not 43.2.
-		float yenigenislik = Screen.width/25;
+		float bosluk = Screen.width/25;
 		// A konsecimi value of 2 puts the wide menu area on the right and the narrow one on the
 		// left, and 1 mirrors them. Any other value leaves both rects empty, so no touch is
 		// treated as hitting a menu.
@@ -62,24 +62,24 @@ public class Level40_Kontrol : MonoBehaviour
 		if(yanmenu==2){
 		//menü butonu
 		if(Screen.width<1900){
-			sagalan = new Rect(Screen.width-400-yenigenislik,0,400+yenigenislik,200);
+			sagalan = new Rect(Screen.width-400-bosluk,0,400+bosluk,200);
 			solalan = new Rect(0,0,180,330);
 		}
 		else{
-			sagalan = new Rect(Screen.width-800-yenigenislik,0,800+yenigenislik,400);
+			sagalan = new Rect(Screen.width-800-bosluk,0,800+bosluk,400);
 			solalan = new Rect(0,0,360,660);
 		}
 		}
 		//SOL
 		if(yanmenu==1){
 		if(Screen.width<1900){
-			sagalan = new Rect(0,0,400+yenigenislik,200);
+			sagalan = new Rect(0,0,400+bosluk,200);
 			// Rect coordinates here are compared with touch.position, which starts at the
 			// bottom-left of the screen. With y = 0, these areas cover the bottom of the screen.
 			solalan = new Rect(Screen.width-180,0,180,330);
 		}
 		else{
-			sagalan = new Rect(0,0,800+yenigenislik,400);
+			sagalan = new Rect(0,0,800+bosluk,400);
 			solalan = new Rect(Screen.width-360,0,360,660);
 		}
 		}

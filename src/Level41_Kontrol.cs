@@ -32,9 +32,9 @@ public class Level41_Kontrol : MonoBehaviour
         hback1 = GameObject.Find("hback1");
 
 
-        // Integer division runs before the float conversion, so on a 1080-pixel-wide screen sag is
+        // Integer division runs before the float conversion, so on a 1080-pixel-wide screen bosluk is
         // 43, not 43.2.
-        float sag = (Screen.width / 25);
+        float bosluk = (Screen.width / 25);
         int kons;
         kons = PlayerPrefs.GetInt("konsecimi");
         // Setting 2 puts the wide area (sagalan) on the right and the narrow one on the left;
@@ -44,14 +44,14 @@ public class Level41_Kontrol : MonoBehaviour
         {
             if (Screen.width < 1900)
             {
-                // With a width of 1080 and sag 43, this area runs from x = 637 to the right edge,
+                // With a width of 1080 and bosluk 43, this area runs from x = 637 to the right edge,
                 // 443 wide and 200 high.
-                sagalan = new Rect(Screen.width - 400 - sag, 0, 400 + sag, 200);
+                sagalan = new Rect(Screen.width - 400 - bosluk, 0, 400 + bosluk, 200);
                 solalan = new Rect(0, 0, 180, 330);
             }
             else
             {
-                sagalan = new Rect(Screen.width - 800 - sag, 0, 800 + sag, 400);
+                sagalan = new Rect(Screen.width - 800 - bosluk, 0, 800 + bosluk, 400);
                 solalan = new Rect(0, 0, 360, 660);
             }
             
@@ -61,12 +61,12 @@ public class Level41_Kontrol : MonoBehaviour
         {
             if (Screen.width < 1900)
             {
-                sagalan = new Rect(0, 0, 400 + sag, 200);
+                sagalan = new Rect(0, 0, 400 + bosluk, 200);
                 solalan = new Rect(Screen.width - 180, 0, 180, 330);
             }
             else
             {
-                sagalan = new Rect(0, 0, 800 + sag, 400);
+                sagalan = new Rect(0, 0, 800 + bosluk, 400);
                 solalan = new Rect(Screen.width - 360, 0, 360, 660);
             }
             

@@ -38,7 +38,7 @@ public class Level42_Kontrol : MonoBehaviour {
   kamyon4 = GameObject.Find("kamyon4");
 // Screen.width / 25 is integer division done before the float conversion. For example, 1280 / 25
 // gives 51, not 51.2.
-float ekono = Screen.width / 25;
+float bosluk = Screen.width / 25;
  int konsecimi = PlayerPrefs.GetInt("konsecimi");
  // With konsecimi 2, sagalan sits at the right edge and solalan at the left. Value 1 mirrors them.
  // For any other value both rects stay at zero size, so no touch is treated as a control-area
@@ -47,21 +47,21 @@ float ekono = Screen.width / 25;
  // Screens 1900 pixels wide or more get areas twice as large. At width 1280, sagalan starts at x =
  // 1280 - 400 - 51 = 829 and is 451 wide and 200 high.
  if (Screen.width < 1900){
-  	        sagalan = new Rect(Screen.width - 400 - ekono,0,400+ekono,200);
+  	        sagalan = new Rect(Screen.width - 400 - bosluk,0,400+bosluk,200);
        	  solalan = new Rect(0,0,180,330);
           }
     else{
-        sagalan = new Rect(Screen.width - 800 - ekono,0,800+ekono,400);
+        sagalan = new Rect(Screen.width - 800 - bosluk,0,800+bosluk,400);
        	  solalan = new Rect(0,0,360,660);      	
         }
  }
  if (konsecimi == 1){
  if (Screen.width < 1900){
-  	        sagalan = new Rect(0,0,400+ekono,200);
+  	        sagalan = new Rect(0,0,400+bosluk,200);
        	  solalan = new Rect(Screen.width - 180,0,180,330);
           }
     else{
-        sagalan = new Rect(0,0,800+ekono,400);
+        sagalan = new Rect(0,0,800+bosluk,400);
        	  solalan = new Rect(Screen.width - 360,0,360,660);      	
         }
  

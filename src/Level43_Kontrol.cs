@@ -52,7 +52,7 @@ public class Level43_Kontrol : MonoBehaviour {
 
 		// Both operands are int, so this is integer division before the float conversion. At 1280
 		// px wide it gives 1280 / 25 = 51, not 51.2.
-		float widthet = Screen.width / 25;
+		float bosluk = Screen.width / 25;
 				
 		// Saved side of the on-screen controls. Any value other than 1 or 2, including the default
 		// 0 for a missing key, leaves both blocking rects empty, so touches anywhere can select a
@@ -66,23 +66,23 @@ public class Level43_Kontrol : MonoBehaviour {
 			// matching the larger control layout.
 			if(Screen.width < 1900)
 			{
-						sagalan = new Rect (Screen.width - 400-widthet, 0f, 400f + widthet , 200f); // gui tıklamaları engelleme.
+						sagalan = new Rect (Screen.width - 400-bosluk, 0f, 400f + bosluk , 200f); // gui tıklamaları engelleme.
 						solalan = new Rect (0, 0, 180, 330);
 			}
 			else
 			{
-				sagalan = new Rect (Screen.width - 800-widthet, 0f, 800f + widthet , 400f); // gui tıklamaları engelleme.
+				sagalan = new Rect (Screen.width - 800-bosluk, 0f, 800f + bosluk , 400f); // gui tıklamaları engelleme.
 				solalan = new Rect (0, 0, 360, 660);
 			}
 				} else if (ayarlar == 1) {
 			if(Screen.width < 1900)
 			{
-				sagalan = new Rect (0f, 0f, 400f + widthet , 200f); // gui tıklamaları engelleme.
+				sagalan = new Rect (0f, 0f, 400f + bosluk , 200f); // gui tıklamaları engelleme.
 				solalan = new Rect (Screen.width - 180, 0, 180, 330);
 			}
 			else
 			{
-				sagalan = new Rect (0f, 0f, 800f + widthet , 400f); // gui tıklamaları engelleme.
+				sagalan = new Rect (0f, 0f, 800f + bosluk , 400f); // gui tıklamaları engelleme.
 				solalan = new Rect (Screen.width - 360, 0, 360, 660);
 			}
 				}

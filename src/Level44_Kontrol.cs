@@ -69,7 +69,7 @@ public class Level44_Kontrol : MonoBehaviour {
 		
 		// Integer division happens before the float conversion, so a 1280-pixel width gives 51,
 		// not 51.2.
-		float deger= Screen.width / 25;
+		float bosluk= Screen.width / 25;
 		
 		// Reserved touch areas. Touch positions are in pixels with the origin at the bottom-left,
 		// so y = 0 puts both rectangles along the bottom edge. Any saved value other than 1 or 2
@@ -78,19 +78,19 @@ public class Level44_Kontrol : MonoBehaviour {
 		int konsecim = PlayerPrefs.GetInt("konsecimi");
 		
 		// Layout 2 puts the wide area at the bottom-right and the narrow one at the bottom-left.
-		// For a 1280-pixel screen, deger is 51, so sagalan spans x 829 to 1280 and y 0 to 200.
+		// For a 1280-pixel screen, bosluk is 51, so sagalan spans x 829 to 1280 and y 0 to 200.
 		if(konsecim ==2)
 		{
 			// Screens 1900 pixels wide or more get rectangles twice the size. Only the small part,
 			// Screen.width / 25, still scales with the width.
 			if(Screen.width <1900)
 			{
-				sagalan = new Rect(Screen.width-400-deger,0,400+deger,200);
+				sagalan = new Rect(Screen.width-400-bosluk,0,400+bosluk,200);
 				solalan = new Rect(0,0,180,330);
 			}
 			else
 			{
-				sagalan = new Rect(Screen.width-800-deger,0,800+deger,400);
+				sagalan = new Rect(Screen.width-800-bosluk,0,800+bosluk,400);
 				solalan = new Rect(0,0,360,660);
 			}
 		}
@@ -101,12 +101,12 @@ public class Level44_Kontrol : MonoBehaviour {
 		{
 			if(Screen.width <1900)
 			{
-				sagalan = new Rect(0,0,400+deger,200);
+				sagalan = new Rect(0,0,400+bosluk,200);
 				solalan = new Rect(Screen.width-180,0,180,330);
 			}
 			else
 			{
-				sagalan = new Rect(0,0,800+deger,400);
+				sagalan = new Rect(0,0,800+bosluk,400);
 				solalan = new Rect(Screen.width-360,0,360,660);
 			}
 		}

@@ -46,7 +46,7 @@ public class Level46_Kontrol : MonoBehaviour {
 
 		// The offset widens the right-hand area by one twenty-fifth of the screen width, for
 		// example 1280 / 25 = 51 pixels by integer division.
-		float ofset = (Screen.width/25);
+		float bosluk = (Screen.width/25);
 		
 		// A missing key reads as 0, which matches neither layout, so both rectangles stay empty
 		// and every touch counts as a selection tap.
@@ -61,10 +61,10 @@ public class Level46_Kontrol : MonoBehaviour {
 			if(Screen.width<1900){
 				// In layout 2 the larger area sits at the right edge and the smaller at the left.
 				// Layout 1 swaps these sides.
-				sagalan = new Rect (Screen.width-400-ofset, 0, 400+ofset, 200);
+				sagalan = new Rect (Screen.width-400-bosluk, 0, 400+bosluk, 200);
 				solalan = new Rect (0, 0, 180, 330);
 			} else {
-				sagalan = new Rect (Screen.width-800-ofset, 0, 800+ofset, 400);
+				sagalan = new Rect (Screen.width-800-bosluk, 0, 800+bosluk, 400);
 				solalan = new Rect (0, 0, 360, 660);
 			}
 			
@@ -72,10 +72,10 @@ public class Level46_Kontrol : MonoBehaviour {
 		if (hangikol == 1) {
 			
 			if(Screen.width<1900){
-				sagalan = new Rect (0, 0, 400+ofset, 200);
+				sagalan = new Rect (0, 0, 400+bosluk, 200);
 				solalan = new Rect (Screen.width-180, 0, 180, 330);
 			} else {
-				sagalan = new Rect (0, 0, 800+ofset, 400);
+				sagalan = new Rect (0, 0, 800+bosluk, 400);
 				solalan = new Rect (Screen.width-360, 0, 360, 660);
 			}
 			

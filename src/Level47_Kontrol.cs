@@ -92,7 +92,7 @@ public class Level47_Kontrol : MonoBehaviour
 		minikamyon1 = GameObject.Find("minikamyon1");
 		// Screen.width / 25 is integer division before widening to float. At a width of 1280 this
 		// gives 51, so the larger area is 451 by 200 and starts at x = 829.
-		float num = Screen.width / 25;
+		float bosluk = Screen.width / 25;
 		// A value of 2 puts the larger area at the top right of the touch space and the smaller
 		// one at the left; 1 mirrors them. Any other value leaves both rectangles at zero size,
 		// which never contain a point, so no touch is ignored.
@@ -105,12 +105,12 @@ public class Level47_Kontrol : MonoBehaviour
 			{
 				// Touch positions have their origin at the bottom left, so a rectangle starting at
 				// y = 0 covers the bottom edge of the screen.
-				sagalan = new Rect((float)Screen.width - 400f - num, 0f, 400f + num, 200f);
+				sagalan = new Rect((float)Screen.width - 400f - bosluk, 0f, 400f + bosluk, 200f);
 				solalan = new Rect(0f, 0f, 180f, 330f);
 			}
 			else
 			{
-				sagalan = new Rect((float)Screen.width - 800f - num, 0f, 800f + num, 400f);
+				sagalan = new Rect((float)Screen.width - 800f - bosluk, 0f, 800f + bosluk, 400f);
 				solalan = new Rect(0f, 0f, 360f, 660f);
 			}
 		}
@@ -118,14 +118,14 @@ public class Level47_Kontrol : MonoBehaviour
 		{
 			if (Screen.width < 1900)
 			{
-				sagalan = new Rect(0f, 0f, 400f + num, 200f);
+				sagalan = new Rect(0f, 0f, 400f + bosluk, 200f);
 				// The smaller area is 180 wide, so its left edge sits 180 pixels from the right
 				// side of the screen.
 				solalan = new Rect((float)(Screen.width - 180), 0f, 180f, 330f);
 			}
 			else
 			{
-				sagalan = new Rect(0f, 0f, 800f + num, 400f);
+				sagalan = new Rect(0f, 0f, 800f + bosluk, 400f);
 				solalan = new Rect((float)(Screen.width - 360), 0f, 360f, 660f);
 			}
 		}

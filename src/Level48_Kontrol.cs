@@ -48,7 +48,7 @@ public class Level48_Kontrol : MonoBehaviour {
 		
 		// Screen.width is an int, so this divides as integers before widening: a width of 1280
 		// gives 51, not 51.2.
-		float base1=Screen.width/25;
+		float bosluk=Screen.width/25;
 		int yon = PlayerPrefs.GetInt("konsecimi");
 		// When the saved value is neither 1 nor 2, both areas stay as zero-sized rects, so no
 		// touch is ever treated as landing on the controls.
@@ -59,14 +59,14 @@ public class Level48_Kontrol : MonoBehaviour {
 			{
 				// On a 1280-wide screen this spans x from 829 to 1280 and y from 0 to 200; touch
 				// positions are measured from the bottom-left corner.
-				sagalan=new Rect(Screen.width-400-base1,0, 400+base1,200);
+				sagalan=new Rect(Screen.width-400-bosluk,0, 400+bosluk,200);
 				solalan=new Rect(0,0, 180,330);			
 			}
 			else
 			{
 				// At 1900 pixels or wider every size is doubled to match the larger control
 				// graphics.
-				sagalan=new Rect(Screen.width-800-base1,0, 800+base1,400);
+				sagalan=new Rect(Screen.width-800-bosluk,0, 800+bosluk,400);
 				solalan=new Rect(0,0, 360,660);			
 			}
 		}
@@ -79,12 +79,12 @@ public class Level48_Kontrol : MonoBehaviour {
 			{
 				// Mirror of the layout above for the other control side: the wide area moves to
 				// the left edge and the narrow one to the right edge.
-				sagalan=new Rect(0,0, 400+base1,200);
+				sagalan=new Rect(0,0, 400+bosluk,200);
 				solalan=new Rect(Screen.width-180,0, 180,330);
 			}
 			else
 			{
-				sagalan=new Rect(0,0, 800+base1,400);
+				sagalan=new Rect(0,0, 800+bosluk,400);
 				solalan=new Rect(Screen.width-360,0, 360,660);
 			}
 		}	

@@ -42,7 +42,7 @@ public class Level49_Kontrol : MonoBehaviour {
 		
 		
 		// Integer division happens first: a 1280-wide screen gives 51.
-		float base1=Screen.width/25;
+		float bosluk=Screen.width/25;
 		int yon = PlayerPrefs.GetInt("konsecimi");
 		// Only 1 and 2 set the control areas; any other saved value leaves both empty, so every
 		// touch can pick a vehicle.
@@ -53,12 +53,12 @@ public class Level49_Kontrol : MonoBehaviour {
 			{
 				// With a width of 1280 this covers x from 829 to 1280 and y from 0 to 200,
 				// measured from the bottom-left corner.
-				sagalan=new Rect(Screen.width-400-base1,0, 400+base1,200);
+				sagalan=new Rect(Screen.width-400-bosluk,0, 400+bosluk,200);
 				solalan=new Rect(0,0, 180,330);			
 			}
 			else
 			{
-				sagalan=new Rect(Screen.width-800-base1,0, 800+base1,400);
+				sagalan=new Rect(Screen.width-800-bosluk,0, 800+bosluk,400);
 				solalan=new Rect(0,0, 360,660);			
 			}
 		}
@@ -69,12 +69,12 @@ public class Level49_Kontrol : MonoBehaviour {
 		
 			if(Screen.width<1900)
 			{
-				sagalan=new Rect(0,0, 400+base1,200);
+				sagalan=new Rect(0,0, 400+bosluk,200);
 				solalan=new Rect(Screen.width-180,0, 180,330);
 			}
 			else
 			{
-				sagalan=new Rect(0,0, 800+base1,400);
+				sagalan=new Rect(0,0, 800+bosluk,400);
 				solalan=new Rect(Screen.width-360,0, 360,660);
 			}
 		}	

@@ -50,7 +50,7 @@ public GUISkin yukleniyorSkin;
 	
 	// Screen.width is an int, so this is integer division before the float conversion. For
 	// example, 1280/25 gives 51, not 51.2.
-	float uzunluk=Screen.width/25;
+	float bosluk=Screen.width/25;
 	
 	// A missing key reads as 0. Then neither branch runs and both zones stay zero-sized, so every
 	// touch counts as outside the controls.
@@ -63,20 +63,20 @@ public GUISkin yukleniyorSkin;
 	if(konsecenegi==2){
 	// Screens 1900 pixels wide or more get zones of twice the size.
 	if(Screen.width<1900){
-	sagalan = new Rect (Screen.width-400-uzunluk,0,400+uzunluk,200);
+	sagalan = new Rect (Screen.width-400-bosluk,0,400+bosluk,200);
 	solalan = new Rect (0,0,180,330);	
 	}else{
-	sagalan = new Rect (Screen.width-800-uzunluk,0,800+uzunluk,400);
+	sagalan = new Rect (Screen.width-800-bosluk,0,800+bosluk,400);
 	solalan = new Rect (0,0,360,660);	
 	}
 	}
 	// Side 1 mirrors side 2: the wide zone moves to the left edge and the narrow one to the right.
 	if(konsecenegi==1){
 	if(Screen.width<1900){
-	sagalan = new Rect (0,0,400+uzunluk,200);
+	sagalan = new Rect (0,0,400+bosluk,200);
 	solalan = new Rect (Screen.width-180,0,180,330);	
 	}else{
-	sagalan = new Rect (0,0,800+uzunluk,400);
+	sagalan = new Rect (0,0,800+bosluk,400);
 	solalan = new Rect (Screen.width-360,0,360,660);	
 	}
 	}

@@ -54,7 +54,7 @@ public GUISkin yukleniyorSkin;
 	 
 	
 	// Integer division happens before the float conversion. For example, 1080/25 gives 43.
-	float uzunluk=Screen.width/25;
+	float bosluk=Screen.width/25;
 	
 	// If the key was never saved it reads as 0. Both zones then stay empty Rects and no touch is
 	// treated as a control touch.
@@ -66,10 +66,10 @@ public GUISkin yukleniyorSkin;
 	if(konsecenegi==2){
 	// From a width of 1900 up, the zone sizes double.
 	if(Screen.width<1900){
-	sagalan = new Rect (Screen.width-400-uzunluk,0,400+uzunluk,200);
+	sagalan = new Rect (Screen.width-400-bosluk,0,400+bosluk,200);
 	solalan = new Rect (0,0,180,330);	
 	}else{
-	sagalan = new Rect (Screen.width-800-uzunluk,0,800+uzunluk,400);
+	sagalan = new Rect (Screen.width-800-bosluk,0,800+bosluk,400);
 	solalan = new Rect (0,0,360,660);	
 	}
 	}
@@ -77,10 +77,10 @@ public GUISkin yukleniyorSkin;
 	// right edge.
 	if(konsecenegi==1){
 	if(Screen.width<1900){
-	sagalan = new Rect (0,0,400+uzunluk,200);
+	sagalan = new Rect (0,0,400+bosluk,200);
 	solalan = new Rect (Screen.width-180,0,180,330);	
 	}else{
-	sagalan = new Rect (0,0,800+uzunluk,400);
+	sagalan = new Rect (0,0,800+bosluk,400);
 	solalan = new Rect (Screen.width-360,0,360,660);	
 	}
 	}

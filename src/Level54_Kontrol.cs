@@ -37,7 +37,7 @@ public class Level54_Kontrol : MonoBehaviour {
         kamyon2     = GameObject.Find("kamyon2");
         // Integer division happens before the result becomes a float. For example, 1280 / 25 gives
         // 51, not 51.2. The margin widens the right-hand control area as the screen gets wider.
-        float farkmiktari = Screen.width / 25;
+        float bosluk = Screen.width / 25;
 
         // A missing key reads as 0. Any value other than 1 or 2 leaves both rects at zero size, so
         // no screen area is excluded from vehicle selection.
@@ -51,12 +51,12 @@ public class Level54_Kontrol : MonoBehaviour {
             {
                 // Example at width 1280: x = 1280 - 400 - 51 = 829, width 451. The area spans to
                 // the right edge, 200 pixels high.
-                sagalan = new Rect(Screen.width - 400 - farkmiktari, 0, 400 + farkmiktari, 200);
+                sagalan = new Rect(Screen.width - 400 - bosluk, 0, 400 + bosluk, 200);
                 solalan = new Rect(0, 0, 180, 330);
             }
             else
             {
-                sagalan = new Rect(Screen.width - 800 - farkmiktari, 0, 800 + farkmiktari, 400);
+                sagalan = new Rect(Screen.width - 800 - bosluk, 0, 800 + bosluk, 400);
                 solalan = new Rect(0, 0, 360, 660);
             }
         }
@@ -67,12 +67,12 @@ public class Level54_Kontrol : MonoBehaviour {
         {
             if (Screen.width < 1900)
             {
-                sagalan = new Rect(0, 0, 400 + farkmiktari, 200);
+                sagalan = new Rect(0, 0, 400 + bosluk, 200);
                 solalan = new Rect(Screen.width - 180, 0, 180, 330);
             }
             else
             {
-                sagalan = new Rect(0, 0, 800 + farkmiktari, 400);
+                sagalan = new Rect(0, 0, 800 + bosluk, 400);
                 solalan = new Rect(Screen.width - 360, 0, 360, 660);
             } 
         }

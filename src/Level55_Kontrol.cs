@@ -35,7 +35,7 @@ public class Level55_Kontrol : MonoBehaviour {
         kamyon2     = GameObject.Find("kamyon2");
         // Integer division runs before the float conversion. For example, 1920 / 25 gives 76, so
         // the wide layout's right area becomes 876 pixels wide.
-        float farkmiktari = Screen.width / 25;
+        float bosluk = Screen.width / 25;
 
         // An unset key returns 0. Any value other than 1 or 2 leaves both rects empty, and then
         // every touch position may select a vehicle.
@@ -47,14 +47,14 @@ public class Level55_Kontrol : MonoBehaviour {
             // the areas are doubled.
             if (Screen.width < 1900)
             {
-                sagalan = new Rect(Screen.width - 400 - farkmiktari, 0, 400 + farkmiktari, 200);
+                sagalan = new Rect(Screen.width - 400 - bosluk, 0, 400 + bosluk, 200);
                 solalan = new Rect(0, 0, 180, 330);
             }
             else
             {
                 // Example at width 1920: x = 1920 - 800 - 76 = 1044, width 876, height 400. The
                 // area reaches the right edge.
-                sagalan = new Rect(Screen.width - 800 - farkmiktari, 0, 800 + farkmiktari, 400);
+                sagalan = new Rect(Screen.width - 800 - bosluk, 0, 800 + bosluk, 400);
                 solalan = new Rect(0, 0, 360, 660);
             }
         }
@@ -65,12 +65,12 @@ public class Level55_Kontrol : MonoBehaviour {
         {
             if (Screen.width < 1900)
             {
-                sagalan = new Rect(0, 0, 400 + farkmiktari, 200);
+                sagalan = new Rect(0, 0, 400 + bosluk, 200);
                 solalan = new Rect(Screen.width - 180, 0, 180, 330);
             }
             else
             {
-                sagalan = new Rect(0, 0, 800 + farkmiktari, 400);
+                sagalan = new Rect(0, 0, 800 + bosluk, 400);
                 solalan = new Rect(Screen.width - 360, 0, 360, 660);
             } 
         }

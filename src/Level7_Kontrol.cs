@@ -32,21 +32,21 @@ public class Level7_Kontrol : MonoBehaviour {
 		
 		// Screen.width / 25 is integer division done before the float conversion. For example,
 		// 1280 / 25 gives 51, not 51.2.
-		float x = Screen.width / 25;
+		float bosluk = Screen.width / 25;
 		// PlayerPrefs.GetInt returns 0 when the key is missing. In that case, or for any value
 		// other than 1 or 2, both rects stay zero-sized and contain no point, so every touch may
 		// select a car.
 		int konSecimi = PlayerPrefs.GetInt ("konsecimi");
 		if (konSecimi == 2) {//sağeli kon. sec
 			// Below 1900 px of width the control areas use base sizes. From 1900 up they are
-			// doubled, e.g. a 400 + x wide, 200 high area becomes 800 + x by 400.
+			// doubled, e.g. a 400 + bosluk wide, 200 high area becomes 800 + bosluk by 400.
 			if (Screen.width < 1900) {
 				// Touch positions start at the bottom-left, so these rects cover bottom strips of
 				// the screen, not top ones.
-				sagalan = new Rect (Screen.width - 400 - x, 0, 400 + x, 200);
+				sagalan = new Rect (Screen.width - 400 - bosluk, 0, 400 + bosluk, 200);
 				solalan = new Rect (0, 0, 180, 330);
 			} else {
-				sagalan = new Rect (Screen.width - 800 - x, 0, 800 + x, 400);
+				sagalan = new Rect (Screen.width - 800 - bosluk, 0, 800 + bosluk, 400);
 				solalan = new Rect (0, 0, 360, 660);
 			}
 		}
@@ -54,10 +54,10 @@ public class Level7_Kontrol : MonoBehaviour {
 			if (Screen.width < 1900) {
 				// The left-handed layout mirrors the right-handed one. The wide area moves to the
 				// left edge and the narrow one to the right edge.
-				sagalan = new Rect (0, 0, 400 + x, 200);
+				sagalan = new Rect (0, 0, 400 + bosluk, 200);
 				solalan = new Rect (Screen.width - 180, 0, 180, 330);
 			} else {
-				sagalan = new Rect (0, 0, 800 + x, 400);
+				sagalan = new Rect (0, 0, 800 + bosluk, 400);
 				solalan = new Rect (Screen.width - 360, 0, 360, 660);
 			}
 		}

@@ -32,7 +32,7 @@ public class Level8_Kontrol : MonoBehaviour {
 		sedan3 = GameObject.Find ("sedan3");
 		
 		// The value is truncated by integer division first. For example, 1920 / 25 gives 76.
-		float x = Screen.width / 25;
+		float bosluk = Screen.width / 25;
 		int konSecimi = PlayerPrefs.GetInt ("konsecimi");
 		// A konsecimi value of 0, or anything other than 1 or 2, leaves both rects at zero size,
 		// so no touch is filtered out.
@@ -40,19 +40,19 @@ public class Level8_Kontrol : MonoBehaviour {
 			// The 1900 px threshold switches between base and doubled control area sizes.
 			if (Screen.width < 1900) {
 				// Rect y is measured from the bottom edge, matching Touch.position.
-				sagalan = new Rect (Screen.width - 400 - x, 0, 400 + x, 200);
+				sagalan = new Rect (Screen.width - 400 - bosluk, 0, 400 + bosluk, 200);
 				solalan = new Rect (0, 0, 180, 330);
 			} else {
-				sagalan = new Rect (Screen.width - 800 - x, 0, 800 + x, 400);
+				sagalan = new Rect (Screen.width - 800 - bosluk, 0, 800 + bosluk, 400);
 				solalan = new Rect (0, 0, 360, 660);
 			}
 		}
 		if (konSecimi == 1) {//solaeli kon. sec
 			if (Screen.width < 1900) {
-				sagalan = new Rect (0, 0, 400 + x, 200);
+				sagalan = new Rect (0, 0, 400 + bosluk, 200);
 				solalan = new Rect (Screen.width - 180, 0, 180, 330);
 			} else {
-				sagalan = new Rect (0, 0, 800 + x, 400);
+				sagalan = new Rect (0, 0, 800 + bosluk, 400);
 				solalan = new Rect (Screen.width - 360, 0, 360, 660);
 			}
 		}

@@ -52,8 +52,8 @@ public class Level9_Kontrol : MonoBehaviour {
 		sedan2 = GameObject.Find ("sedan2");	
 		
 		// The integer division happens before the float conversion, so a 1280-pixel-wide screen
-		// gives f = 51, not 51.2.
-		float f= (Screen.width/25);
+		// gives bosluk = 51, not 51.2.
+		float bosluk= (Screen.width/25);
 		
 		// konsecimi sets which side the controls sit on: 2 puts sagalan at the right edge and
 		// solalan at the left, and 1 mirrors them. Any other value leaves both rectangles empty,
@@ -65,12 +65,12 @@ public class Level9_Kontrol : MonoBehaviour {
 		   // Screens 1900 pixels wide or more get rectangles twice the size.
 		   if(Screen.width < 1900)
 		   {
-			sagalan = new Rect(Screen.width - 400 - f, 0 , 400 + f, 200);
+			sagalan = new Rect(Screen.width - 400 - bosluk, 0 , 400 + bosluk, 200);
 			solalan = new Rect(0, 0 , 180, 330);
 		   }
 		   else
 		   {
-		   sagalan = new Rect(Screen.width - 800 - f, 0 , 800 + f, 400);
+		   sagalan = new Rect(Screen.width - 800 - bosluk, 0 , 800 + bosluk, 400);
 		    solalan = new Rect(0, 0 , 360, 660);
 			}
 		    
@@ -79,12 +79,12 @@ public class Level9_Kontrol : MonoBehaviour {
 		{
 		    if(Screen.width < 1900)
 		   {
-			sagalan = new Rect(0, 0 , 400 + f, 200);
+			sagalan = new Rect(0, 0 , 400 + bosluk, 200);
 		    solalan = new Rect(Screen.width - 180, 0 , 180, 330);
 			}
 			else
 			{
-			sagalan= new Rect(0, 0 , 800 + f, 400);
+			sagalan= new Rect(0, 0 , 800 + bosluk, 400);
 		    solalan = new Rect(Screen.width - 360, 0 , 360, 660);
 			}
 			

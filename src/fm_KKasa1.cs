@@ -136,7 +136,7 @@ tir1 = GameObject.Find("tir1");
 kamK = GameObject.Find("kamK");
 
 // Integer division: at 1280 pixels wide this is 51, which then becomes a float.
-float width = Screen.width/25;
+float bosluk = Screen.width/25;
    
 int konumseci = PlayerPrefs.GetInt("konsecimi");
 
@@ -148,12 +148,12 @@ if(konumseci ==2 )
 // Screens at least 1900 pixels wide get areas twice as large.
 if(Screen.width <1900)  
 {
-sagalan = new Rect(Screen.width-400-width,0,400+width,200);
+sagalan = new Rect(Screen.width-400-bosluk,0,400+bosluk,200);
 solalan = new Rect(0,0,180,330);
 }
 else
 {
-sagalan = new Rect(Screen.width-800-width,0,800+width,400);
+sagalan = new Rect(Screen.width-800-bosluk,0,800+bosluk,400);
 solalan = new Rect(0,0,360,660);
 }
 }
@@ -162,12 +162,12 @@ if(konumseci==1 )
 {
  if(Screen.width <1900)  
   { 
-  sagalan = new Rect(0,0,400+width,200);
+  sagalan = new Rect(0,0,400+bosluk,200);
  solalan = new Rect(Screen.width-180,0,180,330);
 }  
 else
 {
- sagalan = new Rect(0,0,800+width,400);
+ sagalan = new Rect(0,0,800+bosluk,400);
  solalan = new Rect(Screen.width-360,0,360,660);
 }
 }

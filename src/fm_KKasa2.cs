@@ -118,7 +118,7 @@ public class fm_KKasa2 : MonoBehaviour {
 		kamK = GameObject.Find("kamK");	
 		// Screen.width/25 is integer division before the float conversion. For example, 1280/25
 		// gives 51, not 51.2.
-		float kopor=Screen.width/25;
+		float bosluk=Screen.width/25;
 	    // An unsaved "konsecimi" reads as 0. Neither branch runs then, so both zones stay as
 	    // zero-size rects and no touch is excluded from vehicle picking.
 	    int konum = PlayerPrefs.GetInt("konsecimi");   
@@ -133,11 +133,11 @@ public class fm_KKasa2 : MonoBehaviour {
 			// Screens 1900 pixels wide or more get zones twice the size. For example, at 1280 wide
 			// with konum 2, sagalan starts at x = 1280-400-51 = 829 and is 451 wide.
 			if (Screen.width < 1900){
-				sagalan= new Rect (Screen.width - 400 - kopor, 0, 400 + kopor , 200);
+				sagalan= new Rect (Screen.width - 400 - bosluk, 0, 400 + bosluk , 200);
 				solalan= new Rect (0, 0, 180 , 330);
 			}
 			 else {
-				sagalan= new Rect (Screen.width - 800 - kopor, 0, 800 + kopor , 400);
+				sagalan= new Rect (Screen.width - 800 - bosluk, 0, 800 + bosluk , 400);
 				solalan= new Rect (0, 0, 360 , 660);				
 			}
 		} 
@@ -145,11 +145,11 @@ public class fm_KKasa2 : MonoBehaviour {
 		// right. Touch positions have y = 0 at the bottom, so both zones hug the bottom edge.
 		if (konum==1){
 			if (Screen.width < 1900){
-				sagalan= new Rect (0, 0, 400 + kopor , 200);
+				sagalan= new Rect (0, 0, 400 + bosluk , 200);
 				solalan= new Rect (Screen.width - 180, 0, 180 , 330);
 			}
 			 else {
-				sagalan= new Rect (0, 0, 800 + kopor , 400);
+				sagalan= new Rect (0, 0, 800 + bosluk , 400);
 				solalan= new Rect (Screen.width - 360, 0, 360 , 660);				
 			}			
 		}

@@ -116,7 +116,7 @@ public class fm_KKasa3 : MonoBehaviour {
 		tir1 = GameObject.Find("tir1");
 		kamK = GameObject.Find("kamK");	
 		// Integer division happens before the float conversion. For example, 1080/25 gives 43.
-		float kopor=Screen.width/25;
+		float bosluk=Screen.width/25;
 	    // With "konsecimi" unset (0), both zones are empty rects, so every touch can select a
 	    // vehicle.
 	    int konum = PlayerPrefs.GetInt("konsecimi");   
@@ -131,11 +131,11 @@ public class fm_KKasa3 : MonoBehaviour {
 			// At 1900 pixels wide or more, the zones are doubled. For example, at width 2000 with
 			// konum 2, sagalan covers x 1120..2000 (800+80 wide), 400 high.
 			if (Screen.width < 1900){
-				sagalan= new Rect (Screen.width - 400 - kopor, 0, 400 + kopor , 200);
+				sagalan= new Rect (Screen.width - 400 - bosluk, 0, 400 + bosluk , 200);
 				solalan= new Rect (0, 0, 180 , 330);
 			}
 			 else {
-				sagalan= new Rect (Screen.width - 800 - kopor, 0, 800 + kopor , 400);
+				sagalan= new Rect (Screen.width - 800 - bosluk, 0, 800 + bosluk , 400);
 				solalan= new Rect (0, 0, 360 , 660);				
 			}
 		} 
@@ -143,11 +143,11 @@ public class fm_KKasa3 : MonoBehaviour {
 		// upward.
 		if (konum==1){
 			if (Screen.width < 1900){
-				sagalan= new Rect (0, 0, 400 + kopor , 200);
+				sagalan= new Rect (0, 0, 400 + bosluk , 200);
 				solalan= new Rect (Screen.width - 180, 0, 180 , 330);
 			}
 			 else {
-				sagalan= new Rect (0, 0, 800 + kopor , 400);
+				sagalan= new Rect (0, 0, 800 + bosluk , 400);
 				solalan= new Rect (Screen.width - 360, 0, 360 , 660);				
 			}			
 		}

@@ -158,7 +158,7 @@ private Rect solalan;
 
 // This is integer division, so the margin is truncated. For example, a width of 1280 gives 51, and
 // 1919 gives 76.
-float panelbuff = Screen.width/25;
+float bosluk = Screen.width/25;
 
 // A value of 2 puts the wide area at the right edge, and 1 mirrors it to the left. Any other value
 // leaves both rects zero-sized, so no touch is treated as being on a control.
@@ -171,12 +171,12 @@ int kons = PlayerPrefs.GetInt("konsecimi");
 				if(Screen.width < 1900){
 					// Touch positions are measured from the bottom-left, so with y at 0 these
 					// areas sit along the bottom edge.
-					sagalan = new Rect(Screen.width-400-panelbuff,0,400+panelbuff,200);
+					sagalan = new Rect(Screen.width-400-bosluk,0,400+bosluk,200);
 					solalan = new Rect(0,0,180,330);
 				}
 				else
 				{
-					sagalan = new Rect(Screen.width-800-panelbuff,0,800+panelbuff,400);
+					sagalan = new Rect(Screen.width-800-bosluk,0,800+bosluk,400);
 					solalan = new Rect(0,0,360,660);
 				}
 			}
@@ -184,13 +184,13 @@ int kons = PlayerPrefs.GetInt("konsecimi");
 			{
 				
 				if(Screen.width < 1900){
-					sagalan = new Rect(0,0,400+panelbuff,200);
+					sagalan = new Rect(0,0,400+bosluk,200);
 					solalan = new Rect(Screen.width-180 ,0 ,180,330);
 				}
 				else
 				{
 
-					sagalan = new Rect(0,0,800+panelbuff,400);
+					sagalan = new Rect(0,0,800+bosluk,400);
 					solalan = new Rect(Screen.width-360 ,0 ,360,660);
 				}
 			}

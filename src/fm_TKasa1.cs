@@ -142,7 +142,7 @@ public class fm_TKasa1 : MonoBehaviour {
 		
 
 		// This is integer division. A width of 1280 gives a margin of 51.
-		float panelbuff = Screen.width/25;
+		float bosluk = Screen.width/25;
 		
 		// A value of 2 places the wide area on the right and the narrow one on the left, and 1
 		// swaps them. Other values leave zero-sized rects that contain no touch.
@@ -153,12 +153,12 @@ public class fm_TKasa1 : MonoBehaviour {
 			// At 1900 px and above, both areas double in size. At width 2000 with value 2, the
 			// wide area starts at x 1120 and is 880 wide.
 			if(Screen.width < 1900){
-				sagalan = new Rect(Screen.width-400-panelbuff,0,400+panelbuff,200);
+				sagalan = new Rect(Screen.width-400-bosluk,0,400+bosluk,200);
 				solalan = new Rect(0,0,180,330);
 			}
 			else
 			{
-				sagalan = new Rect(Screen.width-800-panelbuff,0,800+panelbuff,400);
+				sagalan = new Rect(Screen.width-800-bosluk,0,800+bosluk,400);
 				solalan = new Rect(0,0,360,660);
 			}
 		}
@@ -166,13 +166,13 @@ public class fm_TKasa1 : MonoBehaviour {
 		{
 			
 			if(Screen.width < 1900){
-				sagalan = new Rect(0,0,400+panelbuff,200);
+				sagalan = new Rect(0,0,400+bosluk,200);
 				solalan = new Rect(Screen.width-180 ,0 ,180,330);
 			}
 			else
 			{
 				
-				sagalan = new Rect(0,0,800+panelbuff,400);
+				sagalan = new Rect(0,0,800+bosluk,400);
 				solalan = new Rect(Screen.width-360 ,0 ,360,660);
 			}
 		}

@@ -111,7 +111,7 @@ public class fm_TKasa2 : MonoBehaviour {
 		
 		// Integer division happens before the float conversion: a width of 1280 gives 51, not
 		// 51.2.
-		float sonT1 = Screen.width/25;
+		float bosluk = Screen.width/25;
 		int konsecim= PlayerPrefs.GetInt("konsecimi");
 		// These rectangles are the on-screen control areas; a tap inside them steers the vehicle
 		// and must not pick another one. At a width of 1280 the right-hand area is x 829..1280, y
@@ -120,12 +120,12 @@ public class fm_TKasa2 : MonoBehaviour {
 		{
 			if (Screen.width<1900)
 			{
-				sagalan = new Rect(Screen.width-400-sonT1, 0, 400+sonT1, 200);		
+				sagalan = new Rect(Screen.width-400-bosluk, 0, 400+bosluk, 200);		
 			    solalan = new Rect(0, 0, 180, 330);
 			}
 			else
 			{
-				sagalan = new Rect(Screen.width-800-sonT1, 0, 800+sonT1, 400);		
+				sagalan = new Rect(Screen.width-800-bosluk, 0, 800+bosluk, 400);		
 			    solalan = new Rect(0, 0, 360, 660);
 			}
 		}
@@ -135,12 +135,12 @@ public class fm_TKasa2 : MonoBehaviour {
 		{
 			if (Screen.width<1900)
 			{
-			    sagalan = new Rect(0, 0, 400+sonT1, 200);
+			    sagalan = new Rect(0, 0, 400+bosluk, 200);
 			    solalan = new Rect(Screen.width-180, 0, 180, 330);
 			}
 			else
 			{
-				sagalan = new Rect(0, 0, 800+sonT1, 400);
+				sagalan = new Rect(0, 0, 800+bosluk, 400);
 			    solalan = new Rect(Screen.width-360, 0, 360, 660);
 			}
 		}

@@ -109,7 +109,7 @@ public class fm_TKasa3 : MonoBehaviour {
 		tirK = GameObject.Find("tirK");
 		
 		// Screen.width/25 is integer division: a width of 1920 gives 76, then stored as a float.
-		float sonT3 = Screen.width/25;
+		float bosluk = Screen.width/25;
 		int konsecim= PlayerPrefs.GetInt("konsecimi");
 		// The two rectangles cover the on-screen controls; touches inside them are not used for
 		// picking a vehicle. At a width of 1920 the wide branch gives x 1044..1920, y 0..400.
@@ -117,12 +117,12 @@ public class fm_TKasa3 : MonoBehaviour {
 		{
 			if (Screen.width<1900)
 			{
-				sagalan = new Rect(Screen.width-400-sonT3, 0, 400+sonT3, 200);		
+				sagalan = new Rect(Screen.width-400-bosluk, 0, 400+bosluk, 200);		
 			    solalan = new Rect(0, 0, 180, 330);
 			}
 			else
 			{
-				sagalan = new Rect(Screen.width-800-sonT3, 0, 800+sonT3, 400);		
+				sagalan = new Rect(Screen.width-800-bosluk, 0, 800+bosluk, 400);		
 			    solalan = new Rect(0, 0, 360, 660);
 			}
 		}
@@ -132,12 +132,12 @@ public class fm_TKasa3 : MonoBehaviour {
 		{
 			if (Screen.width<1900)
 			{
-			    sagalan = new Rect(0, 0, 400+sonT3, 200);
+			    sagalan = new Rect(0, 0, 400+bosluk, 200);
 			    solalan = new Rect(Screen.width-180, 0, 180, 330);
 			}
 			else
 			{
-				sagalan = new Rect(0, 0, 800+sonT3, 400);
+				sagalan = new Rect(0, 0, 800+bosluk, 400);
 			    solalan = new Rect(Screen.width-360, 0, 360, 660);
 			}
 		}

@@ -117,7 +117,7 @@ public class fm_TKasa4 : MonoBehaviour {
 		tirK = GameObject.Find("tirK");
 
 		// Integer division before the float conversion: a 1280-pixel screen gives 51, not 51.2.
-		float tekerSayisi=Screen.width/25;
+		float bosluk=Screen.width/25;
 
 		int konkontrol = PlayerPrefs.GetInt ("konsecimi");
 
@@ -129,11 +129,11 @@ public class fm_TKasa4 : MonoBehaviour {
 			// Below 1900 pixels wide the zones use the smaller sizes, otherwise every size
 			// doubles.
 			if(Screen.width < 1900){
-				sagalan = new Rect(Screen.width-400-tekerSayisi, 0, 400+tekerSayisi, 200);                    
+				sagalan = new Rect(Screen.width-400-bosluk, 0, 400+bosluk, 200);                    
 				solalan = new Rect(0, 0, 180, 330);
 			}
 			else{
-				sagalan = new Rect(Screen.width-800-tekerSayisi, 0, 800+tekerSayisi, 400);                    
+				sagalan = new Rect(Screen.width-800-bosluk, 0, 800+bosluk, 400);                    
 				solalan = new Rect(0, 0, 360, 660);
 			}
 
@@ -144,11 +144,11 @@ public class fm_TKasa4 : MonoBehaviour {
 
 
 			if(Screen.width < 1900){
-				sagalan = new Rect(0, 0, 400+tekerSayisi, 200);
+				sagalan = new Rect(0, 0, 400+bosluk, 200);
 				solalan = new Rect(Screen.width-180,0, 180, 330);
 			}
 			else{
-				sagalan = new Rect(0, 0, 800+tekerSayisi, 400);
+				sagalan = new Rect(0, 0, 800+bosluk, 400);
 				solalan = new Rect(Screen.width-360,0, 360, 660);
 			}
 

@@ -92,7 +92,7 @@ public GUISkin yukleniyorSkin;
 		hback1 = GameObject.Find("hback1");
 
 		// Integer division before the float conversion, e.g. a width of 1280 gives 51.
-		float tekerSayisi=Screen.width/25;
+		float bosluk=Screen.width/25;
 
 		int konkontrol = PlayerPrefs.GetInt ("konsecimi");
 		
@@ -101,11 +101,11 @@ public GUISkin yukleniyorSkin;
 		if(konkontrol == 2){
 			
 			if(Screen.width < 1900){
-				sagalan = new Rect(Screen.width-400-tekerSayisi, 0, 400+tekerSayisi, 200);                    
+				sagalan = new Rect(Screen.width-400-bosluk, 0, 400+bosluk, 200);                    
 				solalan = new Rect(0, 0, 180, 330);
 			}
 			else{
-				sagalan = new Rect(Screen.width-800-tekerSayisi, 0, 800+tekerSayisi, 400);                    
+				sagalan = new Rect(Screen.width-800-bosluk, 0, 800+bosluk, 400);                    
 				solalan = new Rect(0, 0, 360, 660);
 			}
 			
@@ -116,11 +116,11 @@ public GUISkin yukleniyorSkin;
 			
 			
 			if(Screen.width < 1900){
-				sagalan = new Rect(0, 0, 400+tekerSayisi, 200);
+				sagalan = new Rect(0, 0, 400+bosluk, 200);
 				solalan = new Rect(Screen.width-180,0, 180, 330);
 			}
 			else{
-				sagalan = new Rect(0, 0, 800+tekerSayisi, 400);
+				sagalan = new Rect(0, 0, 800+bosluk, 400);
 				solalan = new Rect(Screen.width-360,0, 360, 660);
 			}
 			

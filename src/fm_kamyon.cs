@@ -133,7 +133,7 @@ public class fm_kamyon : MonoBehaviour {
 	
 	// Integer division comes before the float conversion, so a 1280-wide screen gives 51, not
 	// 51.2.
-	float datay = Screen.width/25;
+	float bosluk = Screen.width/25;
 	
 	int konn = PlayerPrefs.GetInt("konsecimi");
 
@@ -147,12 +147,12 @@ public class fm_kamyon : MonoBehaviour {
 	// sagalan x = 1280-400-51 = 829 and width 451.
 	if(Screen.width < 1900)
 	{
-	sagalan = new Rect(Screen.width-400-datay,0,400+datay,200);
+	sagalan = new Rect(Screen.width-400-bosluk,0,400+bosluk,200);
    	solalan = new Rect(0,0,180,330);
 	}
 	else
 	{
-	sagalan = new Rect(Screen.width-800-datay,0,800+datay,400);
+	sagalan = new Rect(Screen.width-800-bosluk,0,800+bosluk,400);
    	solalan = new Rect(0,0,360,660);
 	}
 
@@ -164,12 +164,12 @@ public class fm_kamyon : MonoBehaviour {
 	
 		if(Screen.width < 1900)
 	{
-	sagalan = new Rect(0,0,400+datay,200);
+	sagalan = new Rect(0,0,400+bosluk,200);
    	solalan = new Rect(Screen.width-180,0,180,330);
 	}
 	else
 	{
-	sagalan = new Rect(0,0,800+datay,400);
+	sagalan = new Rect(0,0,800+bosluk,400);
    	solalan = new Rect(Screen.width-360,0,360,660);
 	}
 	

@@ -85,7 +85,7 @@ public class fm_klasik : MonoBehaviour {
 		
 		
 		// Integer division again, so for example a width of 1080 gives 43.
-		float datay = Screen.width/25;
+		float bosluk = Screen.width/25;
 		
 		int konn = PlayerPrefs.GetInt("konsecimi");
 		
@@ -96,12 +96,12 @@ public class fm_klasik : MonoBehaviour {
 		{
 		if(Screen.width < 1900)
 		{
-		sagalan = new Rect(Screen.width-400-datay,0,400+datay,200);
+		sagalan = new Rect(Screen.width-400-bosluk,0,400+bosluk,200);
     	solalan = new Rect(0,0,180,330);
 		}
 		else
 		{
-		sagalan = new Rect(Screen.width-800-datay,0,800+datay,400);
+		sagalan = new Rect(Screen.width-800-bosluk,0,800+bosluk,400);
     	solalan = new Rect(0,0,360,660);
 		}
 	}
@@ -111,12 +111,12 @@ public class fm_klasik : MonoBehaviour {
 	{
 		if(Screen.width < 1900)
 		{
-		sagalan = new Rect(0,0,400+datay,200);
+		sagalan = new Rect(0,0,400+bosluk,200);
     	solalan = new Rect(Screen.width-180,0,180,330);
 		}
 		else
 		{
-		sagalan = new Rect(0,0,800+datay,400);
+		sagalan = new Rect(0,0,800+bosluk,400);
     	solalan = new Rect(Screen.width-360,0,360,660);
 		}
 	}

@@ -80,7 +80,7 @@ public class fm_midibus : MonoBehaviour
 		
 		// Integer division runs before the float conversion: at 1280 px wide this gives 51, at
 		// 1080 it gives 43.
-		float x50 = (Screen.width/25);
+		float bosluk = (Screen.width/25);
 		
 		int kon = PlayerPrefs.GetInt("konsecimi");
 		
@@ -93,12 +93,12 @@ public class fm_midibus : MonoBehaviour
 			// (400 to 800, 180 to 360).
 			if(Screen.width < 1900)
 			{
-				sagalan = new Rect (Screen.width-400-x50, 0, 400+x50, 200);
+				sagalan = new Rect (Screen.width-400-bosluk, 0, 400+bosluk, 200);
 				solalan = new Rect (0, 0, 180, 330);
 		
 			}else 
 			{
-				sagalan = new Rect (Screen.width-800-x50, 0, 800+x50, 400);
+				sagalan = new Rect (Screen.width-800-bosluk, 0, 800+bosluk, 400);
 				solalan = new Rect (0, 0, 360, 660);
 		
 			}
@@ -108,11 +108,11 @@ public class fm_midibus : MonoBehaviour
 		{
 			if(Screen.width < 1900)
 			{
-				sagalan = new Rect (0, 0, 400+x50, 200);
+				sagalan = new Rect (0, 0, 400+bosluk, 200);
 				solalan = new Rect (Screen.width-180, 0, 180, 330);
 			}else 
 			{
-				sagalan = new Rect (0, 0, 800+x50, 400);
+				sagalan = new Rect (0, 0, 800+bosluk, 400);
 				solalan = new Rect (Screen.width-360, 0, 360, 660);
 		
 			}	

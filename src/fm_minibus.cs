@@ -75,7 +75,7 @@ public class fm_minibus : MonoBehaviour
 		minikamyon1 = GameObject.Find("minikamyon1");
 		
 		// Integer division: at 1280 px wide this is 51 before conversion to float.
-		float x50 = (Screen.width/25);
+		float bosluk = (Screen.width/25);
 		
 		int kon = PlayerPrefs.GetInt("konsecimi");
 		
@@ -87,12 +87,12 @@ public class fm_minibus : MonoBehaviour
 			// At 1900 px and wider every size is doubled.
 			if(Screen.width < 1900)
 			{
-				sagalan = new Rect (Screen.width-400-x50, 0, 400+x50, 200);
+				sagalan = new Rect (Screen.width-400-bosluk, 0, 400+bosluk, 200);
 				solalan = new Rect (0, 0, 180, 330);
 		
 			}else 
 			{
-				sagalan = new Rect (Screen.width-800-x50, 0, 800+x50, 400);
+				sagalan = new Rect (Screen.width-800-bosluk, 0, 800+bosluk, 400);
 				solalan = new Rect (0, 0, 360, 660);
 		
 			}
@@ -102,11 +102,11 @@ public class fm_minibus : MonoBehaviour
 		{
 			if(Screen.width < 1900)
 			{
-				sagalan = new Rect (0, 0, 400+x50, 200);
+				sagalan = new Rect (0, 0, 400+bosluk, 200);
 				solalan = new Rect (Screen.width-180, 0, 180, 330);
 			}else 
 			{
-				sagalan = new Rect (0, 0, 800+x50, 400);
+				sagalan = new Rect (0, 0, 800+bosluk, 400);
 				solalan = new Rect (Screen.width-360, 0, 360, 660);
 		
 			}	

@@ -91,29 +91,29 @@ bool degissinmi=new bool();
 		
 		// This is integer division before the float conversion. For example, a width of 1080 gives
 		// 1080/25 = 43, not 43.2.
-		float tfl = Screen.width / 25; 
+		float bosluk = Screen.width / 25; 
 			int konhg=PlayerPrefs.GetInt("konsecimi");
 		// A "konsecimi" value of 2 puts sagalan at the top right and solalan at the left, and 1
 		// mirrors them. Any other value leaves both rects empty, so every touch counts as a tap.
 		// Screens 1900 px or wider get double-size areas.
 		if(konhg==2) {
 			if(Screen.width <1900) {
-				sagalan =  new Rect (Screen.width-400-tfl, 0f, 400+tfl, 200f);
+				sagalan =  new Rect (Screen.width-400-bosluk, 0f, 400+bosluk, 200f);
 				solalan =  new Rect (0f, 0f, 180, 330);
 			}
 			else {
-				sagalan =  new Rect (Screen.width-800-tfl, 0f, 800+tfl, 400f);
+				sagalan =  new Rect (Screen.width-800-bosluk, 0f, 800+bosluk, 400f);
 				solalan =  new Rect (0f, 0f, 360, 660);
 			}
 		}
 		
 		if(konhg==1) {
 			if(Screen.width <1900) {
-				sagalan =  new Rect (0f, 0f, 400+tfl, 200f);
+				sagalan =  new Rect (0f, 0f, 400+bosluk, 200f);
 				solalan =  new Rect (Screen.width-180, 0f, 180, 330);
 			}
 			else {
-				sagalan =  new Rect (0f, 0f, 800+tfl, 400f);
+				sagalan =  new Rect (0f, 0f, 800+bosluk, 400f);
 				solalan =  new Rect (Screen.width-360, 0f, 360, 660);
 			}
 		}

@@ -98,28 +98,28 @@ bool degissinmi=new bool();
 		kamyon1 = GameObject.Find("kamyon1");
 		
 		// This is integer division. For example, a width of 1280 gives 51.
-		float tfl = Screen.width / 25; 
+		float bosluk = Screen.width / 25; 
 			int konhg=PlayerPrefs.GetInt("konsecimi");
 		// When "konsecimi" is neither 1 nor 2, both rects stay empty and any touch can select a
 		// vehicle.
 		if(konhg==2) {
 			if(Screen.width <1900) {
-				sagalan =  new Rect (Screen.width-400-tfl, 0f, 400+tfl, 200f);
+				sagalan =  new Rect (Screen.width-400-bosluk, 0f, 400+bosluk, 200f);
 				solalan =  new Rect (0f, 0f, 180, 330);
 			}
 			else {
-				sagalan =  new Rect (Screen.width-800-tfl, 0f, 800+tfl, 400f);
+				sagalan =  new Rect (Screen.width-800-bosluk, 0f, 800+bosluk, 400f);
 				solalan =  new Rect (0f, 0f, 360, 660);
 			}
 		}
 		
 		if(konhg==1) {
 			if(Screen.width <1900) {
-				sagalan =  new Rect (0f, 0f, 400+tfl, 200f);
+				sagalan =  new Rect (0f, 0f, 400+bosluk, 200f);
 				solalan =  new Rect (Screen.width-180, 0f, 180, 330);
 			}
 			else {
-				sagalan =  new Rect (0f, 0f, 800+tfl, 400f);
+				sagalan =  new Rect (0f, 0f, 800+bosluk, 400f);
 				solalan =  new Rect (Screen.width-360, 0f, 360, 660);
 			}
 		}

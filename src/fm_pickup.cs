@@ -74,7 +74,7 @@ public class fm_pickup : MonoBehaviour
 		pickup3 = GameObject.Find("pickup3");
 		
 		// Integer division before the float conversion: at 1280 wide this gives 51, not 51.2.
-		float yol =  Screen.width/25;
+		float bosluk =  Screen.width/25;
 		
 		int konsol =PlayerPrefs.GetInt("konsecimi");
 	
@@ -84,22 +84,22 @@ public class fm_pickup : MonoBehaviour
 		 if(Screen.width < 1900){ // Low res
 		// At 1280 wide the right area starts at 1280 - 400 - 51 = 829 and spans 451 by 200 pixels
 		// from the bottom edge, since touch positions start at the bottom left.
-		sagalan = new Rect(Screen.width - 400-yol, 0, 400 + yol, 200);
+		sagalan = new Rect(Screen.width - 400-bosluk, 0, 400 + bosluk, 200);
 		solalan = new Rect(0 , 0,180,330);
 		}
 		else{ // High res
 		 // From 1900 pixels wide every control area is doubled.
-		 sagalan = new Rect(Screen.width- 800-yol, 0, 800 + yol, 400);
+		 sagalan = new Rect(Screen.width- 800-bosluk, 0, 800 + bosluk, 400);
 		 solalan = new Rect(0 , 0,360,660);
 		}}
 		
 		if(konsol == 1){ 
 		if(Screen.width < 1900){ // Low res
-		sagalan = new Rect(0 , 0, 400 + yol, 200);
+		sagalan = new Rect(0 , 0, 400 + bosluk, 200);
 		solalan = new Rect(Screen.width -180 , 0,180,330);
 		}
 		else{ // High res
-		 sagalan = new Rect(0 , 0, 800 + yol, 400);
+		 sagalan = new Rect(0 , 0, 800 + bosluk, 400);
 		 solalan = new Rect(Screen.width -360 , 0,360,660);
 		}}
 		

@@ -71,7 +71,7 @@ public class fm_sedan : MonoBehaviour
 		pickup2 = GameObject.Find("pickup2");
 		
 		// Integer division: at 1280 wide this is 51.
-		float yol =  Screen.width/25;
+		float bosluk =  Screen.width/25;
 		
 		int konsol =PlayerPrefs.GetInt("konsecimi");
 	
@@ -79,21 +79,21 @@ public class fm_sedan : MonoBehaviour
 		// swaps them.
 		if(konsol == 2){
 		 if(Screen.width < 1900){ // Low res
-		sagalan = new Rect(Screen.width - 400-yol, 0, 400 + yol, 200);
+		sagalan = new Rect(Screen.width - 400-bosluk, 0, 400 + bosluk, 200);
 		solalan = new Rect(0 , 0,180,330);
 		}
 		else{ // High res
-		 sagalan = new Rect(Screen.width- 800-yol, 0, 800 + yol, 400);
+		 sagalan = new Rect(Screen.width- 800-bosluk, 0, 800 + bosluk, 400);
 		 solalan = new Rect(0 , 0,360,660);
 		}}
 		
 		if(konsol == 1){ 
 		if(Screen.width < 1900){ // Low res
-		sagalan = new Rect(0 , 0, 400 + yol, 200);
+		sagalan = new Rect(0 , 0, 400 + bosluk, 200);
 		solalan = new Rect(Screen.width -180 , 0,180,330);
 		}
 		else{ // High res
-		 sagalan = new Rect(0 , 0, 800 + yol, 400);
+		 sagalan = new Rect(0 , 0, 800 + bosluk, 400);
 		 solalan = new Rect(Screen.width -360 , 0,360,660);
 		}}
 		

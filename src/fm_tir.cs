@@ -108,29 +108,29 @@ public class fm_tir : MonoBehaviour
 		kamyon1 = GameObject.Find("kamyon1");
 		
 		// Integer division: at 1280 wide this is 51, so the wide area is 451 pixels across.
-		float yol =  Screen.width/25;
+		float bosluk =  Screen.width/25;
 		
 		int konsol =PlayerPrefs.GetInt("konsecimi");
 	
 		// Values other than 1 or 2 leave both areas empty, so every touch counts as a vehicle tap.
 		if(konsol == 2){
 		 if(Screen.width < 1900){ // Low res
-		sagalan = new Rect(Screen.width - 400-yol, 0, 400 + yol, 200);
+		sagalan = new Rect(Screen.width - 400-bosluk, 0, 400 + bosluk, 200);
 		solalan = new Rect(0 , 0,180,330);
 		}
 		else{ // High res
-		 // From 1900 pixels wide the areas double to 800 + yol by 400 and 360 by 660.
-		 sagalan = new Rect(Screen.width- 800-yol, 0, 800 + yol, 400);
+		 // From 1900 pixels wide the areas double to 800 + bosluk by 400 and 360 by 660.
+		 sagalan = new Rect(Screen.width- 800-bosluk, 0, 800 + bosluk, 400);
 		 solalan = new Rect(0 , 0,360,660);
 		}}
 		
 		if(konsol == 1){ 
 		if(Screen.width < 1900){ // Low res
-		sagalan = new Rect(0 , 0, 400 + yol, 200);
+		sagalan = new Rect(0 , 0, 400 + bosluk, 200);
 		solalan = new Rect(Screen.width -180 , 0,180,330);
 		}
 		else{ // High res
-		 sagalan = new Rect(0 , 0, 800 + yol, 400);
+		 sagalan = new Rect(0 , 0, 800 + bosluk, 400);
 		 solalan = new Rect(Screen.width -360 , 0,360,660);
 		}}
 		
