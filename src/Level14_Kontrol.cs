@@ -51,11 +51,11 @@ using UnityEngine;
 		float bosluk = Screen.width/25;
 		// GetInt returns 0 when the key was never saved. For 0, or any value other than 1 or 2,
 		// both rects stay zero-sized and no touch is treated as a control-area touch.
-		int konTek = PlayerPrefs.GetInt ("konsecimi");
+		int konsecimi = PlayerPrefs.GetInt ("konsecimi");
 		// Layout 2 puts the wide area on the right and the tall one on the left. At 1280 px wide
 		// the right area starts at x = 1280 - 400 - 51 = 829 and is 451 wide, so it reaches the
 		// right edge.
-		if (konTek == 2) {
+		if (konsecimi == 2) {
 			// Screens 1900 px or wider use areas of double size: 800 instead of 400, 360 instead
 			// of 180, and doubled heights.
 			if (Screen.width < 1900) {
@@ -72,7 +72,7 @@ using UnityEngine;
 		}
 		// Layout 1 mirrors layout 2: the wide area moves to the left edge and the tall one to the
 		// right edge.
-		if (konTek == 1) {
+		if (konsecimi == 1) {
 			if (Screen.width < 1900) {
 				sagalan = new Rect (0, 0, 400 + (bosluk), 200);
 			

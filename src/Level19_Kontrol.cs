@@ -51,8 +51,8 @@ void Start () {
 	float bosluk = Screen.width/25;
 		// If the saved value is neither 1 nor 2, both zones stay zero-sized and no touch is
 		// excluded.
-		int ekranoyna = PlayerPrefs.GetInt("konsecimi");
-		if(ekranoyna==2/*oyun*/) 
+		int konsecimi = PlayerPrefs.GetInt("konsecimi");
+		if(konsecimi==2/*oyun*/) 
 		{ 
 			if (Screen.width <1900) 
 			{
@@ -68,7 +68,7 @@ void Start () {
 			}
 		}
 		// Setting 1 swaps the sides of the two zones, keeping the same sizes as setting 2.
-		if(ekranoyna==1/*yon*/) 
+		if(konsecimi==1/*yon*/) 
 		{ 
 			if (Screen.width <1900) 
 			{

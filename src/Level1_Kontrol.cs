@@ -72,10 +72,10 @@ bool degissinmi;
 		
 		// Integer division, so a 1000-pixel-wide screen gives a 40-pixel margin.
 		float bosluk=Screen.width/25;
-		int cikis = PlayerPrefs.GetInt("konsecimi");
+		int konsecimi = PlayerPrefs.GetInt("konsecimi");
 		// Setting 2 puts the wide area on the right and the tall one on the left; setting 1
 		// mirrors them. Any other value leaves both rects empty, so no tap is ignored.
-		if(cikis==2){
+		if(konsecimi==2){
 			// Screens 1900 pixels wide or more get control areas twice as large.
 			if(Screen.width <1900){
 		sagalan=new Rect(Screen.width-400-bosluk,0,400+bosluk,200);
@@ -85,7 +85,7 @@ bool degissinmi;
 		solalan=new Rect(0,0,360,660);
 			}
 		}
-		if(cikis==1){
+		if(konsecimi==1){
 		if(Screen.width <1900){
 		sagalan=new Rect(0,0,400+bosluk,200);
 		solalan=new Rect(Screen.width-180,0,180,330);

@@ -52,8 +52,8 @@ void Start () {
 	float bosluk = Screen.width/25;
 		// Only saved values 1 and 2 set the zones. Any other value leaves both zero-sized, so
 		// every tap counts.
-		int ekranoyna = PlayerPrefs.GetInt("konsecimi");
-		if(ekranoyna==2/*oyun*/) 
+		int konsecimi = PlayerPrefs.GetInt("konsecimi");
+		if(konsecimi==2/*oyun*/) 
 		{ 
 			if (Screen.width <1900) 
 			{
@@ -69,7 +69,7 @@ void Start () {
 			}
 		}
 		// This mirrors setting 2, with the wide zone on the left and the narrow zone on the right.
-		if(ekranoyna==1/*yon*/) 
+		if(konsecimi==1/*yon*/) 
 		{ 
 			if (Screen.width <1900) 
 			{

@@ -43,8 +43,8 @@ public class Level21_Kontrol : MonoBehaviour {
         float bosluk = Screen.width / 25;
         // Any value other than 1 or 2 leaves both rects at zero size, so no touch is excluded from
         // vehicle selection.
-        int konsol = PlayerPrefs.GetInt("konsecimi");
-        if (konsol == 2) //tablet
+        int konsecimi = PlayerPrefs.GetInt("konsecimi");
+        if (konsecimi == 2) //tablet
         {
             if (Screen.width < 1900) // tablet
             {
@@ -62,7 +62,7 @@ public class Level21_Kontrol : MonoBehaviour {
             }
         }
  
-        if (konsol == 1) //telefon
+        if (konsecimi == 1) //telefon
         {
             if (Screen.width < 1900) // tablet
             {

@@ -31,11 +31,11 @@ public class Level25_Kontrol : MonoBehaviour {
 		// Integer division happens before the float conversion, so a 1080-pixel-wide screen gives
 		// 43, not 43.2.
 		float bosluk = Screen.width / 25;
-		int seciliPlug = PlayerPrefs.GetInt("konsecimi");
+		int konsecimi = PlayerPrefs.GetInt("konsecimi");
 		// The control areas swap sides by the saved "konsecimi" value: 2 puts the wide area on the
 		// right, 1 puts it on the left. Any other value leaves both rectangles empty, so no tap is
 		// ignored.
-		if (seciliPlug == 2) {
+		if (konsecimi == 2) {
 			// Screens 1900 pixels wide or more get areas twice the size, as in 800 by 400 instead
 			// of 400 by 200.
 			if (Screen.width<1900) {
@@ -46,7 +46,7 @@ public class Level25_Kontrol : MonoBehaviour {
 				solalan = new Rect(0,0,360,660);
 			}
 		}
-		if (seciliPlug == 1) {
+		if (konsecimi == 1) {
 			if (Screen.width<1900) {
 				sagalan = new Rect(0,0,400+bosluk,200);
 				solalan = new Rect(Screen.width-180,0,180,330);

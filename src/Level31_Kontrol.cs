@@ -63,8 +63,8 @@ public class Level31_Kontrol : MonoBehaviour {
 		// konsecimi picks which side the controls sit on. Value 2 places the larger zone at the
 		// right, value 1 mirrors it to the left. Any other value leaves both Rects empty, so no
 		// touch falls inside them.
-		int a = PlayerPrefs.GetInt("konsecimi");
-		if(a == 2)
+		int konsecimi = PlayerPrefs.GetInt("konsecimi");
+		if(konsecimi == 2)
 		{
 			// Screens 1900 pixels wide or more use zones twice the size, so the controls still fit
 			// under a finger.
@@ -82,7 +82,7 @@ public class Level31_Kontrol : MonoBehaviour {
 				solalan = new Rect(0, 0, 360, 660);				
 			}
 		}
-		if(a == 1)
+		if(konsecimi == 1)
 		{	
 			if(Screen.width<1900){
 				// In this layout the larger zone starts at the left edge. It keeps the same

@@ -58,10 +58,10 @@ public class Level32_Kontrol : MonoBehaviour {
 		// konsecimi picks the control layout. With 2 the wide area sits on the right edge, and
 		// with 1 it sits on the left. Any other value leaves both rects at zero size, which
 		// contains no touch, so every tap can select a vehicle.
-		int kons=PlayerPrefs.GetInt("konsecimi");
-		if(kons==2){
+		int konsecimi=PlayerPrefs.GetInt("konsecimi");
+		if(konsecimi==2){
 			// Screens 1900 pixels wide or more get areas twice the size. At a width of 1280 with
-			// kons 2, sagalan starts at x 1280-400-51=829, is 451 wide, and spans y 0 to 200.
+			// konsecimi 2, sagalan starts at x 1280-400-51=829, is 451 wide, and spans y 0 to 200.
 			if(Screen.width<1900){
 				// Touch positions have their origin at the bottom left, so y 0 to 200 is the
 				// bottom strip of the screen.
@@ -72,7 +72,7 @@ public class Level32_Kontrol : MonoBehaviour {
 				solalan = new Rect (0,0,360,660);
 			}
 		}		
-		if(kons==1){ 
+		if(konsecimi==1){ 
 			if(Screen.width<1900){
 				sagalan  = new Rect (0,0,400+bosluk , 200);
 				solalan = new Rect (Screen.width-180,0,180,330);

@@ -33,10 +33,10 @@ bool degissinmi;
 		pickup2=GameObject.Find("pickup2");
 		
 		float bosluk=Screen.width/25;
-		int cikis = PlayerPrefs.GetInt("konsecimi");
+		int konsecimi = PlayerPrefs.GetInt("konsecimi");
 		// Setting 2 puts the wide area right and the tall one left, setting 1 mirrors them, other
 		// values leave both empty so no tap is ignored.
-		if(cikis==2){
+		if(konsecimi==2){
 			if(Screen.width <1900){
 		sagalan=new Rect(Screen.width-400-bosluk,0,400+bosluk,200);
 		solalan=new Rect(0,0,180,330);
@@ -45,7 +45,7 @@ bool degissinmi;
 		solalan=new Rect(0,0,360,660);
 			}
 		}
-		if(cikis==1){
+		if(konsecimi==1){
 		if(Screen.width <1900){
 		sagalan=new Rect(0,0,400+bosluk,200);
 		solalan=new Rect(Screen.width-180,0,180,330);

@@ -57,9 +57,9 @@ public class Level40_Kontrol : MonoBehaviour
 		// A konsecimi value of 2 puts the wide menu area on the right and the narrow one on the
 		// left, and 1 mirrors them. Any other value leaves both rects empty, so no touch is
 		// treated as hitting a menu.
-		int yanmenu = PlayerPrefs.GetInt("konsecimi");
+		int konsecimi = PlayerPrefs.GetInt("konsecimi");
 		//SAĞ
-		if(yanmenu==2){
+		if(konsecimi==2){
 		//menü butonu
 		if(Screen.width<1900){
 			sagalan = new Rect(Screen.width-400-bosluk,0,400+bosluk,200);
@@ -71,7 +71,7 @@ public class Level40_Kontrol : MonoBehaviour
 		}
 		}
 		//SOL
-		if(yanmenu==1){
+		if(konsecimi==1){
 		if(Screen.width<1900){
 			sagalan = new Rect(0,0,400+bosluk,200);
 			// Rect coordinates here are compared with touch.position, which starts at the

@@ -57,11 +57,11 @@ public class Level43_Kontrol : MonoBehaviour {
 		// Saved side of the on-screen controls. Any value other than 1 or 2, including the default
 		// 0 for a missing key, leaves both blocking rects empty, so touches anywhere can select a
 		// vehicle.
-		int ayarlar = PlayerPrefs.GetInt("konsecimi");
+		int konsecimi = PlayerPrefs.GetInt("konsecimi");
 				// Touch positions start at the bottom-left, so these rects at y = 0 cover
 				// bottom-screen strips. With value 2 at 1280 px: sagalan spans x 829 to 1280 and
 				// is 200 high; solalan is 180 by 330 at the left edge.
-				if (ayarlar == 2) {
+				if (konsecimi == 2) {
 			// Screens 1900 px wide or more use doubled rect sizes, so the blocked areas keep
 			// matching the larger control layout.
 			if(Screen.width < 1900)
@@ -74,7 +74,7 @@ public class Level43_Kontrol : MonoBehaviour {
 				sagalan = new Rect (Screen.width - 800-bosluk, 0f, 800f + bosluk , 400f); // gui tıklamaları engelleme.
 				solalan = new Rect (0, 0, 360, 660);
 			}
-				} else if (ayarlar == 1) {
+				} else if (konsecimi == 1) {
 			if(Screen.width < 1900)
 			{
 				sagalan = new Rect (0f, 0f, 400f + bosluk , 200f); // gui tıklamaları engelleme.

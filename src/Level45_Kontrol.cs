@@ -65,8 +65,8 @@ public class Level45_Kontrol : MonoBehaviour
 		// The saved "konsecimi" choice decides which screen corner each control area sits in. Any
 		// value other than 1 or 2 leaves both rects at zero size, so no touch falls inside them
 		// and every touch can select a vehicle.
-		int @int = PlayerPrefs.GetInt("konsecimi");
-		if (@int == 2)
+		int konsecimi = PlayerPrefs.GetInt("konsecimi");
+		if (konsecimi == 2)
 		{
 			// Screens 1900 pixels wide or more get control areas twice the size. Only the
 			// right-hand area's width grows with the margin.
@@ -83,7 +83,7 @@ public class Level45_Kontrol : MonoBehaviour
 				this.solalan = new Rect(0f, 0f, 360f, 660f);
 			}
 		}
-		if (@int == 1)
+		if (konsecimi == 1)
 		{
 			if (Screen.width < 1900)
 			{

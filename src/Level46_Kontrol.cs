@@ -50,11 +50,11 @@ public class Level46_Kontrol : MonoBehaviour {
 		
 		// A missing key reads as 0, which matches neither layout, so both rectangles stay empty
 		// and every touch counts as a selection tap.
-		int hangikol = PlayerPrefs.GetInt ("konsecimi");
+		int konsecimi = PlayerPrefs.GetInt ("konsecimi");
 
 
 		
-		if (hangikol == 2) {
+		if (konsecimi == 2) {
 			
 			// Screens 1900 pixels wide or more get rectangles of double size, for example 800 by
 			// 400 instead of 400 by 200.
@@ -69,7 +69,7 @@ public class Level46_Kontrol : MonoBehaviour {
 			}
 			
 		}
-		if (hangikol == 1) {
+		if (konsecimi == 1) {
 			
 			if(Screen.width<1900){
 				sagalan = new Rect (0, 0, 400+bosluk, 200);

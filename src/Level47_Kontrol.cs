@@ -96,8 +96,8 @@ public class Level47_Kontrol : MonoBehaviour
 		// A value of 2 puts the larger area at the top right of the touch space and the smaller
 		// one at the left; 1 mirrors them. Any other value leaves both rectangles at zero size,
 		// which never contain a point, so no touch is ignored.
-		int @int = PlayerPrefs.GetInt("konsecimi");
-		if (@int == 2)
+		int konsecimi = PlayerPrefs.GetInt("konsecimi");
+		if (konsecimi == 2)
 		{
 			// Below 1900 pixels wide the base sizes are used; at 1900 or more every size is
 			// doubled, but the width-based margin is added unchanged.
@@ -114,7 +114,7 @@ public class Level47_Kontrol : MonoBehaviour
 				solalan = new Rect(0f, 0f, 360f, 660f);
 			}
 		}
-		if (@int == 1)
+		if (konsecimi == 1)
 		{
 			if (Screen.width < 1900)
 			{

@@ -36,8 +36,8 @@ bool degissinmi;
 		
 		// Integer division: a 1000-pixel-wide screen gives a 40-pixel margin.
 		float bosluk=Screen.width/25;
-		int cikis = PlayerPrefs.GetInt("konsecimi");
-		if(cikis==2){
+		int konsecimi = PlayerPrefs.GetInt("konsecimi");
+		if(konsecimi==2){
 			if(Screen.width <1900){
 		sagalan=new Rect(Screen.width-400-bosluk,0,400+bosluk,200);
 		solalan=new Rect(0,0,180,330);
@@ -46,7 +46,7 @@ bool degissinmi;
 		solalan=new Rect(0,0,360,660);
 			}
 		}
-		if(cikis==1){
+		if(konsecimi==1){
 		if(Screen.width <1900){
 		sagalan=new Rect(0,0,400+bosluk,200);
 		solalan=new Rect(Screen.width-180,0,180,330);

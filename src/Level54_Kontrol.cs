@@ -41,8 +41,8 @@ public class Level54_Kontrol : MonoBehaviour {
 
         // A missing key reads as 0. Any value other than 1 or 2 leaves both rects at zero size, so
         // no screen area is excluded from vehicle selection.
-        int ekran1 = PlayerPrefs.GetInt("konsecimi");
-        if (ekran1 == 2)
+        int konsecimi = PlayerPrefs.GetInt("konsecimi");
+        if (konsecimi == 2)
         {
             // Rects are in screen pixels with the origin at the bottom-left, the same space as
             // Touch.position. So y = 0 places both areas along the bottom edge. Screens 1900
@@ -63,7 +63,7 @@ public class Level54_Kontrol : MonoBehaviour {
 
         // Mirror of layout 2. The wide area sits on the left and the 180 or 360 pixel area hugs
         // the right edge.
-        if (ekran1 == 1)
+        if (konsecimi == 1)
         {
             if (Screen.width < 1900)
             {

@@ -39,8 +39,8 @@ public class Level55_Kontrol : MonoBehaviour {
 
         // An unset key returns 0. Any value other than 1 or 2 leaves both rects empty, and then
         // every touch position may select a vehicle.
-        int ekran1 = PlayerPrefs.GetInt("konsecimi");
-        if (ekran1 == 2)
+        int konsecimi = PlayerPrefs.GetInt("konsecimi");
+        if (konsecimi == 2)
         {
             // Coordinates are screen pixels with the origin at the bottom-left, matching
             // Touch.position, so both areas lie on the bottom edge. At 1900 pixels wide and above
@@ -61,7 +61,7 @@ public class Level55_Kontrol : MonoBehaviour {
 
         // Layout 1 swaps the sides. The large area starts at x = 0 and the narrow one ends at the
         // right edge.
-        if (ekran1 == 1)
+        if (konsecimi == 1)
         {
             if (Screen.width < 1900)
             {

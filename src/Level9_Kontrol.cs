@@ -59,8 +59,8 @@ public class Level9_Kontrol : MonoBehaviour {
 		// solalan at the left, and 1 mirrors them. Any other value leaves both rectangles empty,
 		// so no touch is excluded. Touch positions start at the bottom-left, so y = 0 covers the
 		// bottom corners.
-		int contr = PlayerPrefs.GetInt("konsecimi");
-		if (contr == 2)
+		int konsecimi = PlayerPrefs.GetInt("konsecimi");
+		if (konsecimi == 2)
 		{
 		   // Screens 1900 pixels wide or more get rectangles twice the size.
 		   if(Screen.width < 1900)
@@ -75,7 +75,7 @@ public class Level9_Kontrol : MonoBehaviour {
 			}
 		    
 		}	
-		if (contr == 1)
+		if (konsecimi == 1)
 		{
 		    if(Screen.width < 1900)
 		   {

@@ -162,8 +162,8 @@ float bosluk = Screen.width/25;
 
 // A value of 2 puts the wide area at the right edge, and 1 mirrors it to the left. Any other value
 // leaves both rects zero-sized, so no touch is treated as being on a control.
-int kons = PlayerPrefs.GetInt("konsecimi");
-			if(kons == 2)
+int konsecimi = PlayerPrefs.GetInt("konsecimi");
+			if(konsecimi == 2)
 			{
 				
 				// The wide sizes are exactly double the narrow ones. At width 1280 with value 2,
@@ -180,7 +180,7 @@ int kons = PlayerPrefs.GetInt("konsecimi");
 					solalan = new Rect(0,0,360,660);
 				}
 			}
-			if(kons == 1)
+			if(konsecimi == 1)
 			{
 				
 				if(Screen.width < 1900){

@@ -146,8 +146,8 @@ public class fm_TKasa1 : MonoBehaviour {
 		
 		// A value of 2 places the wide area on the right and the narrow one on the left, and 1
 		// swaps them. Other values leave zero-sized rects that contain no touch.
-		int kons = PlayerPrefs.GetInt("konsecimi");
-		if(kons == 2)
+		int konsecimi = PlayerPrefs.GetInt("konsecimi");
+		if(konsecimi == 2)
 		{
 			
 			// At 1900 px and above, both areas double in size. At width 2000 with value 2, the
@@ -162,7 +162,7 @@ public class fm_TKasa1 : MonoBehaviour {
 				solalan = new Rect(0,0,360,660);
 			}
 		}
-		if(kons == 1)
+		if(konsecimi == 1)
 		{
 			
 			if(Screen.width < 1900){

@@ -135,13 +135,13 @@ public class fm_kamyon : MonoBehaviour {
 	// 51.2.
 	float bosluk = Screen.width/25;
 	
-	int konn = PlayerPrefs.GetInt("konsecimi");
+	int konsecimi = PlayerPrefs.GetInt("konsecimi");
 
 	
 	// With value 2, the wide zone sits at the top right and the narrow one at the top left; value
 	// 1 mirrors them. Any other value leaves both Rects empty, so every touch counts as outside
 	// the zones.
-	if(konn==2)
+	if(konsecimi==2)
 	{
 	// Screens 1900 pixels wide or more get zones of double size; below that, 1280 wide gives
 	// sagalan x = 1280-400-51 = 829 and width 451.
@@ -159,7 +159,7 @@ public class fm_kamyon : MonoBehaviour {
 		
 	}
 	
-	if(konn ==1)
+	if(konsecimi ==1)
 	{
 	
 		if(Screen.width < 1900)

@@ -87,12 +87,12 @@ public class fm_klasik : MonoBehaviour {
 		// Integer division again, so for example a width of 1080 gives 43.
 		float bosluk = Screen.width/25;
 		
-		int konn = PlayerPrefs.GetInt("konsecimi");
+		int konsecimi = PlayerPrefs.GetInt("konsecimi");
 		
 		
 		// Value 2 puts the wide zone at the right, value 1 puts it at the left, and any other
 		// value leaves empty zones that never contain a touch.
-		if(konn==2)
+		if(konsecimi==2)
 		{
 		if(Screen.width < 1900)
 		{
@@ -107,7 +107,7 @@ public class fm_klasik : MonoBehaviour {
 	}
 	
 
-	if(konn ==1)
+	if(konsecimi ==1)
 	{
 		if(Screen.width < 1900)
 		{

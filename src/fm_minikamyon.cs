@@ -92,11 +92,11 @@ bool degissinmi=new bool();
 		// This is integer division before the float conversion. For example, a width of 1080 gives
 		// 1080/25 = 43, not 43.2.
 		float bosluk = Screen.width / 25; 
-			int konhg=PlayerPrefs.GetInt("konsecimi");
+			int konsecimi=PlayerPrefs.GetInt("konsecimi");
 		// A "konsecimi" value of 2 puts sagalan at the top right and solalan at the left, and 1
 		// mirrors them. Any other value leaves both rects empty, so every touch counts as a tap.
 		// Screens 1900 px or wider get double-size areas.
-		if(konhg==2) {
+		if(konsecimi==2) {
 			if(Screen.width <1900) {
 				sagalan =  new Rect (Screen.width-400-bosluk, 0f, 400+bosluk, 200f);
 				solalan =  new Rect (0f, 0f, 180, 330);
@@ -107,7 +107,7 @@ bool degissinmi=new bool();
 			}
 		}
 		
-		if(konhg==1) {
+		if(konsecimi==1) {
 			if(Screen.width <1900) {
 				sagalan =  new Rect (0f, 0f, 400+bosluk, 200f);
 				solalan =  new Rect (Screen.width-180, 0f, 180, 330);

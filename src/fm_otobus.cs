@@ -99,10 +99,10 @@ bool degissinmi=new bool();
 		
 		// This is integer division. For example, a width of 1280 gives 51.
 		float bosluk = Screen.width / 25; 
-			int konhg=PlayerPrefs.GetInt("konsecimi");
+			int konsecimi=PlayerPrefs.GetInt("konsecimi");
 		// When "konsecimi" is neither 1 nor 2, both rects stay empty and any touch can select a
 		// vehicle.
-		if(konhg==2) {
+		if(konsecimi==2) {
 			if(Screen.width <1900) {
 				sagalan =  new Rect (Screen.width-400-bosluk, 0f, 400+bosluk, 200f);
 				solalan =  new Rect (0f, 0f, 180, 330);
@@ -113,7 +113,7 @@ bool degissinmi=new bool();
 			}
 		}
 		
-		if(konhg==1) {
+		if(konsecimi==1) {
 			if(Screen.width <1900) {
 				sagalan =  new Rect (0f, 0f, 400+bosluk, 200f);
 				solalan =  new Rect (Screen.width-180, 0f, 180, 330);

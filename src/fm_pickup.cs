@@ -76,11 +76,11 @@ public class fm_pickup : MonoBehaviour
 		// Integer division before the float conversion: at 1280 wide this gives 51, not 51.2.
 		float bosluk =  Screen.width/25;
 		
-		int konsol =PlayerPrefs.GetInt("konsecimi");
+		int konsecimi =PlayerPrefs.GetInt("konsecimi");
 	
 		// Settings 1 and 2 mirror each other; on any other value both rects stay empty and no
 		// touch is treated as falling on the controls.
-		if(konsol == 2){
+		if(konsecimi == 2){
 		 if(Screen.width < 1900){ // Low res
 		// At 1280 wide the right area starts at 1280 - 400 - 51 = 829 and spans 451 by 200 pixels
 		// from the bottom edge, since touch positions start at the bottom left.
@@ -93,7 +93,7 @@ public class fm_pickup : MonoBehaviour
 		 solalan = new Rect(0 , 0,360,660);
 		}}
 		
-		if(konsol == 1){ 
+		if(konsecimi == 1){ 
 		if(Screen.width < 1900){ // Low res
 		sagalan = new Rect(0 , 0, 400 + bosluk, 200);
 		solalan = new Rect(Screen.width -180 , 0,180,330);

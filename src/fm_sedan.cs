@@ -73,11 +73,11 @@ public class fm_sedan : MonoBehaviour
 		// Integer division: at 1280 wide this is 51.
 		float bosluk =  Screen.width/25;
 		
-		int konsol =PlayerPrefs.GetInt("konsecimi");
+		int konsecimi =PlayerPrefs.GetInt("konsecimi");
 	
 		// With setting 2 the wide area sits at the right and the tall one at the left; setting 1
 		// swaps them.
-		if(konsol == 2){
+		if(konsecimi == 2){
 		 if(Screen.width < 1900){ // Low res
 		sagalan = new Rect(Screen.width - 400-bosluk, 0, 400 + bosluk, 200);
 		solalan = new Rect(0 , 0,180,330);
@@ -87,7 +87,7 @@ public class fm_sedan : MonoBehaviour
 		 solalan = new Rect(0 , 0,360,660);
 		}}
 		
-		if(konsol == 1){ 
+		if(konsecimi == 1){ 
 		if(Screen.width < 1900){ // Low res
 		sagalan = new Rect(0 , 0, 400 + bosluk, 200);
 		solalan = new Rect(Screen.width -180 , 0,180,330);

@@ -110,10 +110,10 @@ public class fm_tir : MonoBehaviour
 		// Integer division: at 1280 wide this is 51, so the wide area is 451 pixels across.
 		float bosluk =  Screen.width/25;
 		
-		int konsol =PlayerPrefs.GetInt("konsecimi");
+		int konsecimi =PlayerPrefs.GetInt("konsecimi");
 	
 		// Values other than 1 or 2 leave both areas empty, so every touch counts as a vehicle tap.
-		if(konsol == 2){
+		if(konsecimi == 2){
 		 if(Screen.width < 1900){ // Low res
 		sagalan = new Rect(Screen.width - 400-bosluk, 0, 400 + bosluk, 200);
 		solalan = new Rect(0 , 0,180,330);
@@ -124,7 +124,7 @@ public class fm_tir : MonoBehaviour
 		 solalan = new Rect(0 , 0,360,660);
 		}}
 		
-		if(konsol == 1){ 
+		if(konsecimi == 1){ 
 		if(Screen.width < 1900){ // Low res
 		sagalan = new Rect(0 , 0, 400 + bosluk, 200);
 		solalan = new Rect(Screen.width -180 , 0,180,330);
