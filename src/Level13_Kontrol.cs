@@ -128,12 +128,12 @@ bool degissinmi;
 	 			  // Selection is blocked while time is stopped (0) or at 0.5.
 	 			  if(Time.timeScale!=0&&Time.timeScale!=0.5f)
 			      {			
-				        Ray yok=Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
+				        Ray ray=Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 
 				        RaycastHit raychit;
 				        // The name of the nearest hit is compared with the car names. Hitting a
 				        // child collider with another name leaves the selection unchanged.
-				        if(Physics.Raycast(yok,out raychit))
+				        if(Physics.Raycast(ray,out raychit))
 				        {
 
 					        if(raychit.transform.name=="hback1")

@@ -117,12 +117,12 @@ public class Level15_Kontrol : MonoBehaviour {
 			if (Time.timeScale != 0 && Time.timeScale != 0.5f)
 			{
 				//HANGİ ARAÇ TIKLANDIYSA GÖREV ONA VERİLİYOR
-				Ray r1 = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
+				Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 				RaycastHit rh1 = new RaycastHit();
 				// Only the object that owns the hit collider is compared by name. A collider on a
 				// child with another name selects nothing. A hit on an unlisted object leaves
 				// kontrol unchanged.
-				if (Physics.Raycast(r1, out rh1))
+				if (Physics.Raycast(ray, out rh1))
 				{
 					if(rh1.transform.name == "hback1")
 						kontrol = 1;

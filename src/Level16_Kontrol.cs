@@ -85,10 +85,10 @@ public class Level16_Kontrol : MonoBehaviour {
 			if (Time.timeScale != 0 && Time.timeScale != 0.5f)
 			{
 				//HANGİ ARAÇ TIKLANDIYSA GÖREV ONA VERİLİYOR
-				Ray r1 = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
+				Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 				RaycastHit rh1 = new RaycastHit();
 				// An unlisted hit object keeps the current selection.
-				if (Physics.Raycast(r1, out rh1))
+				if (Physics.Raycast(ray, out rh1))
 				{
 					if(rh1.transform.name == "minikamyon1")
 						kontrol = 1;

@@ -157,12 +157,12 @@ public class Level35_Kontrol : MonoBehaviour
             if (Time.timeScale != 0 && Time.timeScale != 0.5f)
             {
                 // The ray uses the last touch in the list, the same one that set the flag above.
-                Ray SeciliAraclar = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
+                Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
                 RaycastHit hit;
 
                 // Matching is by the name of the hit transform, so the collider must sit on the
                 // object carrying the vehicle name itself, not on a child with another name.
-                if (Physics.Raycast(SeciliAraclar, out hit))
+                if (Physics.Raycast(ray, out hit))
                 {
                     if (hit.transform.name == "minikamyon1")
                     {

@@ -131,7 +131,7 @@ public class Level36_Kontrol : MonoBehaviour {
 
 
 		          // The last touch is raycast, the same one that set the flag.
-		          Ray pos = Camera.main.ScreenPointToRay((Vector3)Input.GetTouch(Input.touchCount - 1).position);
+		          Ray ray = Camera.main.ScreenPointToRay((Vector3)Input.GetTouch(Input.touchCount - 1).position);
 
 					
 				RaycastHit hit;
@@ -143,7 +143,7 @@ public class Level36_Kontrol : MonoBehaviour {
 		      
 		         	 // A hit on anything not named after a truck leaves kontrol unchanged, so the
 		         	 // current truck stays selected. Matching goes by object name alone.
-		         	 if (Physics.Raycast(pos, out hit)) 
+		         	 if (Physics.Raycast(ray, out hit)) 
 
 
 		      	{

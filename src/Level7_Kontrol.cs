@@ -98,11 +98,11 @@ public class Level7_Kontrol : MonoBehaviour {
 			// equality test. Any other scale allows it.
 			if (Time.timeScale != 0 && Time.timeScale != 0.5f) {
 				// The ray uses the last touch, the same one the area check above ended on.
-				Ray airPlanes = Camera.main.ScreenPointToRay (Input.GetTouch (Input.touchCount - 1).position);
+				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch (Input.touchCount - 1).position);
 				RaycastHit kursisecici;
 				// A hit on any object not named below leaves kontrol unchanged, so the current car
 				// stays selected.
-				if (Physics.Raycast (airPlanes, out kursisecici) == true) {
+				if (Physics.Raycast (ray, out kursisecici) == true) {
 					if (kursisecici.transform.name == "sedan1") {
 						kontrol = 1;
 					}

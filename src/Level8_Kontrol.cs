@@ -99,11 +99,11 @@ public class Level8_Kontrol : MonoBehaviour {
 			// Selection is blocked only when timeScale equals exactly 0 or 0.5.
 			if (Time.timeScale != 0 && Time.timeScale != 0.5f) {
 				// The raycast uses the same touch the area check evaluated last.
-				Ray airPlanes = Camera.main.ScreenPointToRay (secimNoktasi);
+				Ray ray = Camera.main.ScreenPointToRay (secimNoktasi);
 				RaycastHit kursisecici;
 				// The number assigned here must match the case below that enables the same car.
 				// Note that sedan2 is 2 and pickup1 is 4, which differs from Level7's mapping.
-				if (Physics.Raycast (airPlanes, out kursisecici) == true) {
+				if (Physics.Raycast (ray, out kursisecici) == true) {
 					if (kursisecici.transform.name == "sedan1") {
 						kontrol = 1;
 					}

@@ -214,10 +214,10 @@ if(degissinmi && Input.touchCount > 0)
 {
 if(Time.timeScale !=0 && Time.timeScale !=0.5f)
 {
-Ray r = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
+Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 RaycastHit hitInfo;
 
-    if (Physics.Raycast(r, out hitInfo)) 
+    if (Physics.Raycast(ray, out hitInfo)) 
     {
         
         // Tapping the cargo body "kamyonKasa" selects the same vehicle as tapping "kamK".

@@ -250,10 +250,10 @@ int konsecimi = PlayerPrefs.GetInt("konsecimi");
 				RaycastHit objHit;
 				
 				// The last touch is cast, the same one that decided the flag.
-				Ray r =Camera.main.ScreenPointToRay( Input.GetTouch(Input.touchCount - 1).position );
+				Ray ray =Camera.main.ScreenPointToRay( Input.GetTouch(Input.touchCount - 1).position );
 				
 				
-				if (Physics.Raycast( r, out objHit)) {
+				if (Physics.Raycast( ray, out objHit)) {
 					
 					
 					// The body object is a second hit name for the same vehicle. Both names select

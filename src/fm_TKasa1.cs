@@ -228,10 +228,10 @@ public class fm_TKasa1 : MonoBehaviour {
 				
 				RaycastHit objHit;
 				
-				Ray r =Camera.main.ScreenPointToRay( Input.GetTouch(Input.touchCount - 1).position );
+				Ray ray =Camera.main.ScreenPointToRay( Input.GetTouch(Input.touchCount - 1).position );
 				
 				
-				if (Physics.Raycast( r, out objHit)) {
+				if (Physics.Raycast( ray, out objHit)) {
 					
 					
 					// Both the vehicle and its trailer body select mode 1.

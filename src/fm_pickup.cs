@@ -140,9 +140,9 @@ public class fm_pickup : MonoBehaviour
 		// A time scale of 0 or exactly 0.5 is read as paused, and taps then change nothing.
 		if(Time.timeScale != 0 && Time.timeScale != 0.5f){ //If game is not pause 
 		// The ray uses the last touch, the same one that set the flag above.
-		Ray y = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position); //get access to Finger touch
+		Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position); //get access to Finger touch
 		RaycastHit hit; 
-		if(Physics.Raycast(y, out hit)){ // Touch to car with Raycast
+		if(Physics.Raycast(ray, out hit)){ // Touch to car with Raycast
 		// Matches the hit object's own name, so a tap on a differently named child collider
 		// selects nothing.
 		if(hit.transform.name == "pickup1")kontrol = 1; // if are touch to car selected

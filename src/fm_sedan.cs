@@ -131,9 +131,9 @@ public class fm_sedan : MonoBehaviour
 		if(degissinmi && Input.touchCount > 0){
 		// A time scale of 0 or exactly 0.5 is read as paused.
 		if(Time.timeScale != 0 && Time.timeScale != 0.5f){ //If game is not pause 
-		Ray y = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position); //get access to Finger touch
+		Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position); //get access to Finger touch
 		RaycastHit hit; 
-		if(Physics.Raycast(y, out hit)){ // Touch to car with Raycast
+		if(Physics.Raycast(ray, out hit)){ // Touch to car with Raycast
 		// sedan1 maps to 1, pickup1 to 2, pickup2 to 3, matching the order of the cases below.
 		if(hit.transform.name == "sedan1")kontrol = 1; // if are touch to car selected
 		if(hit.transform.name == "pickup1")kontrol = 2;// if are touch to car selected

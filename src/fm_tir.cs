@@ -165,9 +165,9 @@ public class fm_tir : MonoBehaviour
 		if(degissinmi && Input.touchCount > 0){
 		// A time scale of 0 or exactly 0.5 is read as paused.
 		if(Time.timeScale != 0 && Time.timeScale != 0.5f){ //If game is not pause 
-		Ray y = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position); //get access to Finger touch
+		Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position); //get access to Finger touch
 		RaycastHit hit; 
-		if(Physics.Raycast(y, out hit)){ // Touch to car with Raycast
+		if(Physics.Raycast(ray, out hit)){ // Touch to car with Raycast
 		// tir2 maps to 1 and tir1 to 2, so the case numbers do not follow the names.
 		if(hit.transform.name == "tir2")kontrol = 1; // if are touch to car selected
 		if(hit.transform.name == "tir1")kontrol = 2;// if are touch to car selected
