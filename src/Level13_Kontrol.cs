@@ -130,36 +130,36 @@ bool degissinmi;
 			      {			
 				        Ray ray=Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 
-				        RaycastHit raychit;
+				        RaycastHit hit;
 				        // The name of the nearest hit is compared with the car names. Hitting a
 				        // child collider with another name leaves the selection unchanged.
-				        if(Physics.Raycast(ray,out raychit))
+				        if(Physics.Raycast(ray,out hit))
 				        {
 
-					        if(raychit.transform.name=="hback1")
+					        if(hit.transform.name=="hback1")
 					        {
 						          kontrol=1;
 					        }
-					        if(raychit.transform.name=="sedan1")
+					        if(hit.transform.name=="sedan1")
 					        {
 						          kontrol=2;						
 					        }
-                             if(raychit.transform.name=="sedan2")
+                             if(hit.transform.name=="sedan2")
 					        {
 						          kontrol=3;
 						
 					        }
-					         if(raychit.transform.name=="sedan3")
+					         if(hit.transform.name=="sedan3")
 					        {
 						          kontrol=4;
 						
 					        }
-					         if(raychit.transform.name=="sedan4")
+					         if(hit.transform.name=="sedan4")
 					        {
 						          kontrol=5;
 						
 					        }
-					         if(raychit.transform.name=="pickup1")
+					         if(hit.transform.name=="pickup1")
 					        {
 						          kontrol=6;
 						

@@ -127,30 +127,30 @@ using UnityEngine;
 				// collider whose own transform has exactly one of the seven names changes the
 				// selection, so a hit on a child object or on anything else keeps the current car.
 				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch (Input.touchCount - 1).position);
-				RaycastHit raycat;
-				if (Physics.Raycast (ray, out raycat)) {
+				RaycastHit hit;
+				if (Physics.Raycast (ray, out hit)) {
 				
 					// Each name maps to a fixed index 1 to 7. The switch below uses the same
 					// numbering, so these two lists must be changed together.
-					if (raycat.transform.name == "hback1") {
+					if (hit.transform.name == "hback1") {
 						kontrol = 1;
 					}
-					if (raycat.transform.name == "hback2") {
+					if (hit.transform.name == "hback2") {
 						kontrol = 2;
 					}
-					if (raycat.transform.name == "pickup1") {
+					if (hit.transform.name == "pickup1") {
 						kontrol = 3;
 					}
-					if (raycat.transform.name == "pickup2") {
+					if (hit.transform.name == "pickup2") {
 						kontrol = 4;
 					}
-					if (raycat.transform.name == "sedan1") {
+					if (hit.transform.name == "sedan1") {
 						kontrol = 5;
 					}
-					if (raycat.transform.name == "sedan2") {
+					if (hit.transform.name == "sedan2") {
 						kontrol = 6;
 					}
-					if (raycat.transform.name == "sedan3") {
+					if (hit.transform.name == "sedan3") {
 						kontrol = 7;
 					}		
 				}

@@ -117,36 +117,36 @@ public class Level24_Kontrol : MonoBehaviour {
             {
                 // The ray uses the last touch, the same one that set the flag.
                 Ray raycaster = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
-                RaycastHit raycaster1;
+                RaycastHit hit;
 
-                if (Physics.Raycast(raycaster, out raycaster1))
+                if (Physics.Raycast(raycaster, out hit))
                 {
 
                     // Only the exact name of the hit transform counts. A hit on a collider with
                     // any other name leaves the selection unchanged.
-                    if (raycaster1.transform.name == "minikamyon1")
+                    if (hit.transform.name == "minikamyon1")
                     {
                         kontrol = 1;
                     }
 
-                    if (raycaster1.transform.name == "minikamyon2")
+                    if (hit.transform.name == "minikamyon2")
                     {
                         kontrol = 2;
                    
                     }
 
-                    if (raycaster1.transform.name == "minikamyon3")
+                    if (hit.transform.name == "minikamyon3")
                     {
                         kontrol = 3;
 
                     }
 
-                    if (raycaster1.transform.name == "hback")
+                    if (hit.transform.name == "hback")
                     {
                         kontrol = 4;
                     }
 
-                    if (raycaster1.transform.name == "minibus")
+                    if (hit.transform.name == "minibus")
                     {
                         kontrol = 5;
                     }

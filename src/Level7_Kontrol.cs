@@ -99,25 +99,25 @@ public class Level7_Kontrol : MonoBehaviour {
 			if (Time.timeScale != 0 && Time.timeScale != 0.5f) {
 				// The ray uses the last touch, the same one the area check above ended on.
 				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch (Input.touchCount - 1).position);
-				RaycastHit kursisecici;
+				RaycastHit hit;
 				// A hit on any object not named below leaves kontrol unchanged, so the current car
 				// stays selected.
-				if (Physics.Raycast (ray, out kursisecici) == true) {
-					if (kursisecici.transform.name == "sedan1") {
+				if (Physics.Raycast (ray, out hit) == true) {
+					if (hit.transform.name == "sedan1") {
 						kontrol = 1;
 					}
 					
-					if (kursisecici.transform.name == "pickup2") {
+					if (hit.transform.name == "pickup2") {
 						kontrol = 2;
 						
 					}
 					
-					if (kursisecici.transform.name == "sedan2") {
+					if (hit.transform.name == "sedan2") {
 						kontrol = 3;
 						
 					}
 					
-					if (kursisecici.transform.name == "pickup4") {
+					if (hit.transform.name == "pickup4") {
 						kontrol = 4;
 						
 					}

@@ -100,30 +100,30 @@ public class Level8_Kontrol : MonoBehaviour {
 			if (Time.timeScale != 0 && Time.timeScale != 0.5f) {
 				// The raycast uses the same touch the area check evaluated last.
 				Ray ray = Camera.main.ScreenPointToRay (secimNoktasi);
-				RaycastHit kursisecici;
+				RaycastHit hit;
 				// The number assigned here must match the case below that enables the same car.
 				// Note that sedan2 is 2 and pickup1 is 4, which differs from Level7's mapping.
-				if (Physics.Raycast (ray, out kursisecici) == true) {
-					if (kursisecici.transform.name == "sedan1") {
+				if (Physics.Raycast (ray, out hit) == true) {
+					if (hit.transform.name == "sedan1") {
 						kontrol = 1;
 					}
 					
-					if (kursisecici.transform.name == "sedan2") {
+					if (hit.transform.name == "sedan2") {
 						kontrol = 2;
 						
 					}
 					
-					if (kursisecici.transform.name == "sedan3") {
+					if (hit.transform.name == "sedan3") {
 						kontrol = 3;
 						
 					}
 					
-					if (kursisecici.transform.name == "pickup1") {
+					if (hit.transform.name == "pickup1") {
 						kontrol = 4;
 						
 					}
 
-					if (kursisecici.transform.name == "pickup2") {
+					if (hit.transform.name == "pickup2") {
 						kontrol = 5;
 					}
 				}
