@@ -110,9 +110,9 @@ bool degissinmi;
 
 		// Each touch overwrites degissinmi, so only the last touch in Input.touches decides it.
 		// With no touches, the value from the previous frame remains.
-		foreach(Touch yikov in Input.touches)
+		foreach(Touch touch in Input.touches)
 			{
-			if(sagalan.Contains(yikov.position)||solalan.Contains(yikov.position))
+			if(sagalan.Contains(touch.position)||solalan.Contains(touch.position))
 			{
 				degissinmi=false;
 			}

@@ -119,9 +119,9 @@ public class Level22_Kontrol : MonoBehaviour {
 		
 		// Each touch overwrites `degissinmi`, so the last touch in the list decides. With no
 		// touches the old value stays, but line 115 then blocks selection.
-		foreach (Touch fing in Input.touches)
+		foreach (Touch touch in Input.touches)
 		{
-			if(sagalan.Contains(fing.position) || solalan.Contains(fing.position))
+			if(sagalan.Contains(touch.position) || solalan.Contains(touch.position))
 			{
 				degissinmi=false;
 			}

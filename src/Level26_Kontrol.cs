@@ -110,9 +110,9 @@ public class Level26_Kontrol : MonoBehaviour {
 	{
         // Only the last touch in the list decides; a reserved-area touch listed before a free one
         // does not block the raycast. With no touches the flag keeps its previous frame's value.
-        foreach (Touch ctouch in Input.touches)
+        foreach (Touch touch in Input.touches)
 		{
-			if(sagalan.Contains(ctouch.position) || solalan.Contains(ctouch.position))
+			if(sagalan.Contains(touch.position) || solalan.Contains(touch.position))
 			{
 				degissinmi = false;
 			}

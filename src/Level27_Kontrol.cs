@@ -97,9 +97,9 @@ public class Level27_Kontrol : MonoBehaviour {
 	{
         // Only the last touch decides whether this frame's tap may select a car; with no touches
         // the previous value is kept.
-        foreach (Touch ctouch in Input.touches)
+        foreach (Touch touch in Input.touches)
 		{
-			if(sagalan.Contains(ctouch.position) || solalan.Contains(ctouch.position))
+			if(sagalan.Contains(touch.position) || solalan.Contains(touch.position))
 			{
 				degissinmi = false;
 			}

@@ -112,9 +112,9 @@ public class Level28_Kontrol : MonoBehaviour
 
         // Only the last touch in the list decides degissinmi. The flag keeps its value between
         // frames when there are no touches.
-        foreach (Touch varcam in Input.touches)
+        foreach (Touch touch in Input.touches)
         {
-            if (sagalan.Contains(varcam.position) || solalan.Contains(varcam.position))
+            if (sagalan.Contains(touch.position) || solalan.Contains(touch.position))
             {
                 degissinmi = false;
             }

@@ -110,9 +110,9 @@ public class Level29_Kontrol : MonoBehaviour
 
         // The touch loop overwrites the flag on each pass, so only the last touch counts. With no
         // touches, the previous frame's flag carries over.
-        foreach (Touch varcam in Input.touches)
+        foreach (Touch touch in Input.touches)
         {
-            if (sagalan.Contains(varcam.position) || solalan.Contains(varcam.position))
+            if (sagalan.Contains(touch.position) || solalan.Contains(touch.position))
             {
                 degissinmi = false;
             }

@@ -112,9 +112,9 @@ public class Level50_Kontrol : MonoBehaviour {
 		// and its position is kept for the raycast.
 		bool secimVar = false;
 		Vector2 secimNoktasi = Vector2.zero;
-		foreach(Touch hand in Input.touches)
+		foreach(Touch touch in Input.touches)
 		{
-			if(sagalan.Contains(hand.position)|| solalan.Contains(hand.position))
+			if(sagalan.Contains(touch.position)|| solalan.Contains(touch.position))
 			{
 				if(!secimVar)
 					degissinmi = false;
@@ -123,7 +123,7 @@ public class Level50_Kontrol : MonoBehaviour {
 			{
 				degissinmi = true;
 				secimVar = true;
-				secimNoktasi = hand.position;
+				secimNoktasi = touch.position;
 			}
 		}
 		

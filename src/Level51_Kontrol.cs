@@ -91,9 +91,9 @@ public class Level51_Kontrol : MonoBehaviour {
 	
 	void Update()
 	{
-		foreach(Touch hand in Input.touches)
+		foreach(Touch touch in Input.touches)
 		{
-			if(sagalan.Contains(hand.position)|| solalan.Contains(hand.position))
+			if(sagalan.Contains(touch.position)|| solalan.Contains(touch.position))
 			{
 				degissinmi = false;
 			}

@@ -106,10 +106,10 @@ public class Level54_Kontrol : MonoBehaviour {
         // Each touch overwrites degissinmi, so the flag reflects the last touch in the list only.
         // When no touch is present the flag keeps its old value, but the touchCount check below
         // blocks selection anyway.
-        foreach (Touch m in Input.touches)
+        foreach (Touch touch in Input.touches)
         {
 
-            if (sagalan.Contains(m.position) || solalan.Contains(m.position))
+            if (sagalan.Contains(touch.position) || solalan.Contains(touch.position))
             {
                 degissinmi = false;
             }

@@ -103,10 +103,10 @@ public class Level55_Kontrol : MonoBehaviour {
         
         // The flag ends up set by the final touch in the list. With no touches it is left as is,
         // and the touchCount test below stops selection.
-        foreach (Touch m in Input.touches)
+        foreach (Touch touch in Input.touches)
         {
 
-            if (sagalan.Contains(m.position) || solalan.Contains(m.position))
+            if (sagalan.Contains(touch.position) || solalan.Contains(touch.position))
             {
                 degissinmi = false;
             }

@@ -171,10 +171,10 @@ public class fm_TKasa2 : MonoBehaviour {
 		// Only the last touch in the list decides the flag, and the flag keeps its value between
 		// frames.
 		Vector2 dokunus = Vector2.zero;
-		foreach (Touch tappositions in Input.touches) 
+		foreach (Touch touch in Input.touches) 
 		{
-		    dokunus = tappositions.position;
-		    if (sagalan.Contains(tappositions.position)==true || solalan.Contains(tappositions.position)==true)
+		    dokunus = touch.position;
+		    if (sagalan.Contains(touch.position)==true || solalan.Contains(touch.position)==true)
 		    {
 				degissinmi=false;
 			}

@@ -166,9 +166,9 @@ public class fm_TKasa3 : MonoBehaviour {
 		
 		// Each touch overwrites the flag, so the last touch wins, and the value carries over to
 		// later frames.
-		foreach (Touch tappositions in Input.touches) 
+		foreach (Touch touch in Input.touches) 
 		{
-		    if (sagalan.Contains(tappositions.position)==true || solalan.Contains(tappositions.position)==true)
+		    if (sagalan.Contains(touch.position)==true || solalan.Contains(touch.position)==true)
 		    {
 				degissinmi=false;
 			}

@@ -142,11 +142,11 @@ public class fm_midibus : MonoBehaviour
 	
 		// Only the last touch in the list decides the flag, and with no touches it keeps its value
 		// from the previous frame.
-		foreach(Touch touc in Input.touches)
+		foreach(Touch touch in Input.touches)
 		{
 			// Touch positions are in screen pixels with the origin at the bottom left, so these
 			// rectangles start at the bottom edge of the screen.
-			if(sagalan.Contains(touc.position) == true || solalan.Contains(touc.position) == true)
+			if(sagalan.Contains(touch.position) == true || solalan.Contains(touch.position) == true)
 			degissinmi = false;
 			else degissinmi = true;
 		}

@@ -134,9 +134,9 @@ public class fm_minibus : MonoBehaviour
 	void Update () {
 	
 		// The flag reflects only the last touch; with none it keeps last frame's value.
-		foreach(Touch touc in Input.touches)
+		foreach(Touch touch in Input.touches)
 		{
-			if(sagalan.Contains(touc.position) == true || solalan.Contains(touc.position) == true)
+			if(sagalan.Contains(touch.position) == true || solalan.Contains(touch.position) == true)
 			degissinmi = false;
 			else degissinmi = true;
 		}

@@ -118,8 +118,8 @@ public class fm_sedan : MonoBehaviour
 	{   // Earth botton touch function
 		// The last touch in the list decides, and the flag keeps its value on frames with no
 		// touch.
-		foreach(Touch fngr in Input.touches)//touch controller
-		{	if (sagalan.Contains(fngr.position) || solalan.Contains(fngr.position) ) // Bottons location
+		foreach(Touch touch in Input.touches)//touch controller
+		{	if (sagalan.Contains(touch.position) || solalan.Contains(touch.position) ) // Bottons location
 			{
 			degissinmi = false; //If yes don't swicth
 			}

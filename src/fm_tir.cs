@@ -152,8 +152,8 @@ public class fm_tir : MonoBehaviour
 	void Update ()
 	{   // Earth botton touch function
 		// Only the last touch in the list decides whether a tap may select a vehicle.
-		foreach(Touch fngr in Input.touches)//touch controller
-		{	if (sagalan.Contains(fngr.position) || solalan.Contains(fngr.position) ) // Bottons location
+		foreach(Touch touch in Input.touches)//touch controller
+		{	if (sagalan.Contains(touch.position) || solalan.Contains(touch.position) ) // Bottons location
 			{
 			degissinmi = false; //If yes don't swicth
 			}
