@@ -131,7 +131,7 @@ public class Level36_Kontrol : MonoBehaviour {
 
 
 		          // The last touch is raycast, the same one that set the flag.
-		          Ray ray = Camera.main.ScreenPointToRay((Vector3)Input.GetTouch(Input.touchCount - 1).position);
+		          Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 
 					
 				RaycastHit hit;

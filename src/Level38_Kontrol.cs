@@ -119,7 +119,7 @@ public class Level38_Kontrol : MonoBehaviour {
 		if((Time.timeScale!=0)&&(Time.timeScale!=0.5f))
 		{
 		// The ray always uses the last touch, the one that set degissinmi above.
-		Ray ray = Camera.main.ScreenPointToRay((Vector3)Input.GetTouch(Input.touchCount - 1).position);
+		Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
 		RaycastHit hit;
 		// A hit on anything not named after one of the five vehicles leaves kontrol unchanged, so
 		// the previous vehicle stays selected.

@@ -120,7 +120,7 @@ public class Level41_Kontrol : MonoBehaviour
 	        if (Time.timeScale != 0f && Time.timeScale != 0.5f)
 	        {
 	            // The ray uses the last touch, the one that decided the area test above.
-	            Ray ray = Camera.main.ScreenPointToRay((Vector3)secilen);
+	            Ray ray = Camera.main.ScreenPointToRay(secilen);
 	            RaycastHit hit;
 	            if (Physics.Raycast(ray, out hit))
 	            {

@@ -61,7 +61,7 @@ public class Level45_Kontrol : MonoBehaviour
 		this.sedan1 = GameObject.Find("sedan1");
 		// Integer division happens before the cast, so a 1080-pixel-wide screen gives a margin of
 		// 43, not 43.2.
-		float bosluk = (float)(Screen.width / 25);
+		float bosluk = Screen.width / 25;
 		// The saved "konsecimi" choice decides which screen corner each control area sits in. Any
 		// value other than 1 or 2 leaves both rects at zero size, so no touch falls inside them
 		// and every touch can select a vehicle.
@@ -74,12 +74,12 @@ public class Level45_Kontrol : MonoBehaviour
 			{
 				// Example at 1280 wide: x = 1280 - 400 - 51 = 829 and width = 451, so the area
 				// runs to the right edge.
-				this.sagalan = new Rect((float)Screen.width - 400f - bosluk, 0f, 400f + bosluk, 200f);
+				this.sagalan = new Rect(Screen.width - 400f - bosluk, 0f, 400f + bosluk, 200f);
 				this.solalan = new Rect(0f, 0f, 180f, 330f);
 			}
 			else
 			{
-				this.sagalan = new Rect((float)Screen.width - 800f - bosluk, 0f, 800f + bosluk, 400f);
+				this.sagalan = new Rect(Screen.width - 800f - bosluk, 0f, 800f + bosluk, 400f);
 				this.solalan = new Rect(0f, 0f, 360f, 660f);
 			}
 		}
@@ -90,12 +90,12 @@ public class Level45_Kontrol : MonoBehaviour
 				// This mirrors the layout of value 2: the wider area moves to the left and the
 				// narrow one to the right edge.
 				this.sagalan = new Rect(0f, 0f, 400f + bosluk, 200f);
-				this.solalan = new Rect((float)(Screen.width - 180), 0f, 180f, 330f);
+				this.solalan = new Rect(Screen.width - 180, 0f, 180f, 330f);
 			}
 			else
 			{
 				this.sagalan = new Rect(0f, 0f, 800f + bosluk, 400f);
-				this.solalan = new Rect((float)(Screen.width - 360), 0f, 360f, 660f);
+				this.solalan = new Rect(Screen.width - 360, 0f, 360f, 660f);
 			}
 		}
 		// Both camera targets are switched off first, so a saved "kamsecimi" other than 1 or 2

@@ -105,12 +105,12 @@ public class Level47_Kontrol : MonoBehaviour
 			{
 				// Touch positions have their origin at the bottom left, so a rectangle starting at
 				// y = 0 covers the bottom edge of the screen.
-				sagalan = new Rect((float)Screen.width - 400f - bosluk, 0f, 400f + bosluk, 200f);
+				sagalan = new Rect(Screen.width - 400f - bosluk, 0f, 400f + bosluk, 200f);
 				solalan = new Rect(0f, 0f, 180f, 330f);
 			}
 			else
 			{
-				sagalan = new Rect((float)Screen.width - 800f - bosluk, 0f, 800f + bosluk, 400f);
+				sagalan = new Rect(Screen.width - 800f - bosluk, 0f, 800f + bosluk, 400f);
 				solalan = new Rect(0f, 0f, 360f, 660f);
 			}
 		}
@@ -121,12 +121,12 @@ public class Level47_Kontrol : MonoBehaviour
 				sagalan = new Rect(0f, 0f, 400f + bosluk, 200f);
 				// The smaller area is 180 wide, so its left edge sits 180 pixels from the right
 				// side of the screen.
-				solalan = new Rect((float)(Screen.width - 180), 0f, 180f, 330f);
+				solalan = new Rect(Screen.width - 180, 0f, 180f, 330f);
 			}
 			else
 			{
 				sagalan = new Rect(0f, 0f, 800f + bosluk, 400f);
-				solalan = new Rect((float)(Screen.width - 360), 0f, 360f, 660f);
+				solalan = new Rect(Screen.width - 360, 0f, 360f, 660f);
 			}
 		}
 		// Both targets are switched off first so that a camera choice other than 1 or 2 leaves

@@ -355,15 +355,15 @@ public class freemod : MonoBehaviour
 	/// <summary>
 	/// Starts at 1, the pickup, the only vehicle without a level gate.
 	/// </summary>
-	public int secim=(int)1;
+	public int secim=1;
 	/// <summary>
 	/// Colour index 1 to 4 (1 to 3 on the midibus), saved as renksecimi when play is tapped.
 	/// </summary>
-	int renksecim=(int)1;
+	int renksecim=1;
 	/// <summary>
 	/// Trailer body 1 to 4, used by vehicles 11 and 12 and shared between them.
 	/// </summary>
-	public int kasa=(int)1;
+	public int kasa=1;
 	public void Start(){
 		// The second argument turns on Unity Ads test mode.
 		Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", true);
@@ -404,11 +404,11 @@ public class freemod : MonoBehaviour
 		// returns when the key was never saved, leaves both strings null.
 		dil = PlayerPrefs.GetInt ("dilsecimi");
 
-		if(dil==(int)1){
+		if(dil==1){
 			leveli="Level";
 			yukleniyor_dil="Loading...";
 		}
-		if(dil==(int)2){
+		if(dil==2){
 			leveli="Seviye";
 			yukleniyor_dil="Yükleniyor...";
 		}
@@ -737,7 +737,7 @@ public class freemod : MonoBehaviour
 				buton_zemin.enabled=true;
 				oyna_butonu.enabled=true;
 				aktifkasa.enabled=false;
-				secim=(int)1;
+				secim=1;
 				kilit2.enabled=false;
 				arac1.renderer.material.shader=shader2;
 				hangisiaktif=1;
@@ -771,25 +771,25 @@ public class freemod : MonoBehaviour
 				arac12.SetActive(false);
 				zemin.renderer.material.shader=shader2;
 				pickup_cant.shader=shader2;
-				if(renksecim==(int)1){
+				if(renksecim==1){
 					pickup_P1.renderer.material.mainTexture = texPickup1;
 					pickup_P2.renderer.material.mainTexture = texPickup1;
 					pickup_P3.renderer.material.mainTexture = texPickup1;
 					pickup_P4.renderer.material.mainTexture = texPickup1;
 				}
-				if(renksecim==(int)2){
+				if(renksecim==2){
 					pickup_P1.renderer.material.mainTexture = texPickup2;
 					pickup_P2.renderer.material.mainTexture = texPickup2;
 					pickup_P3.renderer.material.mainTexture = texPickup2;
 					pickup_P4.renderer.material.mainTexture = texPickup2;
 				}
-				if(renksecim==(int)3){
+				if(renksecim==3){
 					pickup_P1.renderer.material.mainTexture = texPickup3;
 					pickup_P2.renderer.material.mainTexture = texPickup3;
 					pickup_P3.renderer.material.mainTexture = texPickup3;
 					pickup_P4.renderer.material.mainTexture = texPickup3;
 				}
-				if(renksecim==(int)4){
+				if(renksecim==4){
 					pickup_P1.renderer.material.mainTexture = texPickup4;
 					pickup_P2.renderer.material.mainTexture = texPickup4;
 					pickup_P3.renderer.material.mainTexture = texPickup4;
@@ -840,7 +840,7 @@ public class freemod : MonoBehaviour
 				// Vehicles without a trailer body hide the body highlight; OnGUI hides the body
 				// buttons for the same vehicles.
 				aktifkasa.enabled=false;
-				secim=(int)2;
+				secim=2;
 				hangisiaktif=2;
 				// Exactly one thumbnail shows its a texture (selected), the others their b
 				// texture, and exactly one vehicle model is active. Every branch sets all twelve
@@ -873,25 +873,25 @@ public class freemod : MonoBehaviour
 				// The current colour index is applied to the vehicle just shown, so a colour
 				// picked on one vehicle carries over to the next. Only the parts listed take the
 				// texture; the others keep their own.
-				if(renksecim==(int)1){
+				if(renksecim==1){
 					sedan_P1.renderer.material.mainTexture = texsedan1;
 					sedan_P2.renderer.material.mainTexture = texsedan1;
 					sedan_P3.renderer.material.mainTexture = texsedan1;
 					sedan_P4.renderer.material.mainTexture = texsedan1;
 				}
-				if(renksecim==(int)2){
+				if(renksecim==2){
 					sedan_P1.renderer.material.mainTexture = texsedan2;
 					sedan_P2.renderer.material.mainTexture = texsedan2;
 					sedan_P3.renderer.material.mainTexture = texsedan2;
 					sedan_P4.renderer.material.mainTexture = texsedan2;
 				}
-				if(renksecim==(int)3){
+				if(renksecim==3){
 					sedan_P1.renderer.material.mainTexture = texsedan3;
 					sedan_P2.renderer.material.mainTexture = texsedan3;
 					sedan_P3.renderer.material.mainTexture = texsedan3;
 					sedan_P4.renderer.material.mainTexture = texsedan3;
 				}
-				if(renksecim==(int)4){
+				if(renksecim==4){
 					sedan_P1.renderer.material.mainTexture = texsedan4;
 					sedan_P2.renderer.material.mainTexture = texsedan4;
 					sedan_P3.renderer.material.mainTexture = texsedan4;
@@ -935,7 +935,7 @@ public class freemod : MonoBehaviour
 
 				}
 				aktifkasa.enabled=false;
-				secim=(int)3;
+				secim=3;
 				hangisiaktif=3;
 				arac_1.guiTexture.texture = arac_1b;
 				arac_2.guiTexture.texture = arac_2b;
@@ -962,25 +962,25 @@ public class freemod : MonoBehaviour
 				arac11.SetActive(false);
 				arac12.SetActive(false);
 				
-				if(renksecim==(int)1){
+				if(renksecim==1){
 					hback_P1.renderer.material.mainTexture = texhback1;
 					hback_P2.renderer.material.mainTexture = texhback1;
 					hback_P3.renderer.material.mainTexture = texhback1;
 					hback_P4.renderer.material.mainTexture = texhback1;
 				}
-				if(renksecim==(int)2){
+				if(renksecim==2){
 					hback_P1.renderer.material.mainTexture = texhback2;
 					hback_P2.renderer.material.mainTexture = texhback2;
 					hback_P3.renderer.material.mainTexture = texhback2;
 					hback_P4.renderer.material.mainTexture = texhback2;
 				}
-				if(renksecim==(int)3){
+				if(renksecim==3){
 					hback_P1.renderer.material.mainTexture = texhback3;
 					hback_P2.renderer.material.mainTexture = texhback3;
 					hback_P3.renderer.material.mainTexture = texhback3;
 					hback_P4.renderer.material.mainTexture = texhback3;
 				}
-				if(renksecim==(int)4){
+				if(renksecim==4){
 					hback_P1.renderer.material.mainTexture = texhback4;
 					hback_P2.renderer.material.mainTexture = texhback4;
 					hback_P3.renderer.material.mainTexture = texhback4;
@@ -993,7 +993,7 @@ public class freemod : MonoBehaviour
 
 				//MİNİKAMYON
 				aktifkasa.enabled=false;
-				secim=(int)4;
+				secim=4;
 				hangisiaktif=4;
 				arac_1.guiTexture.texture = arac_1b;
 				arac_2.guiTexture.texture = arac_2b;
@@ -1057,19 +1057,19 @@ public class freemod : MonoBehaviour
 
 				}
 
-				if(renksecim==(int)1){
+				if(renksecim==1){
 					minikam_P1.renderer.material.mainTexture = texminikam1;
 					minikam_P2.renderer.material.mainTexture = texminikam1;
 				}
-				if(renksecim==(int)2){
+				if(renksecim==2){
 					minikam_P1.renderer.material.mainTexture = texminikam2;
 					minikam_P2.renderer.material.mainTexture = texminikam2;
 				}
-				if(renksecim==(int)3){
+				if(renksecim==3){
 					minikam_P1.renderer.material.mainTexture = texminikam3;
 					minikam_P2.renderer.material.mainTexture = texminikam3;
 				}
-				if(renksecim==(int)4){
+				if(renksecim==4){
 					minikam_P1.renderer.material.mainTexture = texminikam4;
 					minikam_P2.renderer.material.mainTexture = texminikam4;
 				}
@@ -1080,7 +1080,7 @@ public class freemod : MonoBehaviour
 			if (arac_5.HitTest(touch.position)){
 				//MİNİBUS
 				aktifkasa.enabled=false;
-				secim=(int)5;
+				secim=5;
 				hangisiaktif=5;
 				arac_1.guiTexture.texture = arac_1b;
 				arac_2.guiTexture.texture = arac_2b;
@@ -1135,16 +1135,16 @@ public class freemod : MonoBehaviour
 					oyna_butonu.enabled=false;
 
 				}
-				if(renksecim==(int)1){
+				if(renksecim==1){
 					minibus_P1.renderer.material.mainTexture = texminibus1;
 				}
-				if(renksecim==(int)2){
+				if(renksecim==2){
 					minibus_P1.renderer.material.mainTexture = texminibus2;
 				}
-				if(renksecim==(int)3){
+				if(renksecim==3){
 					minibus_P1.renderer.material.mainTexture = texminibus3;
 				}
-				if(renksecim==(int)4){
+				if(renksecim==4){
 					minibus_P1.renderer.material.mainTexture = texminibus4;
 				}
 			}
@@ -1154,7 +1154,7 @@ public class freemod : MonoBehaviour
 				//KLASİK
 
 				aktifkasa.enabled=false;
-				secim=(int)6;
+				secim=6;
 				hangisiaktif=6;
 				arac_1.guiTexture.texture = arac_1b;
 				arac_2.guiTexture.texture = arac_2b;
@@ -1217,22 +1217,22 @@ public class freemod : MonoBehaviour
 					oyna_butonu.enabled=false;
 				}
 
-				if(renksecim==(int)1){
+				if(renksecim==1){
 					klasik_P1.renderer.material.mainTexture = texklasik1;
 					klasik_P2.renderer.material.mainTexture = texklasik1;
 					klasik_P3.renderer.material.mainTexture = texklasik1;
 				}
-				if(renksecim==(int)2){
+				if(renksecim==2){
 					klasik_P1.renderer.material.mainTexture = texklasik2;
 					klasik_P2.renderer.material.mainTexture = texklasik2;
 					klasik_P3.renderer.material.mainTexture = texklasik2;
 				}
-				if(renksecim==(int)3){
+				if(renksecim==3){
 					klasik_P1.renderer.material.mainTexture = texklasik3;
 					klasik_P2.renderer.material.mainTexture = texklasik3;
 					klasik_P3.renderer.material.mainTexture = texklasik3;
 				}
-				if(renksecim==(int)4){
+				if(renksecim==4){
 					klasik_P1.renderer.material.mainTexture = texklasik4;
 					klasik_P2.renderer.material.mainTexture = texklasik4;
 					klasik_P3.renderer.material.mainTexture = texklasik4;
@@ -1249,7 +1249,7 @@ public class freemod : MonoBehaviour
 				}
 				aktifkasa.enabled=false;
 				//MİDİBUS
-				secim=(int)7;
+				secim=7;
 				hangisiaktif=7;
 				arac_1.guiTexture.texture = arac_1b;
 				arac_2.guiTexture.texture = arac_2b;
@@ -1307,17 +1307,17 @@ public class freemod : MonoBehaviour
 					oyna_butonu.enabled=false;
 				}
 
-				if(renksecim==(int)1){
+				if(renksecim==1){
 					midibus_P1.renderer.material.mainTexture = texmidibus1;
 					midibus_P2.renderer.material.mainTexture = texmidibus1;
 					midibus_P3.renderer.material.mainTexture = texmidibus1;
 				}
-				if(renksecim==(int)2){
+				if(renksecim==2){
 					midibus_P1.renderer.material.mainTexture = texmidibus2;
 					midibus_P2.renderer.material.mainTexture = texmidibus2;
 					midibus_P3.renderer.material.mainTexture = texmidibus2;
 				}
-				if(renksecim==(int)3){
+				if(renksecim==3){
 					midibus_P1.renderer.material.mainTexture = texmidibus3;
 					midibus_P2.renderer.material.mainTexture = texmidibus3;
 					midibus_P3.renderer.material.mainTexture = texmidibus3;
@@ -1327,7 +1327,7 @@ public class freemod : MonoBehaviour
 			if (arac_8.HitTest(touch.position)){
 				//KAMYON
 				aktifkasa.enabled=false;
-				secim=(int)8;
+				secim=8;
 				hangisiaktif=8;
 				arac_1.guiTexture.texture = arac_1b;
 				arac_2.guiTexture.texture = arac_2b;
@@ -1393,25 +1393,25 @@ public class freemod : MonoBehaviour
 					oyna_butonu.enabled=false;
 				}
 
-				if(renksecim==(int)1){
+				if(renksecim==1){
 					kamyon_P1.renderer.material.mainTexture = texkamyon1;
 					kamyon_P2.renderer.material.mainTexture = texkamyon1;
 					kamyon_P3.renderer.material.mainTexture = texkamyon1;
 					kamyon_P4.renderer.material.mainTexture = texkamyon1;
 				}
-				if(renksecim==(int)2){
+				if(renksecim==2){
 					kamyon_P1.renderer.material.mainTexture = texkamyon2;
 					kamyon_P2.renderer.material.mainTexture = texkamyon2;
 					kamyon_P3.renderer.material.mainTexture = texkamyon2;
 					kamyon_P4.renderer.material.mainTexture = texkamyon2;
 				}
-				if(renksecim==(int)3){
+				if(renksecim==3){
 					kamyon_P1.renderer.material.mainTexture = texkamyon3;
 					kamyon_P2.renderer.material.mainTexture = texkamyon3;
 					kamyon_P3.renderer.material.mainTexture = texkamyon3;
 					kamyon_P4.renderer.material.mainTexture = texkamyon3;
 				}
-				if(renksecim==(int)4){
+				if(renksecim==4){
 					kamyon_P1.renderer.material.mainTexture = texkamyon4;
 					kamyon_P2.renderer.material.mainTexture = texkamyon4;
 					kamyon_P3.renderer.material.mainTexture = texkamyon4;
@@ -1424,7 +1424,7 @@ public class freemod : MonoBehaviour
 
 				//TİR
 				aktifkasa.enabled=false;
-				secim=(int)9;
+				secim=9;
 				hangisiaktif=9;
 				arac_1.guiTexture.texture = arac_1b;
 				arac_2.guiTexture.texture = arac_2b;
@@ -1492,28 +1492,28 @@ public class freemod : MonoBehaviour
 				}
 
 
-				if(renksecim==(int)1){
+				if(renksecim==1){
 					tir_P1.renderer.material.mainTexture = textir1;
 					tir_P2.renderer.material.mainTexture = textir1;
 					tir_P3.renderer.material.mainTexture = textir1;
 					tir_P4.renderer.material.mainTexture = textir1;
 					tir_P5.renderer.material.mainTexture = textir1;
 				}
-				if(renksecim==(int)2){
+				if(renksecim==2){
 					tir_P1.renderer.material.mainTexture = textir2;
 					tir_P2.renderer.material.mainTexture = textir2;
 					tir_P3.renderer.material.mainTexture = textir2;
 					tir_P4.renderer.material.mainTexture = textir2;
 					tir_P5.renderer.material.mainTexture = textir2;
 				}
-				if(renksecim==(int)3){
+				if(renksecim==3){
 					tir_P1.renderer.material.mainTexture = textir3;
 					tir_P2.renderer.material.mainTexture = textir3;
 					tir_P3.renderer.material.mainTexture = textir3;
 					tir_P4.renderer.material.mainTexture = textir3;
 					tir_P5.renderer.material.mainTexture = textir3;
 				}
-				if(renksecim==(int)4){
+				if(renksecim==4){
 					tir_P1.renderer.material.mainTexture = textir4;
 					tir_P2.renderer.material.mainTexture = textir4;
 					tir_P3.renderer.material.mainTexture = textir4;
@@ -1526,7 +1526,7 @@ public class freemod : MonoBehaviour
 			if (arac_10.HitTest(touch.position)){
 				//OTOBÜS
 				aktifkasa.enabled=false;
-				secim=(int)10;
+				secim=10;
 				hangisiaktif=10;
 				arac_1.guiTexture.texture = arac_1b;
 				arac_2.guiTexture.texture = arac_2b;
@@ -1581,19 +1581,19 @@ public class freemod : MonoBehaviour
 					buton_zemin.enabled=false;
 					oyna_butonu.enabled=false;
 				}
-				if(renksecim==(int)1){
+				if(renksecim==1){
 					otobus_P1.renderer.material.mainTexture = texotobus1;
 					otobus_P2.renderer.material.mainTexture = texotobus1;
 				}
-				if(renksecim==(int)2){
+				if(renksecim==2){
 					otobus_P1.renderer.material.mainTexture = texotobus2;
 					otobus_P2.renderer.material.mainTexture = texotobus2;
 				}
-				if(renksecim==(int)3){
+				if(renksecim==3){
 					otobus_P1.renderer.material.mainTexture = texotobus3;
 					otobus_P2.renderer.material.mainTexture = texotobus3;
 				}
-				if(renksecim==(int)4){
+				if(renksecim==4){
 					otobus_P1.renderer.material.mainTexture = texotobus4;
 					otobus_P2.renderer.material.mainTexture = texotobus4;
 				}
@@ -1604,7 +1604,7 @@ public class freemod : MonoBehaviour
 			// the body objects unchanged.
 			if (arac_11.HitTest(touch.position)){
 
-				secim=(int)11;
+				secim=11;
 				hangisiaktif=11;
 				aktifkasa.enabled=true;
 				//KAMYONKASA
@@ -1785,25 +1785,25 @@ public class freemod : MonoBehaviour
 					kamKasa4_P6.renderer.material.shader=shader1;
 					kamKasa4_P7.renderer.material.shader=shader1;
 				}
-				if(renksecim==(int)1){
+				if(renksecim==1){
 					kamyonK_P1.renderer.material.mainTexture = texkamyonK1;
 					kamyonK_P2.renderer.material.mainTexture = texkamyonK1;
 					kamyonK_P3.renderer.material.mainTexture = texkamyonK1;
 					kamyonK_P4.renderer.material.mainTexture = texkamyonK1;
 				}
-				if(renksecim==(int)2){
+				if(renksecim==2){
 					kamyonK_P1.renderer.material.mainTexture = texkamyonK2;
 					kamyonK_P2.renderer.material.mainTexture = texkamyonK2;
 					kamyonK_P3.renderer.material.mainTexture = texkamyonK2;
 					kamyonK_P4.renderer.material.mainTexture = texkamyonK2;
 				}
-				if(renksecim==(int)3){
+				if(renksecim==3){
 					kamyonK_P1.renderer.material.mainTexture = texkamyonK3;
 					kamyonK_P2.renderer.material.mainTexture = texkamyonK3;
 					kamyonK_P3.renderer.material.mainTexture = texkamyonK3;
 					kamyonK_P4.renderer.material.mainTexture = texkamyonK3;
 				}
-				if(renksecim==(int)4){
+				if(renksecim==4){
 					kamyonK_P1.renderer.material.mainTexture = texkamyonK4;
 					kamyonK_P2.renderer.material.mainTexture = texkamyonK4;
 					kamyonK_P3.renderer.material.mainTexture = texkamyonK4;
@@ -1813,7 +1813,7 @@ public class freemod : MonoBehaviour
 			// Body-carrying vehicle at level 55, handled like vehicle 11 but with tirKasa objects
 			// and the same shared kasa.
 			if (arac_12.HitTest(touch.position)){
-				secim=(int)12;
+				secim=12;
 				hangisiaktif=12;
 				//TİRKASA
 				aktifkasa.enabled=true;
@@ -2013,28 +2013,28 @@ public class freemod : MonoBehaviour
 					tirKasa4_P7.renderer.material.shader=shader1;
 				}
 				
-				if(renksecim==(int)1){
+				if(renksecim==1){
 					tirK_P1.renderer.material.mainTexture = textirK1;
 					tirK_P2.renderer.material.mainTexture = textirK1;
 					tirK_P3.renderer.material.mainTexture = textirK1;
 					tirK_P4.renderer.material.mainTexture = textirK1;
 					tirK_P5.renderer.material.mainTexture = textirK1;
 				}
-				if(renksecim==(int)2){
+				if(renksecim==2){
 					tirK_P1.renderer.material.mainTexture = textirK2;
 					tirK_P2.renderer.material.mainTexture = textirK2;
 					tirK_P3.renderer.material.mainTexture = textirK2;
 					tirK_P4.renderer.material.mainTexture = textirK2;
 					tirK_P5.renderer.material.mainTexture = textirK2;
 				}
-				if(renksecim==(int)3){
+				if(renksecim==3){
 					tirK_P1.renderer.material.mainTexture = textirK3;
 					tirK_P2.renderer.material.mainTexture = textirK3;
 					tirK_P3.renderer.material.mainTexture = textirK3;
 					tirK_P4.renderer.material.mainTexture = textirK3;
 					tirK_P5.renderer.material.mainTexture = textirK3;
 				}
-				if(renksecim==(int)4){
+				if(renksecim==4){
 					tirK_P1.renderer.material.mainTexture = textirK4;
 					tirK_P2.renderer.material.mainTexture = textirK4;
 					tirK_P3.renderer.material.mainTexture = textirK4;
@@ -2080,7 +2080,7 @@ public class freemod : MonoBehaviour
 					pickup_P4.renderer.material.mainTexture = texPickup1;
 					// renksecim is what FixedUpdate reapplies on the next vehicle switch and what
 					// the play tap saves.
-					renksecim=(int)1;
+					renksecim=1;
 				}
 				if(renk2.HitTest(touch.position)&&renk2.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy, enboy2, enboy2);
@@ -2088,7 +2088,7 @@ public class freemod : MonoBehaviour
 					pickup_P2.renderer.material.mainTexture = texPickup2;
 					pickup_P3.renderer.material.mainTexture = texPickup2;
 					pickup_P4.renderer.material.mainTexture = texPickup2;
-					renksecim=(int)2;
+					renksecim=2;
 				}
 				if(renk3.HitTest(touch.position)&&renk3.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4, enboy2, enboy2);
@@ -2096,7 +2096,7 @@ public class freemod : MonoBehaviour
 					pickup_P2.renderer.material.mainTexture = texPickup3;
 					pickup_P3.renderer.material.mainTexture = texPickup3;
 					pickup_P4.renderer.material.mainTexture = texPickup3;
-					renksecim=(int)3;
+					renksecim=3;
 				}
 				if(renk4.HitTest(touch.position)&&renk4.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4-(8+enboy), enboy2, enboy2);
@@ -2104,7 +2104,7 @@ public class freemod : MonoBehaviour
 					pickup_P2.renderer.material.mainTexture = texPickup4;
 					pickup_P3.renderer.material.mainTexture = texPickup4;
 					pickup_P4.renderer.material.mainTexture = texPickup4;
-					renksecim=(int)4;
+					renksecim=4;
 				}
 			}
 			break;
@@ -2128,7 +2128,7 @@ public class freemod : MonoBehaviour
 					sedan_P2.renderer.material.mainTexture = texsedan1;
 					sedan_P3.renderer.material.mainTexture = texsedan1;
 					sedan_P4.renderer.material.mainTexture = texsedan1;
-					renksecim=(int)1;
+					renksecim=1;
 				}
 				if(renk2.HitTest(touch.position)&&renk2.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy, enboy2, enboy2);
@@ -2136,7 +2136,7 @@ public class freemod : MonoBehaviour
 					sedan_P2.renderer.material.mainTexture = texsedan2;
 					sedan_P3.renderer.material.mainTexture = texsedan2;
 					sedan_P4.renderer.material.mainTexture = texsedan2;
-					renksecim=(int)2;
+					renksecim=2;
 				}
 				if(renk3.HitTest(touch.position)&&renk3.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4, enboy2, enboy2);
@@ -2144,7 +2144,7 @@ public class freemod : MonoBehaviour
 					sedan_P2.renderer.material.mainTexture = texsedan3;
 					sedan_P3.renderer.material.mainTexture = texsedan3;
 					sedan_P4.renderer.material.mainTexture = texsedan3;
-					renksecim=(int)3;
+					renksecim=3;
 				}
 				if(renk4.HitTest(touch.position)&&renk4.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4-(8+enboy), enboy2, enboy2);
@@ -2152,7 +2152,7 @@ public class freemod : MonoBehaviour
 					sedan_P2.renderer.material.mainTexture = texsedan4;
 					sedan_P3.renderer.material.mainTexture = texsedan4;
 					sedan_P4.renderer.material.mainTexture = texsedan4;
-					renksecim=(int)4;
+					renksecim=4;
 				}
 			}
 			break;
@@ -2176,7 +2176,7 @@ public class freemod : MonoBehaviour
 					hback_P2.renderer.material.mainTexture = texhback1;
 					hback_P3.renderer.material.mainTexture = texhback1;
 					hback_P4.renderer.material.mainTexture = texhback1;
-					renksecim=(int)1;
+					renksecim=1;
 				}
 				if(renk2.HitTest(touch.position)&&renk2.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy, enboy2, enboy2);
@@ -2184,7 +2184,7 @@ public class freemod : MonoBehaviour
 					hback_P2.renderer.material.mainTexture = texhback2;
 					hback_P3.renderer.material.mainTexture = texhback2;
 					hback_P4.renderer.material.mainTexture = texhback2;
-					renksecim=(int)2;
+					renksecim=2;
 				}
 				if(renk3.HitTest(touch.position)&&renk3.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4, enboy2, enboy2);
@@ -2192,7 +2192,7 @@ public class freemod : MonoBehaviour
 					hback_P2.renderer.material.mainTexture = texhback3;
 					hback_P3.renderer.material.mainTexture = texhback3;
 					hback_P4.renderer.material.mainTexture = texhback3;
-					renksecim=(int)3;
+					renksecim=3;
 				}
 				if(renk4.HitTest(touch.position)&&renk4.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4-(8+enboy), enboy2, enboy2);
@@ -2200,7 +2200,7 @@ public class freemod : MonoBehaviour
 					hback_P2.renderer.material.mainTexture = texhback4;
 					hback_P3.renderer.material.mainTexture = texhback4;
 					hback_P4.renderer.material.mainTexture = texhback4;
-					renksecim=(int)4;
+					renksecim=4;
 				}
 			}
 			break;
@@ -2221,25 +2221,25 @@ public class freemod : MonoBehaviour
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy+8+enboy, enboy2, enboy2);
 					minikam_P1.renderer.material.mainTexture = texminikam1;
 					minikam_P2.renderer.material.mainTexture = texminikam1;
-					renksecim=(int)1;
+					renksecim=1;
 				}
 				if(renk2.HitTest(touch.position)&&renk2.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy, enboy2, enboy2);
 					minikam_P1.renderer.material.mainTexture = texminikam2;
 					minikam_P2.renderer.material.mainTexture = texminikam2;
-					renksecim=(int)2;
+					renksecim=2;
 				}
 				if(renk3.HitTest(touch.position)&&renk3.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4, enboy2, enboy2);
 					minikam_P1.renderer.material.mainTexture = texminikam3;
 					minikam_P2.renderer.material.mainTexture = texminikam3;
-					renksecim=(int)3;
+					renksecim=3;
 				}
 				if(renk4.HitTest(touch.position)&&renk4.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4-(8+enboy), enboy2, enboy2);
 					minikam_P1.renderer.material.mainTexture = texminikam4;
 					minikam_P2.renderer.material.mainTexture = texminikam4;
-					renksecim=(int)4;
+					renksecim=4;
 				}
 			}
 			break;
@@ -2260,22 +2260,22 @@ public class freemod : MonoBehaviour
 				if(renk1.HitTest(touch.position)&&renk1.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy+8+enboy, enboy2, enboy2);
 					minibus_P1.renderer.material.mainTexture = texminibus1;
-					renksecim=(int)1;
+					renksecim=1;
 				}
 				if(renk2.HitTest(touch.position)&&renk2.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy, enboy2, enboy2);
 					minibus_P1.renderer.material.mainTexture = texminibus2;
-					renksecim=(int)2;
+					renksecim=2;
 				}
 				if(renk3.HitTest(touch.position)&&renk3.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4, enboy2, enboy2);
 					minibus_P1.renderer.material.mainTexture = texminibus3;
-					renksecim=(int)3;
+					renksecim=3;
 				}
 				if(renk4.HitTest(touch.position)&&renk4.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4-(8+enboy), enboy2, enboy2);
 					minibus_P1.renderer.material.mainTexture = texminibus4;
-					renksecim=(int)4;
+					renksecim=4;
 				}
 			}
 			break;
@@ -2298,28 +2298,28 @@ public class freemod : MonoBehaviour
 					klasik_P1.renderer.material.mainTexture = texklasik1;
 					klasik_P2.renderer.material.mainTexture = texklasik1;
 					klasik_P3.renderer.material.mainTexture = texklasik1;
-					renksecim=(int)1;
+					renksecim=1;
 				}
 				if(renk2.HitTest(touch.position)&&renk2.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy, enboy2, enboy2);
 					klasik_P1.renderer.material.mainTexture = texklasik2;
 					klasik_P2.renderer.material.mainTexture = texklasik2;
 					klasik_P3.renderer.material.mainTexture = texklasik2;
-					renksecim=(int)2;
+					renksecim=2;
 				}
 				if(renk3.HitTest(touch.position)&&renk3.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4, enboy2, enboy2);
 					klasik_P1.renderer.material.mainTexture = texklasik3;
 					klasik_P2.renderer.material.mainTexture = texklasik3;
 					klasik_P3.renderer.material.mainTexture = texklasik3;
-					renksecim=(int)3;
+					renksecim=3;
 				}
 				if(renk4.HitTest(touch.position)&&renk4.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4-(8+enboy), enboy2, enboy2);
 					klasik_P1.renderer.material.mainTexture = texklasik4;
 					klasik_P2.renderer.material.mainTexture = texklasik4;
 					klasik_P3.renderer.material.mainTexture = texklasik4;
-					renksecim=(int)4;
+					renksecim=4;
 				}
 			}
 			break;
@@ -2342,21 +2342,21 @@ public class freemod : MonoBehaviour
 					midibus_P1.renderer.material.mainTexture = texmidibus1;
 					midibus_P2.renderer.material.mainTexture = texmidibus1;
 					midibus_P3.renderer.material.mainTexture = texmidibus1;
-					renksecim=(int)1;
+					renksecim=1;
 				}
 				if(renk2.HitTest(touch.position)&&renk2.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy, enboy2, enboy2);
 					midibus_P1.renderer.material.mainTexture = texmidibus2;
 					midibus_P2.renderer.material.mainTexture = texmidibus2;
 					midibus_P3.renderer.material.mainTexture = texmidibus2;
-					renksecim=(int)2;
+					renksecim=2;
 				}
 				if(renk3.HitTest(touch.position)&&renk3.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4, enboy2, enboy2);
 					midibus_P1.renderer.material.mainTexture = texmidibus3;
 					midibus_P2.renderer.material.mainTexture = texmidibus3;
 					midibus_P3.renderer.material.mainTexture = texmidibus3;
-					renksecim=(int)3;
+					renksecim=3;
 				}
 				// The midibus offers three colours, so the fourth swatch is switched off. This
 				// line sits inside the touch loop, so it takes effect only once a touch is
@@ -2385,7 +2385,7 @@ public class freemod : MonoBehaviour
 					kamyon_P2.renderer.material.mainTexture = texkamyon1;
 					kamyon_P3.renderer.material.mainTexture = texkamyon1;
 					kamyon_P4.renderer.material.mainTexture = texkamyon1;
-					renksecim=(int)1;
+					renksecim=1;
 				}
 				if(renk2.HitTest(touch.position)&&renk2.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy, enboy2, enboy2);
@@ -2393,7 +2393,7 @@ public class freemod : MonoBehaviour
 					kamyon_P2.renderer.material.mainTexture = texkamyon2;
 					kamyon_P3.renderer.material.mainTexture = texkamyon2;
 					kamyon_P4.renderer.material.mainTexture = texkamyon2;
-					renksecim=(int)2;
+					renksecim=2;
 				}
 				if(renk3.HitTest(touch.position)&&renk3.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4, enboy2, enboy2);
@@ -2401,7 +2401,7 @@ public class freemod : MonoBehaviour
 					kamyon_P2.renderer.material.mainTexture = texkamyon3;
 					kamyon_P3.renderer.material.mainTexture = texkamyon3;
 					kamyon_P4.renderer.material.mainTexture = texkamyon3;
-					renksecim=(int)3;
+					renksecim=3;
 				}
 				if(renk4.HitTest(touch.position)&&renk4.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4-(8+enboy), enboy2, enboy2);
@@ -2409,7 +2409,7 @@ public class freemod : MonoBehaviour
 					kamyon_P2.renderer.material.mainTexture = texkamyon4;
 					kamyon_P3.renderer.material.mainTexture = texkamyon4;
 					kamyon_P4.renderer.material.mainTexture = texkamyon4;
-					renksecim=(int)4;
+					renksecim=4;
 				}
 			}
 			break;
@@ -2434,7 +2434,7 @@ public class freemod : MonoBehaviour
 					tir_P3.renderer.material.mainTexture = textir1;
 					tir_P4.renderer.material.mainTexture = textir1;
 					tir_P5.renderer.material.mainTexture = textir1;
-					renksecim=(int)1;
+					renksecim=1;
 				}
 				if(renk2.HitTest(touch.position)&&renk2.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy, enboy2, enboy2);
@@ -2443,7 +2443,7 @@ public class freemod : MonoBehaviour
 					tir_P3.renderer.material.mainTexture = textir2;
 					tir_P4.renderer.material.mainTexture = textir2;
 					tir_P5.renderer.material.mainTexture = textir2;	
-					renksecim=(int)2;
+					renksecim=2;
 				}
 				if(renk3.HitTest(touch.position)&&renk3.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4, enboy2, enboy2);
@@ -2452,7 +2452,7 @@ public class freemod : MonoBehaviour
 					tir_P3.renderer.material.mainTexture = textir3;
 					tir_P4.renderer.material.mainTexture = textir3;
 					tir_P5.renderer.material.mainTexture = textir3;
-					renksecim=(int)3;
+					renksecim=3;
 				}
 				if(renk4.HitTest(touch.position)&&renk4.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4-(8+enboy), enboy2, enboy2);
@@ -2461,7 +2461,7 @@ public class freemod : MonoBehaviour
 					tir_P3.renderer.material.mainTexture = textir4;
 					tir_P4.renderer.material.mainTexture = textir4;
 					tir_P5.renderer.material.mainTexture = textir4;
-					renksecim=(int)4;
+					renksecim=4;
 				}
 			}
 			break;
@@ -2484,25 +2484,25 @@ public class freemod : MonoBehaviour
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy+8+enboy, enboy2, enboy2);
 					otobus_P1.renderer.material.mainTexture = texotobus1;
 					otobus_P2.renderer.material.mainTexture = texotobus1;
-					renksecim=(int)1;
+					renksecim=1;
 				}
 				if(renk2.HitTest(touch.position)&&renk2.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy, enboy2, enboy2);
 					otobus_P1.renderer.material.mainTexture = texotobus2;
 					otobus_P2.renderer.material.mainTexture = texotobus2;
-					renksecim=(int)2;
+					renksecim=2;
 				}
 				if(renk3.HitTest(touch.position)&&renk3.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4, enboy2, enboy2);
 					otobus_P1.renderer.material.mainTexture = texotobus3;
 					otobus_P2.renderer.material.mainTexture = texotobus3;
-					renksecim=(int)3;
+					renksecim=3;
 				}
 				if(renk4.HitTest(touch.position)&&renk4.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4-(8+enboy), enboy2, enboy2);
 					otobus_P1.renderer.material.mainTexture = texotobus4;
 					otobus_P2.renderer.material.mainTexture = texotobus4;
-					renksecim=(int)4;
+					renksecim=4;
 				}
 			}
 			break;
@@ -2572,7 +2572,7 @@ public class freemod : MonoBehaviour
 					kamyonK_P2.renderer.material.mainTexture = texkamyonK1;
 					kamyonK_P3.renderer.material.mainTexture = texkamyonK1;
 					kamyonK_P4.renderer.material.mainTexture = texkamyonK1;
-					renksecim=(int)1;
+					renksecim=1;
 				}
 				if(renk2.HitTest(touch.position)&&renk2.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy, enboy2, enboy2);
@@ -2580,7 +2580,7 @@ public class freemod : MonoBehaviour
 					kamyonK_P2.renderer.material.mainTexture = texkamyonK2;
 					kamyonK_P3.renderer.material.mainTexture = texkamyonK2;
 					kamyonK_P4.renderer.material.mainTexture = texkamyonK2;
-					renksecim=(int)2;
+					renksecim=2;
 				}
 				if(renk3.HitTest(touch.position)&&renk3.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4, enboy2, enboy2);
@@ -2588,7 +2588,7 @@ public class freemod : MonoBehaviour
 					kamyonK_P2.renderer.material.mainTexture = texkamyonK3;
 					kamyonK_P3.renderer.material.mainTexture = texkamyonK3;
 					kamyonK_P4.renderer.material.mainTexture = texkamyonK3;
-					renksecim=(int)3;
+					renksecim=3;
 				}
 				if(renk4.HitTest(touch.position)&&renk4.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4-(8+enboy), enboy2, enboy2);
@@ -2596,7 +2596,7 @@ public class freemod : MonoBehaviour
 					kamyonK_P2.renderer.material.mainTexture = texkamyonK4;
 					kamyonK_P3.renderer.material.mainTexture = texkamyonK4;
 					kamyonK_P4.renderer.material.mainTexture = texkamyonK4;
-					renksecim=(int)4;
+					renksecim=4;
 				}
 			}
 			break;
@@ -2663,7 +2663,7 @@ public class freemod : MonoBehaviour
 					tirK_P3.renderer.material.mainTexture = textirK1;
 					tirK_P4.renderer.material.mainTexture = textirK1;
 					tirK_P5.renderer.material.mainTexture = textirK1;
-					renksecim=(int)1;
+					renksecim=1;
 				}
 				if(renk2.HitTest(touch.position)&&renk2.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2+4+enboy, enboy2, enboy2);
@@ -2672,7 +2672,7 @@ public class freemod : MonoBehaviour
 					tirK_P3.renderer.material.mainTexture = textirK2;
 					tirK_P4.renderer.material.mainTexture = textirK2;
 					tirK_P5.renderer.material.mainTexture = textirK2;
-					renksecim=(int)2;
+					renksecim=2;
 				}
 				if(renk3.HitTest(touch.position)&&renk3.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4, enboy2, enboy2);
@@ -2681,7 +2681,7 @@ public class freemod : MonoBehaviour
 					tirK_P3.renderer.material.mainTexture = textirK3;
 					tirK_P4.renderer.material.mainTexture = textirK3;
 					tirK_P5.renderer.material.mainTexture = textirK3;
-					renksecim=(int)3;
+					renksecim=3;
 				}
 				if(renk4.HitTest(touch.position)&&renk4.enabled){
 					aktifrenk.pixelInset = new Rect(Screen.width/2-1.5f*enboy+(enboy-enboy2)/2, -enboy2-(enboy-enboy2)/2-4-(8+enboy), enboy2, enboy2);
@@ -2690,7 +2690,7 @@ public class freemod : MonoBehaviour
 					tirK_P3.renderer.material.mainTexture = textirK4;
 					tirK_P4.renderer.material.mainTexture = textirK4;
 					tirK_P5.renderer.material.mainTexture = textirK4;
-					renksecim=(int)4;
+					renksecim=4;
 				}
 			}
 			break;

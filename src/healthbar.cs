@@ -17,7 +17,7 @@ public class healthbar : MonoBehaviour
     /// <summary>
     /// Placeholder rectangle; Start replaces it with a size chosen by screen width.
     /// </summary>
-    private Rect box = new Rect((float)(Screen.width / 2 - 181), 4f, 375f, 5f);
+    private Rect box = new Rect(Screen.width / 2 - 181, 4f, 375f, 5f);
    
     public float health = 100;
     public int maxHealth = 100;
@@ -32,12 +32,12 @@ public class healthbar : MonoBehaviour
 	    // Screens wider than 1919 px get a bar twice as wide and twice as tall, kept centred.
 	    if (Screen.width > 1919)
 	    {
-	        box = new Rect((float)(Screen.width / 2 - 375), 8f, 750f , 18f);
+	        box = new Rect(Screen.width / 2 - 375, 8f, 750f , 18f);
 	    }
 
 	    else
 	    {
-	        box = new Rect((float)(Screen.width / 2 - 187), 4f, 375f, 9f);
+	        box = new Rect(Screen.width / 2 - 187, 4f, 375f, 9f);
 	    }
 
 

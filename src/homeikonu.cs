@@ -38,13 +38,13 @@ public class homeikonu : MonoBehaviour
 	        Touch dokunma = Input.GetTouch(i);
 
         // The click sound plays on touch-down only when the sound preference is 1.
-        if (guiTexture.HitTest((Vector3)dokunma.position) && (dokunma.phase == TouchPhase.Began) && (PlayerPrefs.GetInt("sessecimi") == 1))
+        if (guiTexture.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Began) && (PlayerPrefs.GetInt("sessecimi") == 1))
         {
             audio.PlayOneShot(metalik , 0.1f);
         }
       
 	    // The scene is switched on release, not on press.
-	    if (guiTexture.HitTest((Vector3)dokunma.position) && (dokunma.phase == TouchPhase.Ended))
+	    if (guiTexture.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Ended))
         {
                 Application.LoadLevel("ACILIS");
             }

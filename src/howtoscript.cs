@@ -178,7 +178,7 @@ public class howtoscript : MonoBehaviour
 
                 // Every button acts on touch release, and each touch in the frame is checked on
                 // its own.
-                if (ileribtn.HitTest((Vector3)dokunma.position) && (dokunma.phase == TouchPhase.Ended))
+                if (ileribtn.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Ended))
                 {
                     if (PlayerPrefs.GetInt("sessecimi") == 1)
                     {
@@ -219,7 +219,7 @@ public class howtoscript : MonoBehaviour
 
                 // A second, larger hit area for moving forward; when the home icon is shown it
                 // returns to ACILIS instead.
-                if (ileribtnZ.HitTest((Vector3)dokunma.position) && (dokunma.phase == TouchPhase.Ended))
+                if (ileribtnZ.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Ended))
                 {
                     if (PlayerPrefs.GetInt("sessecimi") == 1)
                     {
@@ -275,7 +275,7 @@ public class howtoscript : MonoBehaviour
 
 
                 // Each print button opens the second background page only for its own language.
-                if (yazicibtntr.HitTest((Vector3)dokunma.position) && (dokunma.phase == TouchPhase.Ended))
+                if (yazicibtntr.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Ended))
                 {
                     if (PlayerPrefs.GetInt("sessecimi") == 1)
                     {
@@ -299,7 +299,7 @@ public class howtoscript : MonoBehaviour
 
 
 
-                if (yazicibtnen.HitTest((Vector3)dokunma.position) && (dokunma.phase == TouchPhase.Ended))
+                if (yazicibtnen.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Ended))
                 {
                     if (PlayerPrefs.GetInt("sessecimi") == 1)
                     {

@@ -102,7 +102,7 @@ public class pausemenu : MonoBehaviour
 
             // Each handler also checks enabled because HitTest still reports hits on disabled
             // textures.
-            if (pause_butonu.HitTest((Vector3)dokunma.position) && (dokunma.phase == TouchPhase.Ended)
+            if (pause_butonu.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Ended)
 
                && (pause_butonu.enabled == true))
             {
@@ -164,7 +164,7 @@ public class pausemenu : MonoBehaviour
 
 
 
-            if (pause_oyna.HitTest((Vector3)dokunma.position) && (dokunma.phase == TouchPhase.Ended) && (pause_oyna.enabled == true))
+            if (pause_oyna.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Ended) && (pause_oyna.enabled == true))
             {
 
                 if (PlayerPrefs.GetInt("sessecimi") == 1)
@@ -198,7 +198,7 @@ public class pausemenu : MonoBehaviour
 
 
             // Level selection works only when this object has the "freemod" tag.
-            if (levelsecimi.HitTest((Vector3)dokunma.position) &&
+            if (levelsecimi.HitTest(dokunma.position) &&
                        (dokunma.phase == TouchPhase.Ended) &&
                        (gameObject.tag == "freemod") && (levelsecimi.enabled == true))
             {
@@ -215,7 +215,7 @@ public class pausemenu : MonoBehaviour
 
 
 
-          if (anamenu.HitTest((Vector3)dokunma.position) && (dokunma.phase == TouchPhase.Ended) && (anamenu.enabled == true))
+          if (anamenu.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Ended) && (anamenu.enabled == true))
             {
                 if (PlayerPrefs.GetInt("sessecimi") == 1)
                 {
@@ -229,7 +229,7 @@ public class pausemenu : MonoBehaviour
 
             }
 
-          if (tekraroyna.HitTest((Vector3)dokunma.position) && (dokunma.phase == TouchPhase.Ended) && (tekraroyna.enabled == true))
+          if (tekraroyna.HitTest(dokunma.position) && (dokunma.phase == TouchPhase.Ended) && (tekraroyna.enabled == true))
           {
               if (PlayerPrefs.GetInt("sessecimi") == 1)
               {
