@@ -5,8 +5,8 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Job 10: driving a level's vehicle with the pedals and the joystick, the responsive HUD, the
-// engine sound, lights, speed label and exhaust; and the small scene scripts of job 18.
+// Driving a level's vehicle with the pedals and the joystick, the responsive HUD, the
+// engine sound, lights, speed label and exhaust; and the small scene scripts beside them.
 public class DrivingTests
 {
 	public DrivingTests() { Host.Reset(); }

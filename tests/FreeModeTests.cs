@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-// Jobs 15 and 16: the free-mode garage (freemod) and the free-driving scenes (fm_* controllers,
+// The free-mode garage (freemod) and the free-driving scenes (fm_* controllers,
 // fm_carpismalar, fmresponsive).
 public class FreeModeTests
 {

@@ -2,7 +2,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Job 8: the level map (level_sec in scene leveller) and the way back to it from a level
+// The level map (level_sec in scene leveller) and the way back to it from a level
 // (level_sahnesine_don).
 public class LevelMapTests
 {

@@ -5,7 +5,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Job 9: a level starts (AR target, control areas), a touch on a vehicle makes it the driven one,
+// A level starts (AR target, control areas), a touch on a vehicle makes it the driven one,
 // and the tutorial pages of level 1 and yonerge_kontrol.
 public class LevelStartTests
 {

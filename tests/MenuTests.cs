@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-// Jobs 3 to 7: main menu and music, play, settings, how to play, mode choice; and the small scene
+// Main menu and music, play, settings, how to play, mode choice; and the small scene
 // scripts of those scenes.
 public class MenuTests
 {

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-// Jobs 11 to 14: collisions and damage, parking success (zones, barrier, highlight), mission
+// Collisions and damage, parking success (zones, barrier, highlight), mission
 // failure and pause, on a level scene built as the scripts find its objects.
 public class MissionTests
 {

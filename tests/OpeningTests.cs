@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 and 2: the opening logo scene and the first-run language choice.
+// The opening logo scene and the first-run language choice.
 public class OpeningTests
 {
 	public OpeningTests() { Host.Reset(); }
