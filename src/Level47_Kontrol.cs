@@ -93,7 +93,7 @@ public class Level47_Kontrol : MonoBehaviour
 		// Screen.width / 25 is integer division before widening to float. At a width of 1280 this
 		// gives 51, so the larger area is 451 by 200 and starts at x = 829.
 		float bosluk = Screen.width / 25;
-		// A value of 2 puts the larger area at the top right of the touch space and the smaller
+		// A value of 2 puts the larger area at the bottom right of the touch space and the smaller
 		// one at the left; 1 mirrors them. Any other value leaves both rectangles at zero size,
 		// which never contain a point, so no touch is ignored.
 		int konsecimi = PlayerPrefs.GetInt("konsecimi");

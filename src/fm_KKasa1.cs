@@ -140,7 +140,7 @@ float bosluk = Screen.width/25;
    
 int konumseci = PlayerPrefs.GetInt("konsecimi");
 
-// Saved layout 2 puts the wide area top right and the tall area top left; layout 1 mirrors this.
+// Saved layout 2 puts the wide area bottom right and the tall area bottom left; layout 1 mirrors this.
 // Any other value leaves both rectangles empty, so every touch counts as a vehicle tap.
 if(konumseci ==2 )
 {

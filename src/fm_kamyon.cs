@@ -138,7 +138,7 @@ public class fm_kamyon : MonoBehaviour {
 	int konsecimi = PlayerPrefs.GetInt("konsecimi");
 
 	
-	// With value 2, the wide zone sits at the top right and the narrow one at the top left; value
+	// With value 2, the wide zone sits at the bottom right and the narrow one at the bottom left; value
 	// 1 mirrors them. Any other value leaves both Rects empty, so every touch counts as outside
 	// the zones.
 	if(konsecimi==2)

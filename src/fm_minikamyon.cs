@@ -93,7 +93,7 @@ bool degissinmi=new bool();
 		// 1080/25 = 43, not 43.2.
 		float bosluk = Screen.width / 25; 
 			int konsecimi=PlayerPrefs.GetInt("konsecimi");
-		// A "konsecimi" value of 2 puts sagalan at the top right and solalan at the left, and 1
+		// A "konsecimi" value of 2 puts sagalan at the bottom right and solalan at the left, and 1
 		// mirrors them. Any other value leaves both rects empty, so every touch counts as a tap.
 		// Screens 1900 px or wider get double-size areas.
 		if(konsecimi==2) {
