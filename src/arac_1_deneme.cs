@@ -315,8 +315,8 @@ public class arac_1_deneme : MonoBehaviour
 		hizz = rigidbody.velocity.z;
 		// The speed is rounded to one decimal and then multiplied by 20. For example, 1.23 units
 		// per second becomes 1.2, which gives 24.
-		float deneme=(hizx*hizx)+(hizy*hizy)+(hizz*hizz);
-		 toplaminkoku=Mathf.Sqrt(deneme);
+		float toplam=(hizx*hizx)+(hizy*hizy)+(hizz*hizz);
+		 toplaminkoku=Mathf.Sqrt(toplam);
 		toplaminkoku=Mathf.Round(toplaminkoku*10)/10;
 		
 		sontoplam=toplaminkoku*1f;

@@ -390,8 +390,8 @@ public class arac_1_hback : MonoBehaviour
 		hizx = rigidbody.velocity.x;
 		hizy = rigidbody.velocity.y;
 		hizz = rigidbody.velocity.z;
-		float deneme=(hizx*hizx)+(hizy*hizy)+(hizz*hizz);
-		toplaminkoku=Mathf.Sqrt(deneme);
+		float toplam=(hizx*hizx)+(hizy*hizy)+(hizz*hizz);
+		toplaminkoku=Mathf.Sqrt(toplam);
 		// For example, 2.47 rounds to 2.5, which is shown as 50.
 		toplaminkoku=Mathf.Round(toplaminkoku*10)/10;
 		

@@ -491,10 +491,10 @@ dokunmaSayisi = Input.touchCount;
 	hizz = rigidbody.velocity.z;
 	// Velocity is taken from the rigidbody, not the wheels, so the shown speed also counts sliding
 	// and falling.
-	float ff = hizx*hizx + hizy*hizy + hizz*hizz;
+	float toplam = hizx*hizx + hizy*hizy + hizz*hizz;
 	
 	
-	toplaminkoku = Mathf.Sqrt((ff));
+	toplaminkoku = Mathf.Sqrt((toplam));
 	// The display is the magnitude rounded to 0.1, then multiplied by 20. Velocity (3, 0, 4) gives
 	// 5.0, which shows as 100.
 	toplaminkoku = Mathf.Round(toplaminkoku * 10.0f)/10.0f;

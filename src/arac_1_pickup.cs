@@ -465,10 +465,10 @@ dokunmaSayisi = Input.touchCount;
 	hizx = rigidbody.velocity.x;
 	hizy = rigidbody.velocity.y;
 	hizz = rigidbody.velocity.z;
-	float ff = hizx*hizx + hizy*hizy + hizz*hizz;
+	float toplam = hizx*hizx + hizy*hizy + hizz*hizz;
 	
 	
-	toplaminkoku = Mathf.Sqrt((ff));
+	toplaminkoku = Mathf.Sqrt((toplam));
 	// The display is the rounded magnitude times 20. For example, 2.46 rounds to 2.5 and shows as
 	// 50.
 	toplaminkoku = Mathf.Round(toplaminkoku * 10.0f)/10.0f;

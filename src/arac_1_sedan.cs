@@ -338,8 +338,8 @@ public class arac_1_sedan : MonoBehaviour
 		hizx=rigidbody.velocity.x;
 		hizy=rigidbody.velocity.y;
 		hizz=rigidbody.velocity.z;
-		float digerihiz=(hizx*hizx)+(hizy*hizy)+(hizz*hizz);
-        toplaminkoku=Mathf.Sqrt(digerihiz);
+		float toplam=(hizx*hizx)+(hizy*hizy)+(hizz*hizz);
+        toplaminkoku=Mathf.Sqrt(toplam);
 		// Speed is rounded to one decimal. For example, 1.23 becomes 1.2, and line 321 then shows
 		// 24.
 		toplaminkoku=Mathf.Round(toplaminkoku*10f)/10f;

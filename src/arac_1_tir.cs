@@ -525,8 +525,8 @@ public class arac_1_tir : MonoBehaviour
 		hizz = rigidbody.velocity.z;
 		// Speed = |velocity| in m/s, rounded to one decimal, then times 20 for the shown number.
 		// Example: 5.04 m/s rounds to 5.0 and shows as 100.
-		float vector3 = (hizx * hizx) + (hizy * hizy) + (hizz * hizz);
-		toplaminkoku = Mathf.Sqrt(vector3);
+		float toplam = (hizx * hizx) + (hizy * hizy) + (hizz * hizz);
+		toplaminkoku = Mathf.Sqrt(toplam);
 		toplaminkoku = Mathf.Round(toplaminkoku * 10) / 10;
 		sontoplam = toplaminkoku * 1;
 		sontoplam = sontoplam * 10 * 2;
