@@ -146,7 +146,7 @@ void Update () {
 
 Joystick j=go.GetComponent<Joystick>() ;
 
-Vector2 konaklama=j.position;
+Vector2 position=j.position;
 
 dokunmaSayisi= Input.touchCount;
 
@@ -654,26 +654,26 @@ Teker10.motorTorque = 0;
 // example, joystick x 0.5 at 10 rpm on a narrow screen gives 43 * 0.5 / 1.66, about 12.95 degrees.
 if( OnSolTeker.rpm<=30)
 {
-OnSolTeker.steerAngle =43*konaklama.x/tekersabit ;
-OnSagTeker.steerAngle = 43*konaklama.x/tekersabit;
+OnSolTeker.steerAngle =43*position.x/tekersabit ;
+OnSagTeker.steerAngle = 43*position.x/tekersabit;
 	
 }
 if( OnSolTeker.rpm>=30 && OnSolTeker.rpm<=80)
 {
-OnSolTeker.steerAngle =  38*konaklama.x/tekersabit;
-OnSagTeker.steerAngle = 38*konaklama.x/tekersabit;
+OnSolTeker.steerAngle =  38*position.x/tekersabit;
+OnSagTeker.steerAngle = 38*position.x/tekersabit;
 	
 }
 if( OnSolTeker.rpm>=80 && OnSolTeker.rpm<=150)
 {
-OnSolTeker.steerAngle =35*konaklama.x/tekersabit ;
-OnSagTeker.steerAngle = 35*konaklama.x/tekersabit;
+OnSolTeker.steerAngle =35*position.x/tekersabit ;
+OnSagTeker.steerAngle = 35*position.x/tekersabit;
 	
 }
 if(OnSolTeker.rpm>=150)
 {
-OnSolTeker.steerAngle = 30*konaklama.x/tekersabit;
-OnSagTeker.steerAngle = 30*konaklama.x/tekersabit;
+OnSolTeker.steerAngle = 30*position.x/tekersabit;
+OnSagTeker.steerAngle = 30*position.x/tekersabit;
 	
 }
 
@@ -681,8 +681,8 @@ OnSagTeker.steerAngle = 30*konaklama.x/tekersabit;
 // backward.
 if( OnSolTeker.rpm<0)
 {
-OnSolTeker.steerAngle =45*konaklama.x/tekersabit ;
-OnSagTeker.steerAngle = 45*konaklama.x/tekersabit;
+OnSolTeker.steerAngle =45*position.x/tekersabit ;
+OnSagTeker.steerAngle = 45*position.x/tekersabit;
 	
 }
 
@@ -709,7 +709,7 @@ OnSagTeker.steerAngle = 45*konaklama.x/tekersabit;
 		geri2.SetActive(false);
 		
 	}
-motorguc2=konaklama.x;
+motorguc2=position.x;
 	
 	
 		 hizx = rigidbody.velocity.x;

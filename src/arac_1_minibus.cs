@@ -105,7 +105,7 @@ public class arac_1_minibus : MonoBehaviour
 				kontrol.GetComponent<healthbar>().health = -10;
 			}
 		Joystick joyObj = go.GetComponent<Joystick>();
-		Vector2 testPos = joyObj.position;
+		Vector2 position = joyObj.position;
 
 		dokunmaSayisi = Input.touchCount;
 		// Every touch is checked each frame. A touch that begins, moves or is held still over an
@@ -320,30 +320,30 @@ public class arac_1_minibus : MonoBehaviour
 		// 43*0.5/1.66, about 13 degrees.
 		if (OnSolTeker.rpm <= 30)
 		{
-			OnSolTeker.steerAngle = 43 * (testPos.x) / tekersabit;
-			OnSagTeker.steerAngle = 43 * (testPos.x) / tekersabit;
+			OnSolTeker.steerAngle = 43 * (position.x) / tekersabit;
+			OnSagTeker.steerAngle = 43 * (position.x) / tekersabit;
 		}
 		if (OnSolTeker.rpm >= 30 && OnSolTeker.rpm <= 80)
 		{
-			OnSolTeker.steerAngle = 41 * (testPos.x) / tekersabit;
-			OnSagTeker.steerAngle = 41 * (testPos.x) / tekersabit;
+			OnSolTeker.steerAngle = 41 * (position.x) / tekersabit;
+			OnSagTeker.steerAngle = 41 * (position.x) / tekersabit;
 		}
 		if (OnSolTeker.rpm >= 80 && OnSolTeker.rpm <= 150)
 		{
-			OnSolTeker.steerAngle = 40 * (testPos.x) / tekersabit;
-			OnSagTeker.steerAngle = 40 * (testPos.x) / tekersabit;
+			OnSolTeker.steerAngle = 40 * (position.x) / tekersabit;
+			OnSagTeker.steerAngle = 40 * (position.x) / tekersabit;
 		}
 		if (OnSolTeker.rpm >= 150)
 		{
-			OnSolTeker.steerAngle = 34 * (testPos.x) / tekersabit;
-			OnSagTeker.steerAngle = 34 * (testPos.x) / tekersabit;
+			OnSolTeker.steerAngle = 34 * (position.x) / tekersabit;
+			OnSagTeker.steerAngle = 34 * (position.x) / tekersabit;
 		}
 		// Any backward rolling restores the widest steering factor, overriding the band chosen
 		// above.
 		if (OnSolTeker.rpm < 0)
 		{
-			OnSolTeker.steerAngle = 43 * (testPos.x) / tekersabit;
-			OnSagTeker.steerAngle = 43 * (testPos.x) / tekersabit;
+			OnSolTeker.steerAngle = 43 * (position.x) / tekersabit;
+			OnSagTeker.steerAngle = 43 * (position.x) / tekersabit;
 		}
 		if (OnSolTeker.rpm < -5)
 		{
@@ -371,7 +371,7 @@ public class arac_1_minibus : MonoBehaviour
 			ArkaSagTeker.motorTorque = 0;
 		}
 
-		motorguc2 = ((testPos.x) / tekersabit);
+		motorguc2 = ((position.x) / tekersabit);
 
 		hizx = rigidbody.velocity.x;
 		hizy = rigidbody.velocity.y;

@@ -84,7 +84,7 @@ public class arac_1_minikamyon : MonoBehaviour
 	void Update()
 	{
 		Joystick joyObj = go.GetComponent<Joystick>();
-		Vector2 testPos = joyObj.position;
+		Vector2 position = joyObj.position;
 
 		dokunmaSayisi = Input.touchCount;
 		for (int i = 0; i < dokunmaSayisi; i++)
@@ -297,28 +297,28 @@ public class arac_1_minikamyon : MonoBehaviour
 		// the 30–80 band's 40. At shared edges the later check wins.
 		if (OnSolTeker.rpm <= 30)
 		{
-			OnSolTeker.steerAngle = 42 * (testPos.x) / tekersabit;
-			OnSagTeker.steerAngle = 42 * (testPos.x) / tekersabit;
+			OnSolTeker.steerAngle = 42 * (position.x) / tekersabit;
+			OnSagTeker.steerAngle = 42 * (position.x) / tekersabit;
 		}
 		if (OnSolTeker.rpm >= 30 && OnSolTeker.rpm <= 80)
 		{
-			OnSolTeker.steerAngle = 40 * (testPos.x) / tekersabit;
-			OnSagTeker.steerAngle = 40 * (testPos.x) / tekersabit;
+			OnSolTeker.steerAngle = 40 * (position.x) / tekersabit;
+			OnSagTeker.steerAngle = 40 * (position.x) / tekersabit;
 		}
 		if (OnSolTeker.rpm >= 80 && OnSolTeker.rpm <= 150)
 		{
-			OnSolTeker.steerAngle = 41 * (testPos.x) / tekersabit;
-			OnSagTeker.steerAngle = 41 * (testPos.x) / tekersabit;
+			OnSolTeker.steerAngle = 41 * (position.x) / tekersabit;
+			OnSagTeker.steerAngle = 41 * (position.x) / tekersabit;
 		}
 		if (OnSolTeker.rpm >= 150)
 		{
-			OnSolTeker.steerAngle = 34 * (testPos.x) / tekersabit;
-			OnSagTeker.steerAngle = 34 * (testPos.x) / tekersabit;
+			OnSolTeker.steerAngle = 34 * (position.x) / tekersabit;
+			OnSagTeker.steerAngle = 34 * (position.x) / tekersabit;
 		}
 		if (OnSolTeker.rpm < 0)
 		{
-			OnSolTeker.steerAngle = 42 * (testPos.x) / tekersabit;
-			OnSagTeker.steerAngle = 42 * (testPos.x) / tekersabit;
+			OnSolTeker.steerAngle = 42 * (position.x) / tekersabit;
+			OnSagTeker.steerAngle = 42 * (position.x) / tekersabit;
 		}
 		if (OnSolTeker.rpm < -5)
 		{
@@ -346,7 +346,7 @@ public class arac_1_minikamyon : MonoBehaviour
 			ArkaSagTeker.motorTorque = 0;
 		}
 
-		motorguc2 = ((testPos.x) / tekersabit);
+		motorguc2 = ((position.x) / tekersabit);
 
 		hizx = rigidbody.velocity.x;
 		hizy = rigidbody.velocity.y;

@@ -83,7 +83,7 @@ public class arac_1_sedan : MonoBehaviour
 	void  Update ()
 	{
 		Joystick joystick = go.GetComponent<Joystick>();
-		Vector2 abcd = joystick.position;
+		Vector2 position = joystick.position;
 
 
         dokunmaSayisi = Input.touchCount;
@@ -282,29 +282,29 @@ public class arac_1_sedan : MonoBehaviour
 		// above 150 rpm. At the shared boundary values the later band wins.
 		if(OnSolTeker.rpm<=30)
 		{
-			OnSolTeker.steerAngle=(45*(abcd.x / tekersabit));
-			OnSagTeker.steerAngle=(45*(abcd.x / tekersabit));		
+			OnSolTeker.steerAngle=(45*(position.x / tekersabit));
+			OnSagTeker.steerAngle=(45*(position.x / tekersabit));		
 		}
 		if(OnSolTeker.rpm>=30&&OnSolTeker.rpm<=80)
 		{
-			OnSolTeker.steerAngle=(43*(abcd.x / tekersabit));
-			OnSagTeker.steerAngle=(43*(abcd.x / tekersabit));	
+			OnSolTeker.steerAngle=(43*(position.x / tekersabit));
+			OnSagTeker.steerAngle=(43*(position.x / tekersabit));	
 		}
 		if(OnSolTeker.rpm>=80&&OnSolTeker.rpm<=150)
 		{
-			OnSolTeker.steerAngle=(39*(abcd.x / tekersabit));
-			OnSagTeker.steerAngle=(39*(abcd.x / tekersabit));	
+			OnSolTeker.steerAngle=(39*(position.x / tekersabit));
+			OnSagTeker.steerAngle=(39*(position.x / tekersabit));	
 		}
 		if(OnSolTeker.rpm>=150)
 		{
-			OnSolTeker.steerAngle=(35*(abcd.x / tekersabit));
-			OnSagTeker.steerAngle=(35*(abcd.x / tekersabit));	
+			OnSolTeker.steerAngle=(35*(position.x / tekersabit));
+			OnSagTeker.steerAngle=(35*(position.x / tekersabit));	
 		}
 		// When reversing, steering uses the full 45 gain, overriding the bands above.
 		if(OnSolTeker.rpm<0)
 		{
-			OnSolTeker.steerAngle=(45*(abcd.x / tekersabit));
-			OnSagTeker.steerAngle=(45*(abcd.x / tekersabit));	
+			OnSolTeker.steerAngle=(45*(position.x / tekersabit));
+			OnSagTeker.steerAngle=(45*(position.x / tekersabit));	
 		}
 		// The reverse light turns on only below -5 rpm, so small backward creep does not light it.
 		if(OnSolTeker.rpm<-5)
@@ -333,7 +333,7 @@ public class arac_1_sedan : MonoBehaviour
 			ArkaSolTeker.motorTorque=0;
 			ArkaSagTeker.motorTorque=0;
 		}
-		motorguc2=(abcd.x / tekersabit);
+		motorguc2=(position.x / tekersabit);
 		
 		hizx=rigidbody.velocity.x;
 		hizy=rigidbody.velocity.y;
