@@ -47,8 +47,7 @@ public class arac_1_hback : MonoBehaviour
 		// Needs a prefab named egsoz2 in a Resources folder. It is parented to the car at a fixed
 		// local offset and rotation.
 		eksoz=(GameObject)Instantiate (Resources.Load("egsoz2"));
-		Transform eksozgo=eksoz.transform;
-		eksozgo.parent = this.gameObject.transform;
+		eksoz.transform.parent = this.gameObject.transform;
 		eksoz.transform.localPosition= new Vector3(0.008188106f,-0.5133122f,0.02561795f);
 		eksoz.transform.localEulerAngles= new Vector3(90f,-90f,0f);
 		gameObject.AddComponent<uyarises>();

@@ -68,15 +68,13 @@ gameObject.AddComponent<uyarises>();
 // relative to the truck body.
 eksoz1 = (GameObject)Instantiate(Resources.Load("egsoz2")); 
 
-Transform transform  = eksoz1.transform;
 
-transform.parent =gameObject.transform;
+eksoz1.transform.parent =gameObject.transform;
 
 eksoz2 = (GameObject)Instantiate(Resources.Load("egsoz2")); 
 
-Transform transform2  = eksoz2.transform;
 
-transform2.parent =gameObject.transform;
+eksoz2.transform.parent =gameObject.transform;
 
 eksoz1.transform.localPosition=new Vector3(-0.4018101f,0.6219659f,0.3983294f);
 

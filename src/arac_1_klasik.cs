@@ -55,13 +55,11 @@ public class arac_1_klasik : MonoBehaviour
 	{
 		// Eksozi prefabtan çaðýr ve Araca baðla (efekti araca ekle)
 		eksoz1 = (GameObject)Instantiate(Resources.Load("egsoz"));
-      Transform	_transform1 = eksoz1.transform;
-			_transform1.parent = this.gameObject.transform;
+			eksoz1.transform.parent = this.gameObject.transform;
 
 
 		eksoz2 = (GameObject)Instantiate(Resources.Load("egsoz"));
-		Transform _transform2 = eksoz2.transform;
-		_transform2.parent = this.gameObject.transform;
+		eksoz2.transform.parent = this.gameObject.transform;
 
 
 		// Egzozu aracýn konumuna yerleþtir

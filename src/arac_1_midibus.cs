@@ -47,8 +47,7 @@ public class arac_1_midibus : MonoBehaviour
 	{
 		// Eksozi prefabtan çaðýr ve Araca baðla (efekti araca ekle)
 		eksoz = (GameObject)Instantiate(Resources.Load("egsoz"));
-		Transform _transform = eksoz.transform;
-		_transform.parent = this.gameObject.transform;
+		eksoz.transform.parent = this.gameObject.transform;
 
 		// Egzozu aracýn konumuna yerleþtir
 		eksoz.transform.localPosition = new Vector3(0.2909795f, -0.4893716f, -0.3285863f);

@@ -47,8 +47,7 @@ public class arac_1_minibus : MonoBehaviour
 		// The exhaust prefab is loaded by name from Resources and parented to this vehicle, so it
 		// moves and is destroyed with it.
 		eksoz = (GameObject)GameObject.Instantiate(Resources.Load("egsoz"));
-		Transform eksozx = eksoz.transform;
-		eksozx.parent = gameObject.transform;
+		eksoz.transform.parent = gameObject.transform;
 		eksoz.transform.localPosition = new Vector3(-0.3294722f, -0.2367852f, -1.064213f);
 		eksoz.transform.localEulerAngles = new Vector3(-15f, -180f, -86f);
 		

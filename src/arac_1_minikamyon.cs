@@ -40,8 +40,7 @@ public class arac_1_minikamyon : MonoBehaviour
 	void Start()
 	{
 		eksoz = (GameObject)GameObject.Instantiate(Resources.Load("egsoz"));
-		Transform eksozx = eksoz.transform;
-		eksozx.parent = gameObject.transform;
+		eksoz.transform.parent = gameObject.transform;
 		// The exhaust offset and rotation are specific to this model's local space.
 		eksoz.transform.localPosition = new Vector3(-0.01180243f, -0.04914207f, -0.1395361f);
 		eksoz.transform.localEulerAngles = new Vector3(90f, -270f, 0f);

@@ -40,8 +40,7 @@ public class arac_1_sedan : MonoBehaviour
 	{
 		gameObject.AddComponent<uyarises>();
 		eksoz=(GameObject)Instantiate(Resources.Load("egsoz"));
-		Transform pakket=eksoz.transform;
-		pakket.parent=gameObject.transform;		
+		eksoz.transform.parent=gameObject.transform;		
 		eksoz.transform.localPosition=new Vector3(0.06202005f,-0.6961673f,-0.09374055f);
 		eksoz.transform.localEulerAngles=new Vector3(90,90,0);			
 		

@@ -61,11 +61,9 @@ public class arac_1_tir : MonoBehaviour
         // over in turns.
         transform.rigidbody.centerOfMass = new Vector3(0, 1f, 0.8f);
         eksoz1 = (GameObject)Instantiate(Resources.Load("egsoz"));
-        Transform EKSOZ1 = eksoz1.transform;
-        EKSOZ1.parent = gameObject.transform;
+        eksoz1.transform.parent = gameObject.transform;
         eksoz2 = (GameObject)Instantiate(Resources.Load("egsoz"));
-        Transform EKSOZ2 = eksoz2.transform;
-        EKSOZ2.parent = gameObject.transform;
+        eksoz2.transform.parent = gameObject.transform;
         // The two exhaust effects mirror each other across the truck's X axis, angled outward by
         // +35 and -35 degrees.
         eksoz1.transform.localPosition = new Vector3(0.3414609f, 0.05414819f, 0.5252529f);
