@@ -118,25 +118,25 @@ public class Level15_Kontrol : MonoBehaviour {
 			{
 				//HANGİ ARAÇ TIKLANDIYSA GÖREV ONA VERİLİYOR
 				Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
-				RaycastHit rh1 = new RaycastHit();
+				RaycastHit hit = new RaycastHit();
 				// Only the object that owns the hit collider is compared by name. A collider on a
 				// child with another name selects nothing. A hit on an unlisted object leaves
 				// kontrol unchanged.
-				if (Physics.Raycast(ray, out rh1))
+				if (Physics.Raycast(ray, out hit))
 				{
-					if(rh1.transform.name == "hback1")
+					if(hit.transform.name == "hback1")
 						kontrol = 1;
-					if(rh1.transform.name == "hback2")
+					if(hit.transform.name == "hback2")
 						kontrol = 2;
-					if(rh1.transform.name == "hback3")
+					if(hit.transform.name == "hback3")
 						kontrol = 3;
-					if(rh1.transform.name == "pickup1")
+					if(hit.transform.name == "pickup1")
 						kontrol = 4;
-					if(rh1.transform.name == "pickup2")
+					if(hit.transform.name == "pickup2")
 						kontrol = 5;
-					if(rh1.transform.name == "sedan1")
+					if(hit.transform.name == "sedan1")
 						kontrol = 6;
-					if(rh1.transform.name == "sedan2")
+					if(hit.transform.name == "sedan2")
 						kontrol = 7;
 				}
 			}}

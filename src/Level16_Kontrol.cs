@@ -86,15 +86,15 @@ public class Level16_Kontrol : MonoBehaviour {
 			{
 				//HANGİ ARAÇ TIKLANDIYSA GÖREV ONA VERİLİYOR
 				Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(Input.touchCount - 1).position);
-				RaycastHit rh1 = new RaycastHit();
+				RaycastHit hit = new RaycastHit();
 				// An unlisted hit object keeps the current selection.
-				if (Physics.Raycast(ray, out rh1))
+				if (Physics.Raycast(ray, out hit))
 				{
-					if(rh1.transform.name == "minikamyon1")
+					if(hit.transform.name == "minikamyon1")
 						kontrol = 1;
-					if(rh1.transform.name == "hback")
+					if(hit.transform.name == "hback")
 						kontrol = 2;
-					if(rh1.transform.name == "sedan")
+					if(hit.transform.name == "sedan")
 						kontrol = 3;
 				}
 			}}

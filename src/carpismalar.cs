@@ -406,60 +406,60 @@ public class carpismalar : MonoBehaviour
 	
 				// The int overload excludes the upper bound, so this picks one of three effects:
 				// 1, 2 or 3.
-				int oyle = Random.Range(1,4);
-				if (oyle == 1)
+				int efektsec = Random.Range(1,4);
+				if (efektsec == 1)
 				{
 					
 					// dilsecimi 1 is English and 2 is Turkish. Any other value leaves the effect's
 					// previous caption texture.
-					int abhakki = PlayerPrefs.GetInt("dilsecimi");
-					if(abhakki == 1)//ingilizce
+					int dilim = PlayerPrefs.GetInt("dilsecimi");
+					if(dilim == 1)//ingilizce
 					{
 						// Gives 1 to 4, since the upper bound is excluded.
-						int zart = Random.Range(1, 5);
-						if (zart == 1)
+						int yazisec = Random.Range(1, 5);
+						if (yazisec == 1)
 						{
 							efekt1_text.renderer.material.mainTexture = efektyazi1;
 						}
 						
-						if (zart == 2)
+						if (yazisec == 2)
 						{
 							efekt1_text.renderer.material.mainTexture = efektyazi2;
 						}
-						if (zart == 3)
+						if (yazisec == 3)
 						{
 							efekt1_text.renderer.material.mainTexture = efektyazi3;
 						}
-						if (zart == 4)
+						if (yazisec == 4)
 						{
 							efekt1_text.renderer.material.mainTexture = efektyazi4;
 						}
-						if (zart == 5)
+						if (yazisec == 5)
 						{
 							efekt1_text.renderer.material.mainTexture = efektyazi9;
 						}
 					}
 					
-					if(abhakki == 2)//turkce
+					if(dilim == 2)//turkce
 					{
-						int zart = Random.Range(1, 5);
-						if (zart == 1)
+						int yazisec = Random.Range(1, 5);
+						if (yazisec == 1)
 						{
 							efekt1_text.renderer.material.mainTexture = efektyazi5;
 						}
-						if (zart == 2)
+						if (yazisec == 2)
 						{
 							efekt1_text.renderer.material.mainTexture = efektyazi6;
 						}
-						if (zart == 3)
+						if (yazisec == 3)
 						{
 							efekt1_text.renderer.material.mainTexture = efektyazi7;
 						}
-						if (zart == 4)
+						if (yazisec == 4)
 						{
 							efekt1_text.renderer.material.mainTexture = efektyazi8;
 						}
-						if (zart == 5)
+						if (yazisec == 5)
 						{
 							efekt1_text.renderer.material.mainTexture = efektyazi9;
 						}						
@@ -475,55 +475,55 @@ public class carpismalar : MonoBehaviour
 					
 					efekt1.GetComponent<ParticleSystem>().Play();
 				}
-				if (oyle == 2)
+				if (efektsec == 2)
 				{
-					int abhakki = PlayerPrefs.GetInt("dilsecimi");
-					if(abhakki == 1)//ingilizce
+					int dilim = PlayerPrefs.GetInt("dilsecimi");
+					if(dilim == 1)//ingilizce
 					{
-						int zart = Random.Range(1, 5);
-						if (zart == 1)
+						int yazisec = Random.Range(1, 5);
+						if (yazisec == 1)
 						{
 							efekt2_text.renderer.material.mainTexture = efektyazi1;
 						}
 						
-						if (zart == 2)
+						if (yazisec == 2)
 						{
 							efekt2_text.renderer.material.mainTexture = efektyazi2;
 						}
-						if (zart == 3)
+						if (yazisec == 3)
 						{
 							efekt2_text.renderer.material.mainTexture = efektyazi3;
 						}
-						if (zart == 4)
+						if (yazisec == 4)
 						{
 							efekt2_text.renderer.material.mainTexture = efektyazi4;
 						}
-						if (zart == 5)
+						if (yazisec == 5)
 						{
 							efekt2_text.renderer.material.mainTexture = efektyazi9;
 						}
 					}
 					
-					if(abhakki == 2)//turkce
+					if(dilim == 2)//turkce
 					{
-						int zart = Random.Range(1, 5);
-						if (zart == 1)
+						int yazisec = Random.Range(1, 5);
+						if (yazisec == 1)
 						{
 							efekt2_text.renderer.material.mainTexture = efektyazi5;
 						}
-						if (zart == 2)
+						if (yazisec == 2)
 						{
 							efekt2_text.renderer.material.mainTexture = efektyazi6;
 						}
-						if (zart == 3)
+						if (yazisec == 3)
 						{
 							efekt2_text.renderer.material.mainTexture = efektyazi7;
 						}
-						if (zart == 4)
+						if (yazisec == 4)
 						{
 							efekt2_text.renderer.material.mainTexture = efektyazi8;
 						}
-						if (zart == 5)
+						if (yazisec == 5)
 						{
 							efekt2_text.renderer.material.mainTexture = efektyazi9;
 						}						
@@ -536,55 +536,55 @@ public class carpismalar : MonoBehaviour
 					
 					efekt2.GetComponent<ParticleSystem>().Play();
 				}
-				if (oyle == 3)
+				if (efektsec == 3)
 				{
-					int abhakki = PlayerPrefs.GetInt("dilsecimi");
-					if(abhakki == 1)//ingilizce
+					int dilim = PlayerPrefs.GetInt("dilsecimi");
+					if(dilim == 1)//ingilizce
 					{
-						int zart = Random.Range(1, 5);
-						if (zart == 1)
+						int yazisec = Random.Range(1, 5);
+						if (yazisec == 1)
 						{
 							efekt4_text.renderer.material.mainTexture = efektyazi1;
 						}
 						
-						if (zart == 2)
+						if (yazisec == 2)
 						{
 							efekt4_text.renderer.material.mainTexture = efektyazi2;
 						}
-						if (zart == 3)
+						if (yazisec == 3)
 						{
 							efekt4_text.renderer.material.mainTexture = efektyazi3;
 						}
-						if (zart == 4)
+						if (yazisec == 4)
 						{
 							efekt4_text.renderer.material.mainTexture = efektyazi4;
 						}
-						if (zart == 5)
+						if (yazisec == 5)
 						{
 							efekt4_text.renderer.material.mainTexture = efektyazi9;
 						}
 					}
 					
-					if(abhakki == 2)//turkce
+					if(dilim == 2)//turkce
 					{
-						int zart = Random.Range(1, 5);
-						if (zart == 1)
+						int yazisec = Random.Range(1, 5);
+						if (yazisec == 1)
 						{
 							efekt4_text.renderer.material.mainTexture = efektyazi5;
 						}
-						if (zart == 2)
+						if (yazisec == 2)
 						{
 							efekt4_text.renderer.material.mainTexture = efektyazi6;
 						}
-						if (zart == 3)
+						if (yazisec == 3)
 						{
 							efekt4_text.renderer.material.mainTexture = efektyazi7;
 						}
-						if (zart == 4)
+						if (yazisec == 4)
 						{
 							efekt4_text.renderer.material.mainTexture = efektyazi8;
 						}
-						if (zart == 5)
+						if (yazisec == 5)
 						{
 							efekt4_text.renderer.material.mainTexture = efektyazi9;
 						}						
