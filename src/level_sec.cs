@@ -102,24 +102,24 @@ public partial class level_sec : MonoBehaviour
         metalik = Resources.Load("metalik") as AudioClip;
 		// Loaded from a Resources asset named "metalik", replacing whatever clip was assigned in
 		// the inspector.
-		int haha = Screen.height;
-		int yatay = haha*2;
+		int dikey = Screen.height;
+		int yatay = dikey*2;
 
 		// Left edge of the map, which is twice the screen height wide and centred. Algebraically
-		// this is -H: for 1280x720, yatay = 1440 and asilakadar = -640 - 80 = -720. Integer
+		// this is -H: for 1280x720, yatay = 1440 and solkenar = -640 - 80 = -720. Integer
 		// division can shift it by one pixel.
-		int asilakadar = -Screen.width/2 -(haha*2- Screen.width)/2;
+		int solkenar = -Screen.width/2 -(dikey*2- Screen.width)/2;
 
         // Screen.height / 10 is integer division, so 720 gives 72 before the float conversion. The
         // home icon is a 72 px square near the top right corner.
-        float hic = Screen.height / 10;
-		home_ikon.pixelInset = new Rect((Screen.width/2)-hic, (Screen.height/2)-hic+0.12f*hic, hic, hic);
+        float ikonboyu = Screen.height / 10;
+		home_ikon.pixelInset = new Rect((Screen.width/2)-ikonboyu, (Screen.height/2)-ikonboyu+0.12f*ikonboyu, ikonboyu, ikonboyu);
         
 		// The loading panel keeps one twelfth of the width as a margin on each side. It is 10/12
 		// of the width wide and 7/8 of a twelfth tall, centred vertically. For a width of 1280:
-		// yinli = 106, so the panel is 1060 by 92.75.
-		float yinli = Screen.width / 12;
-		yukleniyor_zemin.pixelInset = new Rect(-Screen.width/2 + yinli, -7.0f * yinli / 8.0f / 2.0f, 10.0f * yinli, 7.0f * yinli / 8.0f); 
+		// pay = 106, so the panel is 1060 by 92.75.
+		float pay = Screen.width / 12;
+		yukleniyor_zemin.pixelInset = new Rect(-Screen.width/2 + pay, -7.0f * pay / 8.0f / 2.0f, 10.0f * pay, 7.0f * pay / 8.0f); 
         yukleniyor_txt.fontSize = 34;
         // Order matters: the width of 2000 or more check below runs last and wins. So widths up to
         // 1000 get 30, widths from 1001 to 1999 get 34, and wider screens get 72.
@@ -127,9 +127,9 @@ public partial class level_sec : MonoBehaviour
         yukleniyor_txt.pixelOffset = new Vector2(0.0f, -Screen.height / 250);
         if (Screen.width >= 2000) yukleniyor_txt.fontSize = 72;
 
-		// Background spans yatay by haha, starting at asilakadar and at -H/2, so it fills the
+		// Background spans yatay by dikey, starting at solkenar and at -H/2, so it fills the
 		// height and overflows the sides equally.
-		levelsecarka.pixelInset = new Rect(asilakadar,-Screen.height/2,yatay,haha);
+		levelsecarka.pixelInset = new Rect(solkenar,-Screen.height/2,yatay,dikey);
 
 		// Base icon unit. For a height of 720, x = 40 and a 1.5x icon is 60 px. Each icon's X is a
 		// fraction of the map width and its Y a fraction of the map height down from the top. Half
@@ -137,61 +137,61 @@ public partial class level_sec : MonoBehaviour
 		// hand-tuned fractions follow the path on the map texture, so changing the background
 		// image means retuning them.
 		float x = Screen.height/18f;
-		level1_ikonu.pixelInset = new Rect( asilakadar+yatay*0.25f-(1.5f*x)/2f,Screen.height/2-haha*0.148f-(1.5f*x)/2f,1.5f*x-4,1.5f*x-4);
-		level2_ikonu.pixelInset = new Rect( asilakadar+yatay*0.298f-(1.5f*x)/2f,Screen.height/2-haha*0.150f-(1.5f*x)/2f,1.5f*x-5,1.5f*x-5);
-		level3_ikonu.pixelInset = new Rect( asilakadar+yatay*0.35f-(1.5f*x)/2f,Screen.height/2-haha*0.152f-(1.5f*x)/2f,1.5f*x-4,1.5f*x-4);
-		level4_ikonu.pixelInset = new Rect( asilakadar+yatay*0.409f-(1.5f*x)/2f,Screen.height/2-haha*0.150f-(1.57f*x)/2f,1.5f*x-1,1.5f*x-1);
-		level5_ikonu.pixelInset = new Rect( asilakadar+yatay*0.460f-(1.7f*x)/2f,Screen.height/2-haha*0.180f-(1.85f*x)/2f,1.5f*x+8,1.5f*x+8);
-		level6_ikonu.pixelInset = new Rect( asilakadar+yatay*0.477f-(2.05f*x)/2f,Screen.height/2-haha*0.247f-(2.2f*x)/2f,1.95f*x,1.95f*x);
-		level7_ikonu.pixelInset = new Rect( asilakadar+yatay*0.457f-(1.73f*x)/2f,Screen.height/2-haha*0.313f-(1.78f*x)/2f,1.5f*x+2,1.5f*x+2);
-		level8_ikonu.pixelInset = new Rect( asilakadar+yatay*0.408f-(1.2f*x)/2f,Screen.height/2-haha*0.3485f-(1.4f*x)/2f,1.5f*x-3,1.5f*x-3);
-		level9_ikonu.pixelInset = new Rect( asilakadar+yatay*0.367f-(1.5f*x)/2f,Screen.height/2-haha*0.326f-(1.5f*x)/2f,1.5f*x,1.5f*x);
-		level10_ikonu.pixelInset = new Rect( asilakadar+yatay*0.336f-(1.77f*x)/2f,Screen.height/2-haha*0.275f-(1.40f*x)/2f,1.5f*x-4,1.5f*x-4);
-		level11_ikonu.pixelInset = new Rect( asilakadar+yatay*0.2895f-(1.4f*x)/2f,Screen.height/2-haha*0.228f-(1.5f*x)/2f,1.5f*x-6,1.5f*x-6);
-		level12_ikonu.pixelInset = new Rect( asilakadar+yatay*0.2435f-(1.85f*x)/2f,Screen.height/2-haha*0.220f-(1.75f*x)/2f,1.6f*x,1.6f*x);
-		level13_ikonu.pixelInset = new Rect( asilakadar+yatay*0.194f-(1.6f*x)/2f,Screen.height/2-haha*0.274f-(1.75f*x)/2f,1.85f*x,1.85f*x);
-		level14_ikonu.pixelInset = new Rect( asilakadar+yatay*0.206f-(1.8f*x)/2f,Screen.height/2-haha*0.369f-(1.75f*x)/2f,1.84f*x,1.84f*x);
-		level15_ikonu.pixelInset = new Rect( asilakadar+yatay*0.257f-(1.75f*x)/2f,Screen.height/2-haha*0.430f-(1.5f*x)/2f,1.65f*x,1.65f*x);
-		level16_ikonu.pixelInset = new Rect( asilakadar+yatay*0.293f-(1.7f*x)/2f,Screen.height/2-haha*0.510f-(1.8f*x)/2f,1.65f*x,1.65f*x);
-		level17_ikonu.pixelInset = new Rect( asilakadar+yatay*0.329f-(1.5f*x)/2f,Screen.height/2-haha*0.58f-(1.95f*x)/2f,1.75f*x,1.75f*x);
-		level18_ikonu.pixelInset = new Rect( asilakadar+yatay*0.3835f-(1.1f*x)/2f,Screen.height/2-haha*0.585f-(1.3f*x)/2f,1.65f*x,1.65f*x);
-		level19_ikonu.pixelInset = new Rect( asilakadar+yatay*0.4405f-(1.5f*x)/2f,Screen.height/2-haha*0.5185f-(1.5f*x)/2f,1.6f*x,1.6f*x);
-		level20_ikonu.pixelInset = new Rect( asilakadar+yatay*0.488f-(1.5f*x)/2f,Screen.height/2-haha*0.446f-(1.5f*x)/2f,1.5f*x,1.5f*x);
-		level21_ikonu.pixelInset = new Rect( asilakadar+yatay*0.521f-(1.5f*x)/2f,Screen.height/2-haha*0.393f-(1.5f*x)/2f,1.6f*x,1.6f*x);
-		level22_ikonu.pixelInset = new Rect( asilakadar+yatay*0.5585f-(1.5f*x)/2f,Screen.height/2-haha*0.3385f-(1.5f*x)/2f,1.5f*x,1.5f*x);
-		level23_ikonu.pixelInset = new Rect( asilakadar+yatay*0.595f-(1.5f*x)/2f,Screen.height/2-haha*0.288f-(1.5f*x)/2f,1.55f*x,1.55f*x);
-		level24_ikonu.pixelInset = new Rect( asilakadar+yatay*0.64f-(1.5f*x)/2f,Screen.height/2-haha*0.2385f-(1.6f*x)/2f,1.6f*x,1.6f*x);
-		level25_ikonu.pixelInset = new Rect( asilakadar+yatay*0.689f-(1.75f*x)/2f,Screen.height/2-haha*0.206f-(1.8f*x)/2f,1.75f*x,1.75f*x);
-		level26_ikonu.pixelInset = new Rect( asilakadar+yatay*0.745f-(1.5f*x)/2f,Screen.height/2-haha*0.2095f-(1.7f*x)/2f,1.75f*x,1.75f*x);
-		level27_ikonu.pixelInset = new Rect( asilakadar+yatay*0.793f-(1.7f*x)/2f,Screen.height/2-haha*0.236f-(2f*x)/2f,1.75f*x,1.75f*x);
-		level28_ikonu.pixelInset = new Rect( asilakadar+yatay*0.811f-(2.2f*x)/2f,Screen.height/2-haha*0.305f-(2.5f*x)/2f,1.95f*x,1.95f*x);
-		level29_ikonu.pixelInset = new Rect( asilakadar+yatay*0.783f-(2.2f*x)/2f,Screen.height/2-haha*0.3865f-(1.8f*x)/2f,1.7f*x,1.7f*x);
-		level30_ikonu.pixelInset = new Rect( asilakadar+yatay*0.734f-(2.3f*x)/2f,Screen.height/2-haha*0.4125f-(1.8f*x)/2f,1.6f*x,1.6f*x);
-		level31_ikonu.pixelInset = new Rect( asilakadar+yatay*0.681f-(2.4f*x)/2f,Screen.height/2-haha*0.429f-(1.8f*x)/2f,1.6f*x,1.6f*x);
-		level32_ikonu.pixelInset = new Rect( asilakadar+yatay*0.619f-(1.5f*x)/2f,Screen.height/2-haha*0.475f-(1.5f*x)/2f,1.75f*x,1.75f*x);
-		level33_ikonu.pixelInset = new Rect( asilakadar+yatay*0.619f-(1.79f*x)/2f,Screen.height/2-haha*0.565f-(1.5f*x)/2f,1.75f*x,1.75f*x);
-		level34_ikonu.pixelInset = new Rect( asilakadar+yatay*0.670f-(1.5f*x)/2f,Screen.height/2-haha*0.611f-(1.5f*x)/2f,1.5f*x,1.5f*x);
-		level35_ikonu.pixelInset = new Rect( asilakadar+yatay*0.722f-(1.4f*x)/2f,Screen.height/2-haha*0.643f-(1.7f*x)/2f,1.6f*x,1.6f*x);
-		level36_ikonu.pixelInset = new Rect( asilakadar+yatay*0.765f-(1.5f*x)/2f,Screen.height/2-haha*0.685f-(1.9f*x)/2f,1.65f*x,1.65f*x);
-		level37_ikonu.pixelInset = new Rect( asilakadar+yatay*0.792f-(1.87f*x)/2f,Screen.height/2-haha*0.7735f-(1.85f*x)/2f,1.78f*x,1.78f*x);
-		level38_ikonu.pixelInset = new Rect( asilakadar+yatay*0.778f-(1.87f*x)/2f,Screen.height/2-haha*0.875f-(1.5f*x)/2f,1.85f*x,1.85f*x);
-		level39_ikonu.pixelInset = new Rect( asilakadar+yatay*0.731f-(1.5f*x)/2f,Screen.height/2-haha*0.91f-(1.6f*x)/2f,1.8f*x,1.8f*x);
-		level40_ikonu.pixelInset = new Rect( asilakadar+yatay*0.680f-(1.5f*x)/2f,Screen.height/2-haha*0.89f-(1.93f*x)/2f,1.75f*x,1.75f*x);
-		level41_ikonu.pixelInset = new Rect( asilakadar+yatay*0.643f-(1.75f*x)/2f,Screen.height/2-haha*0.815f-(1.7f*x)/2f,1.67f*x,1.67f*x);
-		level42_ikonu.pixelInset = new Rect( asilakadar+yatay*0.610f-(1.75f*x)/2f,Screen.height/2-haha*0.735f-(1.6f*x)/2f,1.6f*x,1.6f*x);
-		level43_ikonu.pixelInset = new Rect( asilakadar+yatay*0.568f-(1.7f*x)/2f,Screen.height/2-haha*0.676f-(1.6f*x)/2f,1.5f*x,1.5f*x);
-		level44_ikonu.pixelInset = new Rect( asilakadar+yatay*0.503f-(1.5f*x)/2f,Screen.height/2-haha*0.670f-(1.5f*x)/2f,1.5f*x,1.5f*x);
-		level45_ikonu.pixelInset = new Rect( asilakadar+yatay*0.43f-(1.5f*x)/2f,Screen.height/2-haha*0.672f-(1.5f*x)/2f,1.5f*x,1.5f*x);
-		level46_ikonu.pixelInset = new Rect( asilakadar+yatay*0.372f-(1.5f*x)/2f,Screen.height/2-haha*0.6785f-(1.5f*x)/2f,1.5f*x,1.5f*x);
-		level47_ikonu.pixelInset = new Rect( asilakadar+yatay*0.312f-(1.5f*x)/2f,Screen.height/2-haha*0.694f-(1.5f*x)/2f,1.65f*x,1.65f*x);
-		level48_ikonu.pixelInset = new Rect( asilakadar+yatay*0.2595f-(1.5f*x)/2f,Screen.height/2-haha*0.7205f-(1.5f*x)/2f,1.78f*x,1.78f*x);
-		level49_ikonu.pixelInset = new Rect( asilakadar+yatay*0.2205f-(1.7f*x)/2f,Screen.height/2-haha*0.795f-(1.5f*x)/2f,1.9f*x,1.9f*x);
-		level50_ikonu.pixelInset = new Rect( asilakadar+yatay*0.247f-(1.5f*x)/2f,Screen.height/2-haha*0.8745f-(1.75f*x)/2f,1.78f*x,1.78f*x);
-		level51_ikonu.pixelInset = new Rect( asilakadar+yatay*0.295f-(1.2f*x)/2f,Screen.height/2-haha*0.901f-(1.5f*x)/2f,1.65f*x,1.65f*x);
-		level52_ikonu.pixelInset = new Rect( asilakadar+yatay*0.36f-(1.2f*x)/2f,Screen.height/2-haha*0.9125f-(1.5f*x)/2f,1.6f*x,1.6f*x);
-		level53_ikonu.pixelInset = new Rect( asilakadar+yatay*0.42f-(1.2f*x)/2f,Screen.height/2-haha*0.9165f-(1.5f*x)/2f,1.55f*x,1.55f*x);
-		level54_ikonu.pixelInset = new Rect( asilakadar+yatay*0.478f-(1.2f*x)/2f,Screen.height/2-haha*0.917f-(1.5f*x)/2f,1.5f*x,1.5f*x);
-		level55_ikonu.pixelInset = new Rect( asilakadar+yatay*0.5402f-(1.3f*x)/2f,Screen.height/2-haha*0.912f-(1.5f*x)/2f,1.45f*x,1.45f*x);
+		level1_ikonu.pixelInset = new Rect( solkenar+yatay*0.25f-(1.5f*x)/2f,Screen.height/2-dikey*0.148f-(1.5f*x)/2f,1.5f*x-4,1.5f*x-4);
+		level2_ikonu.pixelInset = new Rect( solkenar+yatay*0.298f-(1.5f*x)/2f,Screen.height/2-dikey*0.150f-(1.5f*x)/2f,1.5f*x-5,1.5f*x-5);
+		level3_ikonu.pixelInset = new Rect( solkenar+yatay*0.35f-(1.5f*x)/2f,Screen.height/2-dikey*0.152f-(1.5f*x)/2f,1.5f*x-4,1.5f*x-4);
+		level4_ikonu.pixelInset = new Rect( solkenar+yatay*0.409f-(1.5f*x)/2f,Screen.height/2-dikey*0.150f-(1.57f*x)/2f,1.5f*x-1,1.5f*x-1);
+		level5_ikonu.pixelInset = new Rect( solkenar+yatay*0.460f-(1.7f*x)/2f,Screen.height/2-dikey*0.180f-(1.85f*x)/2f,1.5f*x+8,1.5f*x+8);
+		level6_ikonu.pixelInset = new Rect( solkenar+yatay*0.477f-(2.05f*x)/2f,Screen.height/2-dikey*0.247f-(2.2f*x)/2f,1.95f*x,1.95f*x);
+		level7_ikonu.pixelInset = new Rect( solkenar+yatay*0.457f-(1.73f*x)/2f,Screen.height/2-dikey*0.313f-(1.78f*x)/2f,1.5f*x+2,1.5f*x+2);
+		level8_ikonu.pixelInset = new Rect( solkenar+yatay*0.408f-(1.2f*x)/2f,Screen.height/2-dikey*0.3485f-(1.4f*x)/2f,1.5f*x-3,1.5f*x-3);
+		level9_ikonu.pixelInset = new Rect( solkenar+yatay*0.367f-(1.5f*x)/2f,Screen.height/2-dikey*0.326f-(1.5f*x)/2f,1.5f*x,1.5f*x);
+		level10_ikonu.pixelInset = new Rect( solkenar+yatay*0.336f-(1.77f*x)/2f,Screen.height/2-dikey*0.275f-(1.40f*x)/2f,1.5f*x-4,1.5f*x-4);
+		level11_ikonu.pixelInset = new Rect( solkenar+yatay*0.2895f-(1.4f*x)/2f,Screen.height/2-dikey*0.228f-(1.5f*x)/2f,1.5f*x-6,1.5f*x-6);
+		level12_ikonu.pixelInset = new Rect( solkenar+yatay*0.2435f-(1.85f*x)/2f,Screen.height/2-dikey*0.220f-(1.75f*x)/2f,1.6f*x,1.6f*x);
+		level13_ikonu.pixelInset = new Rect( solkenar+yatay*0.194f-(1.6f*x)/2f,Screen.height/2-dikey*0.274f-(1.75f*x)/2f,1.85f*x,1.85f*x);
+		level14_ikonu.pixelInset = new Rect( solkenar+yatay*0.206f-(1.8f*x)/2f,Screen.height/2-dikey*0.369f-(1.75f*x)/2f,1.84f*x,1.84f*x);
+		level15_ikonu.pixelInset = new Rect( solkenar+yatay*0.257f-(1.75f*x)/2f,Screen.height/2-dikey*0.430f-(1.5f*x)/2f,1.65f*x,1.65f*x);
+		level16_ikonu.pixelInset = new Rect( solkenar+yatay*0.293f-(1.7f*x)/2f,Screen.height/2-dikey*0.510f-(1.8f*x)/2f,1.65f*x,1.65f*x);
+		level17_ikonu.pixelInset = new Rect( solkenar+yatay*0.329f-(1.5f*x)/2f,Screen.height/2-dikey*0.58f-(1.95f*x)/2f,1.75f*x,1.75f*x);
+		level18_ikonu.pixelInset = new Rect( solkenar+yatay*0.3835f-(1.1f*x)/2f,Screen.height/2-dikey*0.585f-(1.3f*x)/2f,1.65f*x,1.65f*x);
+		level19_ikonu.pixelInset = new Rect( solkenar+yatay*0.4405f-(1.5f*x)/2f,Screen.height/2-dikey*0.5185f-(1.5f*x)/2f,1.6f*x,1.6f*x);
+		level20_ikonu.pixelInset = new Rect( solkenar+yatay*0.488f-(1.5f*x)/2f,Screen.height/2-dikey*0.446f-(1.5f*x)/2f,1.5f*x,1.5f*x);
+		level21_ikonu.pixelInset = new Rect( solkenar+yatay*0.521f-(1.5f*x)/2f,Screen.height/2-dikey*0.393f-(1.5f*x)/2f,1.6f*x,1.6f*x);
+		level22_ikonu.pixelInset = new Rect( solkenar+yatay*0.5585f-(1.5f*x)/2f,Screen.height/2-dikey*0.3385f-(1.5f*x)/2f,1.5f*x,1.5f*x);
+		level23_ikonu.pixelInset = new Rect( solkenar+yatay*0.595f-(1.5f*x)/2f,Screen.height/2-dikey*0.288f-(1.5f*x)/2f,1.55f*x,1.55f*x);
+		level24_ikonu.pixelInset = new Rect( solkenar+yatay*0.64f-(1.5f*x)/2f,Screen.height/2-dikey*0.2385f-(1.6f*x)/2f,1.6f*x,1.6f*x);
+		level25_ikonu.pixelInset = new Rect( solkenar+yatay*0.689f-(1.75f*x)/2f,Screen.height/2-dikey*0.206f-(1.8f*x)/2f,1.75f*x,1.75f*x);
+		level26_ikonu.pixelInset = new Rect( solkenar+yatay*0.745f-(1.5f*x)/2f,Screen.height/2-dikey*0.2095f-(1.7f*x)/2f,1.75f*x,1.75f*x);
+		level27_ikonu.pixelInset = new Rect( solkenar+yatay*0.793f-(1.7f*x)/2f,Screen.height/2-dikey*0.236f-(2f*x)/2f,1.75f*x,1.75f*x);
+		level28_ikonu.pixelInset = new Rect( solkenar+yatay*0.811f-(2.2f*x)/2f,Screen.height/2-dikey*0.305f-(2.5f*x)/2f,1.95f*x,1.95f*x);
+		level29_ikonu.pixelInset = new Rect( solkenar+yatay*0.783f-(2.2f*x)/2f,Screen.height/2-dikey*0.3865f-(1.8f*x)/2f,1.7f*x,1.7f*x);
+		level30_ikonu.pixelInset = new Rect( solkenar+yatay*0.734f-(2.3f*x)/2f,Screen.height/2-dikey*0.4125f-(1.8f*x)/2f,1.6f*x,1.6f*x);
+		level31_ikonu.pixelInset = new Rect( solkenar+yatay*0.681f-(2.4f*x)/2f,Screen.height/2-dikey*0.429f-(1.8f*x)/2f,1.6f*x,1.6f*x);
+		level32_ikonu.pixelInset = new Rect( solkenar+yatay*0.619f-(1.5f*x)/2f,Screen.height/2-dikey*0.475f-(1.5f*x)/2f,1.75f*x,1.75f*x);
+		level33_ikonu.pixelInset = new Rect( solkenar+yatay*0.619f-(1.79f*x)/2f,Screen.height/2-dikey*0.565f-(1.5f*x)/2f,1.75f*x,1.75f*x);
+		level34_ikonu.pixelInset = new Rect( solkenar+yatay*0.670f-(1.5f*x)/2f,Screen.height/2-dikey*0.611f-(1.5f*x)/2f,1.5f*x,1.5f*x);
+		level35_ikonu.pixelInset = new Rect( solkenar+yatay*0.722f-(1.4f*x)/2f,Screen.height/2-dikey*0.643f-(1.7f*x)/2f,1.6f*x,1.6f*x);
+		level36_ikonu.pixelInset = new Rect( solkenar+yatay*0.765f-(1.5f*x)/2f,Screen.height/2-dikey*0.685f-(1.9f*x)/2f,1.65f*x,1.65f*x);
+		level37_ikonu.pixelInset = new Rect( solkenar+yatay*0.792f-(1.87f*x)/2f,Screen.height/2-dikey*0.7735f-(1.85f*x)/2f,1.78f*x,1.78f*x);
+		level38_ikonu.pixelInset = new Rect( solkenar+yatay*0.778f-(1.87f*x)/2f,Screen.height/2-dikey*0.875f-(1.5f*x)/2f,1.85f*x,1.85f*x);
+		level39_ikonu.pixelInset = new Rect( solkenar+yatay*0.731f-(1.5f*x)/2f,Screen.height/2-dikey*0.91f-(1.6f*x)/2f,1.8f*x,1.8f*x);
+		level40_ikonu.pixelInset = new Rect( solkenar+yatay*0.680f-(1.5f*x)/2f,Screen.height/2-dikey*0.89f-(1.93f*x)/2f,1.75f*x,1.75f*x);
+		level41_ikonu.pixelInset = new Rect( solkenar+yatay*0.643f-(1.75f*x)/2f,Screen.height/2-dikey*0.815f-(1.7f*x)/2f,1.67f*x,1.67f*x);
+		level42_ikonu.pixelInset = new Rect( solkenar+yatay*0.610f-(1.75f*x)/2f,Screen.height/2-dikey*0.735f-(1.6f*x)/2f,1.6f*x,1.6f*x);
+		level43_ikonu.pixelInset = new Rect( solkenar+yatay*0.568f-(1.7f*x)/2f,Screen.height/2-dikey*0.676f-(1.6f*x)/2f,1.5f*x,1.5f*x);
+		level44_ikonu.pixelInset = new Rect( solkenar+yatay*0.503f-(1.5f*x)/2f,Screen.height/2-dikey*0.670f-(1.5f*x)/2f,1.5f*x,1.5f*x);
+		level45_ikonu.pixelInset = new Rect( solkenar+yatay*0.43f-(1.5f*x)/2f,Screen.height/2-dikey*0.672f-(1.5f*x)/2f,1.5f*x,1.5f*x);
+		level46_ikonu.pixelInset = new Rect( solkenar+yatay*0.372f-(1.5f*x)/2f,Screen.height/2-dikey*0.6785f-(1.5f*x)/2f,1.5f*x,1.5f*x);
+		level47_ikonu.pixelInset = new Rect( solkenar+yatay*0.312f-(1.5f*x)/2f,Screen.height/2-dikey*0.694f-(1.5f*x)/2f,1.65f*x,1.65f*x);
+		level48_ikonu.pixelInset = new Rect( solkenar+yatay*0.2595f-(1.5f*x)/2f,Screen.height/2-dikey*0.7205f-(1.5f*x)/2f,1.78f*x,1.78f*x);
+		level49_ikonu.pixelInset = new Rect( solkenar+yatay*0.2205f-(1.7f*x)/2f,Screen.height/2-dikey*0.795f-(1.5f*x)/2f,1.9f*x,1.9f*x);
+		level50_ikonu.pixelInset = new Rect( solkenar+yatay*0.247f-(1.5f*x)/2f,Screen.height/2-dikey*0.8745f-(1.75f*x)/2f,1.78f*x,1.78f*x);
+		level51_ikonu.pixelInset = new Rect( solkenar+yatay*0.295f-(1.2f*x)/2f,Screen.height/2-dikey*0.901f-(1.5f*x)/2f,1.65f*x,1.65f*x);
+		level52_ikonu.pixelInset = new Rect( solkenar+yatay*0.36f-(1.2f*x)/2f,Screen.height/2-dikey*0.9125f-(1.5f*x)/2f,1.6f*x,1.6f*x);
+		level53_ikonu.pixelInset = new Rect( solkenar+yatay*0.42f-(1.2f*x)/2f,Screen.height/2-dikey*0.9165f-(1.5f*x)/2f,1.55f*x,1.55f*x);
+		level54_ikonu.pixelInset = new Rect( solkenar+yatay*0.478f-(1.2f*x)/2f,Screen.height/2-dikey*0.917f-(1.5f*x)/2f,1.5f*x,1.5f*x);
+		level55_ikonu.pixelInset = new Rect( solkenar+yatay*0.5402f-(1.3f*x)/2f,Screen.height/2-dikey*0.912f-(1.5f*x)/2f,1.45f*x,1.45f*x);
 
         // The loading overlay stays hidden until yuklen runs.
         yukleniyor_zemin.gameObject.SetActive(false);
